@@ -1,0 +1,4 @@
+internal interface IHasCursor
+{
+    ICursor GetCursor();
+}

@@ -1,0 +1,7 @@
+internal interface IReleasable
+{
+    /// <summary>
+    /// Not IDisposable, so a using statement will not call this.
+    /// </summary>
+    void Release();
+}

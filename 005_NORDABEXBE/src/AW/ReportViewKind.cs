@@ -1,0 +1,18 @@
+namespace NORDABEX.BE.AW
+{
+    using System;
+    using System.Runtime.Serialization;
+
+    /// <summary>
+    /// Kpi is the default view.
+    /// </summary>
+    [Serializable]
+    public enum ReportViewKind
+    {
+        [EnumMember]
+        Kpi,
+
+        [EnumMember]
+        GroupTable,
+    }
+}

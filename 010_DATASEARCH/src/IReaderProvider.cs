@@ -1,0 +1,7 @@
+internal interface IReaderProvider
+{
+    /// <summary>
+    /// Supplies the reader that steps through search results.
+    /// </summary>
+    IReader GetReader();
+}

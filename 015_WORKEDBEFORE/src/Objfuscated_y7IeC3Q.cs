@@ -1,0 +1,15 @@
+internal interface ITypedRecord<T> : IRecord, IResettable {
+    T Current { get; }
+}
+internal interface ITypedRecordSource<T> : IRecordSource {
+    /// <summary>
+    /// Alongside the inherited GetRecord, this hands out cursors whose Current is typed T.
+    /// </summary>
+    ITypedRecord<T> GetEnumerator();
+}
+internal interface IResettable {
+    void Reset();
+}
+internal interface IRecordSource {
+    IRecord GetRecord();
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace NORDABEX.Common
+{
+    /// <summary>
+    /// Explicit values fix each state's serialized number; renumbering breaks previously exchanged
+    /// data.
+    /// </summary>
+    [Serializable]
+    public enum ClusterConnStateEnum
+    {
+        [EnumMember]
+        Disconnected = 0,
+
+        [EnumMember]
+        Connecting = 1,
+
+        [EnumMember]
+        Connected = 2,
+
+        [EnumMember]
+        Disconnecting = 3
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Runtime.Serialization;
+using System.ComponentModel;
+
+namespace NORDABEX.Common
+{
+    /// <summary>
+    /// Enum for file sources
+    /// </summary>
+    [Serializable]
+    public enum FileSourceEnum
+    {
+        /// <summary>
+        /// web resource or URL
+        /// </summary>
+        [EnumMember][Description("Web resource")] URL = 0,
+
+        /// <summary>
+        /// a local file
+        /// </summary>
+        [EnumMember][Description("Local File")] File = 1,
+
+    } // end enum
+} // end namespace

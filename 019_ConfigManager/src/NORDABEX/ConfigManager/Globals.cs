@@ -1,0 +1,24 @@
+using NORDABEX.BE;
+
+
+
+namespace NORDABEX.ConfigManager
+{
+    public static class Globals
+
+    {
+        /// <summary>
+        /// Read and written by unsynchronised code across the tool. Setting it tells the
+        /// application that its data must be reloaded.
+        /// </summary>
+        public static bool reLoad = false;
+        /// <summary>
+        /// The reference lists are created once, when the class is first touched, and are shared by
+        /// every form.
+        /// </summary>
+        public static Countries Countries = new Countries();
+        public static Bands Bands = new Bands();
+        public static Modes Modes = new Modes();
+        public static ModeConversions ModeConversions = new ModeConversions();
+    }
+}

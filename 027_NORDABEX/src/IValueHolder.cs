@@ -1,0 +1,7 @@
+internal interface IValueHolder<T> : 
+    IStateSource,
+    IRefreshable
+{
+    [global::System.Runtime.CompilerServices.SpecialName]
+    new T GetValue();
+}

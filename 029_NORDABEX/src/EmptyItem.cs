@@ -1,0 +1,16 @@
+using System;
+
+internal sealed class EmptyItem
+{
+    public EmptyItem()
+    {
+    }
+
+    /// <summary>
+    /// Yields blank text wherever this item is converted to a string.
+    /// </summary>
+    public override string ToString()
+    {
+        return String.Empty;
+    }
+}

@@ -1,0 +1,7 @@
+internal interface IFlagSetter
+{
+    /// <summary>
+    /// Returns nothing, so a caller cannot tell whether setting the flag succeeded.
+    /// </summary>
+    void SetFlag();
+}

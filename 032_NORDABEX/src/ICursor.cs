@@ -1,0 +1,6 @@
+internal interface ICursor
+{
+    object ReadValue();
+    void Reset();
+    bool Advance();
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Non-generic source whose cursor yields items as object, for callers that do not know the item
+/// type.
+/// </summary>
+interface ICursorSource {
+    IItemCursor GetCursor();
+}

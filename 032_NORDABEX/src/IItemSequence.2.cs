@@ -1,0 +1,7 @@
+internal interface IItemSequence<TItem> : IItemSource
+{
+    /// <summary>
+    /// Typed counterpart of GetStepEnumerator; the returned cursor must be released when done.
+    /// </summary>
+    IItemCursor<TItem> GetEnumerator();
+}

@@ -1,0 +1,7 @@
+internal interface IItemSource
+{
+    /// <summary>
+    /// Untyped walk, for callers that do not know the item type.
+    /// </summary>
+    IStepEnumerator GetStepEnumerator();
+}

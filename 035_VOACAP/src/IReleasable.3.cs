@@ -1,0 +1,7 @@
+internal interface IReleasable
+{
+    /// <summary>
+    /// Frees whatever the implementer holds; typed cursors must provide this.
+    /// </summary>
+    void Release();
+}
