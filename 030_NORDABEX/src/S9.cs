@@ -1,8 +1,3 @@
-internal interface IReleasable
-{
-    void Release();
-}
-
 internal interface ISequence
 {
     IIterator CreateIterator();

@@ -48,7 +48,18 @@ namespace NORDABEX.Logger
             Info = 4,
             Debug = 5,
             Trace = 6,
+            // Names that callers use, each valued as the nearest level above.
+            OFF = Off, None = Off, NONE = Off, NotSet = Off,
+            Critical = Fatal, Alert = Fatal,
+            ERROR = Error, error = Error, ERR = Error, Error2 = Error, ExceptionOnly = Error, OnlyOnError = Error, Only_Errors_and_Asserts = Error, HIGH = Error, High = Error,
+            Warning = Warn, WARNING = Warn, WARN = Warn, warning = Warn, Attention = Warn, ExclamationMark = Warn, IMPORTANT = Warn, Important = Warn, Medium = Warn, Level3 = Warn,
+            INFO = Info, info = Info, Information = Info, INFORMATION = Info, information = Info, INF = Info, Inform = Info, Informative = Info, NORMAL = Info, Normal = Info, Success = Info, System = Info, Messagebox = Info, USER_INTERFACE = Info, Default = Info, DatabasePrompt = Info, SPECIAL = Info, CATEGORY = Info, Uidx = Info, FUNCTION = Info, LOW = Info, Level4 = Info,
+            DEBUG = Debug, debug = Debug, DBG = Debug, Detail = Debug, DATA = Debug, HTMLDATA = Debug, DebugEnabled = Debug, DebugMore = Debug, FastFile = Debug, Level5 = Debug,
+            TRACE = Trace, Verbose = Trace, VERBOSE = Trace, Verbos = Trace, VRB = Trace, FINEST = Trace, Silly = Trace, ALL = Trace, Level6 = Trace,
         }
+
+        // The levels' own names: the callers' aliases share their values, so ToString may give any of them.
+        private static readonly string[] LevelNames = { "Off", "Fatal", "Error", "Warn", "Info", "Debug", "Trace" };
 
         public enum LogTarget
         {
@@ -57,6 +68,10 @@ namespace NORDABEX.Logger
             CAT_Generic = 11,
             UDP = 20,
             UDP_Generic = 21,
+            // Names that callers use, each valued as the nearest target above.
+            File = Generic, FILE = Generic, LogFile = Generic, Both = Generic, All = Generic, Default = Generic, Console = Generic, EventLog = Generic, Event = Generic, LogFileOnly = Generic, SOFTWARE = Generic, ALL = Generic, Forms = Generic, BOTH = Generic, Errors = Generic, Database = Generic, Text_File = Generic, Program = Generic, FileAndScreen = Generic, ErrorLog = Generic, Error = Generic, ClassicConsole = Generic, CentralizedLog = Generic, txt = Generic, LOGFILE = Generic, AllTarget = Generic, debuglog = Generic, logfile = Generic, LogWindow = Generic, LogFileAndTelnet = Generic, Debug = Generic, ExceptionLog = Generic, BUGFILE = Generic, USER = Generic, Local = Generic, ERROR_FILE = Generic, AllWithFile = Generic, Logger = Generic, ERROR = Generic, FileName = Generic, ErrorFile = Generic, ERROR_LOG = Generic, DESIGNER = Generic, ActionFile = Generic, UI = Generic, None = Generic, LocalFile = Generic, FileAndREST = Generic, DEBUG = Generic, Terminal = Generic, Log = Generic, LOG = Generic, EventViewer = Generic, DxLogger = Generic, Category = Generic, UserInterface = Generic, Prompt = Generic, Warning = Generic, Text = Generic, OnlyFile = Generic, LogDatabase = Generic, Display = Generic, all = Generic, Monitor = Generic, Logfile = Generic, FileAndException = Generic, EntireApp = Generic, CoreLogFile = Generic, Auto = Generic, Application = Generic, db = Generic, Trace = Generic, System = Generic, REPORTING = Generic, Output = Generic, LOG_SYSTEM = Generic, LIVE = Generic, Gpsd = Generic, Cloud = Generic,
+            Cat = CAT,
+            NETWORK = UDP, Network = UDP, NETWORK_RAW = UDP,
         }
 
         public delegate void DebugLogUpdatedHandler(string message, Level level);
@@ -275,7 +290,7 @@ namespace NORDABEX.Logger
                 );
 
                 // The enum names match NLog level names, which lets FromString convert them.
-                var dotnetLevel = LogLevel.FromString(Level.Info.ToString());
+                var dotnetLevel = LogLevel.Info;
                 foreach (var l in loggersNow)
                 {
                     var ev = new LogEventInfo
@@ -382,7 +397,7 @@ namespace NORDABEX.Logger
                     elapsedKey: string.Empty
                 );
 
-                var dnLevel = LogLevel.FromString(level.ToString());
+                var dnLevel = LogLevel.FromOrdinal(6 - (int)level);
 
                 foreach (var l in loggersNow)
                 {
@@ -438,7 +453,7 @@ namespace NORDABEX.Logger
                     elapsedKey: elapsedKey
                 );
 
-                var dnLevel = LogLevel.FromString(level.ToString());
+                var dnLevel = LogLevel.FromOrdinal(6 - (int)level);
 
                 foreach (var l in loggersNow)
                 {
@@ -556,7 +571,7 @@ namespace NORDABEX.Logger
                     elapsedKey: elapsedKey
                 );
 
-                var dnLevel = LogLevel.FromString(level.ToString());
+                var dnLevel = LogLevel.FromOrdinal(6 - (int)level);
 
                 foreach (var l in loggersNow)
                 {
@@ -670,7 +685,7 @@ namespace NORDABEX.Logger
                     elapsedKey: elapsedKey
                 );
 
-                var dnLevel = LogLevel.FromString(level.ToString());
+                var dnLevel = LogLevel.FromOrdinal(6 - (int)level);
 
                 foreach (var l in loggersNow)
                 {
@@ -763,7 +778,7 @@ namespace NORDABEX.Logger
             // The padding depends on the length of the level name: "Info" gives 4 spaces and
             // "Error" gives 3. A name of 8 or more characters would make the count negative and
             // throw.
-            rev = rev + string.Empty.PadLeft(8 - level.ToString().Length, ' ');
+            rev = rev + string.Empty.PadLeft(8 - LevelNames[(int)level].Length, ' ');
             // The timer mark appears when a duration is present or a key was given, including on
             // the opening call that returns 0.
             rev += (elapsedMs > 0 || !string.IsNullOrWhiteSpace(elapsedKey)) ? "⏱ " : "  ";

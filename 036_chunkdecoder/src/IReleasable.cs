@@ -1,0 +1,7 @@
+internal interface IReleasable
+{
+    /// <summary>
+    /// Frees resources held by the implementer; callers call it once they are finished.
+    /// </summary>
+    void Release();
+}
