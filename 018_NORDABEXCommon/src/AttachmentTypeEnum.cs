@@ -11,5 +11,13 @@ public enum AttachmentTypeEnum
 {
     [EnumMember] GENERIC,
     [EnumMember] QSL,
-    [EnumMember] EQSL
+    [EnumMember] EQSL,
+    // Names that callers use; a name for an existing member shares its value.
+    [EnumMember] Audio = 3,
+    [EnumMember] Image = 4,
+    [EnumMember] InLog = 5,
+    [EnumMember] Other = 6,
+    [EnumMember] QSLImage = 7,
+    Qsl = QSL,
+    [EnumMember] Sound = 8,
 }

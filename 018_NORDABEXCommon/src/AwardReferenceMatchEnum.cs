@@ -12,5 +12,12 @@ public enum AwardReferenceMatchEnum
     [EnumMember]
     ReferenceDescription,
     [EnumMember]
-    SearchPattern
+    SearchPattern,
+    // Names that callers use; a name for an existing member shares its value.
+    [EnumMember] AwardDescription = 3,
+    [EnumMember] Callsign = 4,
+    [EnumMember] CallsignAndReference = 5,
+    [EnumMember] RadioField = 6,
+    [EnumMember] Reference = 7,
+    [EnumMember] RegExPattern = 8,
 }

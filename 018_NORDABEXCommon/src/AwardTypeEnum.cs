@@ -15,5 +15,19 @@ public enum AwardTypeEnum
     [EnumMember]
     QSOFIELDS = 1,
     [EnumMember]
-    CALLSIGN = 2
+    CALLSIGN = 2,
+    // Names that callers use; a name for an existing member shares its value.
+    [EnumMember] Award = 3,
+    Callsign = CALLSIGN,
+    [EnumMember] Chase = 4,
+    [EnumMember] Dxcc = 5,
+    [EnumMember] NONE = 6,
+    [EnumMember] QSO = 7,
+    [EnumMember] QsoField = 8,
+    Reference = REFERENCE,
+    [EnumMember] SCID = 9,
+    [EnumMember] Simple = 10,
+    [EnumMember] Standard = 11,
+    Undefined = UNDEFINED,
+    [EnumMember] WBE = 12,
 }

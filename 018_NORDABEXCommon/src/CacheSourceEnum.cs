@@ -17,5 +17,10 @@ public enum CacheSourceEnum
     [EnumMember] HAMCALL_ONLINE,
     [EnumMember] HAMCALL_DVD,
     [EnumMember] JTGRID,
-    [EnumMember] JTENRICH
+    [EnumMember] JTENRICH,
+    // Names that callers use; a name for an existing member shares its value.
+    [EnumMember] CALLSIGN_GRIDSQUARE = 8,
+    [EnumMember] GeneralStatistics = 9,
+    [EnumMember] MainLog = 10,
+    [EnumMember] QsoEnrich = 11,
 }

@@ -20,6 +20,8 @@ namespace NORDABEX.Common
         Connected = 2,
 
         [EnumMember]
-        Disconnecting = 3
+        Disconnecting = 3,
+        // Names that callers use; a name for an existing member shares its value.
+        [EnumMember] Off = 4,
     }
 }

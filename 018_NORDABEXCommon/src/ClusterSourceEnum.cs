@@ -23,5 +23,9 @@ namespace NORDABEX.Common
         /// Any source
         /// </summary>
         [EnumMember] Any = 999,
+        // Names that callers use; a name for an existing member shares its value.
+        [EnumMember] CallSD = 1000,
+        SUPERCLUSTER = SuperCluster,
+        [EnumMember] Wotasteddi_ITU_List = 1001,
     } // end enum
 } // end namespace

@@ -26,6 +26,15 @@ namespace NORDABEX.Common
         /// Method by which hunters make one contact
         /// </summary>
         [EnumMember] Ref2Ref = 2,
-
+        // Names that callers use; a name for an existing member shares its value.
+        [EnumMember] Activated = 3,
+        [EnumMember] ActivatedAndActivator = 4,
+        [EnumMember] DXCC = 5,
+        [EnumMember] Mine = 6,
+        [EnumMember] My_DXCC = 7,
+        [EnumMember] None = 8,
+        [EnumMember] Theirs = 9,
+        [EnumMember] WAZ = 10,
+        [EnumMember] WkdConfAward = 11,
     } // end enum
 } // end namespace

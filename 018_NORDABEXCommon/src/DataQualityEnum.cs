@@ -44,5 +44,11 @@ namespace NORDABEX.Common
         /// Spot heard by another station
         /// </summary>
         [EnumMember] Spot = 6,
+        // Names that callers use; a name for an existing member shares its value.
+        [EnumMember] ATNO = 7,
+        [EnumMember] CW = 8,
+        [EnumMember] NotTrusted = 9,
+        [EnumMember] Phone = 10,
+        [EnumMember] a4CALLAR = 11,
     } // end enum
 } // end namespace

@@ -48,5 +48,10 @@ namespace NORDABEX.Common
         /// Database update failed
         /// </summary>
         [EnumMember] DATABASE_NOT_UPDATED = -5,
+        // Names that callers use; a name for an existing member shares its value.
+        [EnumMember] Created = 3,
+        [EnumMember] DoesNotExist = -6,
+        [EnumMember] Exists = 4,
+        [EnumMember] ParametersMissing = -7,
     }
 } // end namespace

@@ -24,5 +24,8 @@ namespace NORDABEX.Common
         /// file is set
         /// </summary>
         [EnumMember] DefaultExtension = 2,
+        // Names that callers use; a name for an existing member shares its value.
+        [EnumMember] DataSource = 3,
+        [EnumMember] Path = 4,
     } // end enum
 } // end namespace

@@ -23,5 +23,11 @@ namespace NORDABEX.Common
         /// OR Operator
         /// </summary>
         [EnumMember] OR = 2,
+        // Names that callers use; a name for an existing member shares its value.
+        And = AND,
+        [EnumMember] END_GROUP = 3,
+        None = UNDEFINED,
+        Or = OR,
+        [EnumMember] START_GROUP = 4,
     } // end enum
 } // end namespace

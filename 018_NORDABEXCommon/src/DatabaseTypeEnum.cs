@@ -28,5 +28,18 @@ namespace NORDABEX.Common
         /// MariaDB database from MySQL database
         /// </summary>
         [EnumMember] MARIADB = 3,
+
+        // The same types under the names that callers use.
+        [EnumMember] Undefined = UNDEFINED,
+        [EnumMember] None = UNDEFINED,
+        [EnumMember] SQLite = SQLITE,
+        [EnumMember] Sqlite = SQLITE,
+        [EnumMember] DTE_SQLITE = SQLITE,
+        [EnumMember] MySql = MYSQL,
+        [EnumMember] MySQL = MYSQL,
+        [EnumMember] DTE_MYSQL = MYSQL,
+        [EnumMember] MariaDb = MARIADB,
+        [EnumMember] MariaDB = MARIADB,
+        [EnumMember] DTE_MARIADB = MARIADB,
     } // end enum
 } // end namespace

@@ -18,5 +18,15 @@ namespace NORDABEX.Common
         /// Miles
         /// </summary>
         [EnumMember] Miles = 1,
+        // Names that callers use; a name for an existing member shares its value.
+        KILOMETERS = Kilometres,
+        KM = Kilometres,
+        Kilometers = Kilometres,
+        Km = Kilometres,
+        MI = Miles,
+        MILES = Miles,
+        Mile = Miles,
+        StatutieMiles = Miles,
+        mile = Miles,
     } // end enum
 } // end namespace

@@ -23,5 +23,12 @@ namespace NORDABEX.Common
         /// Download from both services
         /// </summary>
         [EnumMember] Both = 2,
+        // Names that callers use; a name for an existing member shares its value.
+        [EnumMember] GRANTED = 3,
+        [EnumMember] IMPORTFILE = 4,
+        [EnumMember] ONLY_CBS = 5,
+        [EnumMember] ONLY_CONFIRMED = 6,
+        [EnumMember] QSLS_AND_QSLR = 7,
+        [EnumMember] SINCE = 8,
     } // end enum
 } // end namespace

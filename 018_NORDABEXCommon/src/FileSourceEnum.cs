@@ -19,6 +19,10 @@ namespace NORDABEX.Common
         /// a local file
         /// </summary>
         [EnumMember][Description("Local File")] File = 1,
-
+        // Names that callers use; a name for an existing member shares its value.
+        [EnumMember] Local = 2,
+        [EnumMember] LocalFile = 3,
+        [EnumMember] RemoteFile = 4,
+        [EnumMember] Web = 5,
     } // end enum
 } // end namespace

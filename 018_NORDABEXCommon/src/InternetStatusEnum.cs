@@ -23,5 +23,21 @@ namespace NORDABEX.Common
         /// Force connected
         /// </summary>
         [EnumMember] ForceConnected = 100,
+        // Names that callers use; a name for an existing member shares its value.
+        Auto = Automatic,
+        [EnumMember] FOLLOW_CAT = 101,
+        ForceOffline = ForceDisconnected,
+        ForceOnline = ForceConnected,
+        [EnumMember] LOCAL = 102,
+        [EnumMember] Maintenance = 103,
+        [EnumMember] NOT_CONFIGURED = 104,
+        [EnumMember] None = 105,
+        [EnumMember] OFFLINE = 106,
+        [EnumMember] ONLINE = 107,
+        Offline = OFFLINE,
+        Online = ONLINE,
+        [EnumMember] Reachable = 108,
+        [EnumMember] Unknown = 109,
+        [EnumMember] UseConfiguration = 110,
     } // end enum
 } // end namespace

@@ -28,5 +28,9 @@ namespace NORDABEX.Common
         /// Sort Cards
         /// </summary>
         [EnumMember] SortCards = 3,
+        // Names that callers use; a name for an existing member shares its value.
+        [EnumMember] CallSignWorkedHighlight = 4,
+        [EnumMember] CountryHighlight = 5,
+        [EnumMember] MessageTypeHighlight = 6,
     } // end enum
 } // end namespace

@@ -23,5 +23,13 @@ namespace NORDABEX.Common
         /// Print the note in the label
         /// </summary>
         [EnumMember] Note = 2,
+        // Names that callers use; a name for an existing member shares its value.
+        [EnumMember] AvailableAddress = 3,
+        [EnumMember] Award = 4,
+        [EnumMember] English = 5,
+        [EnumMember] Manager = 6,
+        [EnumMember] None = 7,
+        [EnumMember] ProvidedAddress = 8,
+        [EnumMember] Special = 9,
     } // end enum
 } // end namespace

@@ -26,5 +26,15 @@ namespace NORDABEX.Common
         /// PrintStatus = 1 Means QSO has been printed therefore user must never print it again.
         /// </summary>
         [EnumMember] Printed = 1,
+        // Names that callers use; a name for an existing member shares its value.
+        Excluded = DoNotPrint,
+        [EnumMember] Failed = 2,
+        [EnumMember] None = 3,
+        [EnumMember] NotReady = 4,
+        [EnumMember] NotSent = 5,
+        [EnumMember] NotWorked = 6,
+        [EnumMember] Print = 7,
+        [EnumMember] Remove = 8,
+        [EnumMember] ready = 9,
     } // end enum
 } // end namespace

@@ -23,5 +23,11 @@ namespace NORDABEX.Common
         /// Use Open Street Maps
         /// </summary>
         [EnumMember] OpenStreetMaps = 2,
+        // Names that callers use; a name for an existing member shares its value.
+        BING = BingMaps,
+        GOOGLE = GoogleMaps,
+        Google = GoogleMaps,
+        Microsoft = BingMaps,
+        Open = OpenStreetMaps,
     }
 } // end namespace

@@ -23,5 +23,19 @@ namespace NORDABEX.Common
         /// Error message
         /// </summary>
         [EnumMember] Error = 2,
+        // Names that callers use; a name for an existing member shares its value.
+        [EnumMember] Caution = 3,
+        [EnumMember] Critic = 4,
+        [EnumMember] Critical = 5,
+        ERROR = Error,
+        [EnumMember] High = 6,
+        INFO = Information,
+        Info = Information,
+        [EnumMember] NOTICE = 7,
+        [EnumMember] None = 8,
+        [EnumMember] Problem = 9,
+        [EnumMember] Standard = 10,
+        [EnumMember] Success = 11,
+        WARNING = Warning,
     } // end enum
 } // end namespace

@@ -33,5 +33,17 @@ namespace NORDABEX.Common
         /// FM
         /// </summary>
         [EnumMember] FM = 4,
+        // Names that callers use; a name for an existing member shares its value.
+        Am = AM,
+        [EnumMember] CW = 5,
+        [EnumMember] CWR = 6,
+        [EnumMember] DIGL = 7,
+        [EnumMember] DIGU = 8,
+        Fm = FM,
+        Lsb = LSB,
+        [EnumMember] NFM = 9,
+        None = Undefined,
+        Unknown = Undefined,
+        Usb = USB,
     } // end enum
 } // end namespace

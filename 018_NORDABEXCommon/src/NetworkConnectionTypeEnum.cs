@@ -38,6 +38,29 @@ namespace NORDABEX.Common
         /// for messages proxied input
         /// </summary>
         [EnumMember] UDP_PROXY = 5,
-
+        // Names that callers use; a name for an existing member shares its value.
+        [EnumMember] Cluster = 6,
+        [EnumMember] INBOUND_PROXY = 7,
+        [EnumMember] In = 8,
+        [EnumMember] Inbound = 9,
+        [EnumMember] Logbook = 10,
+        [EnumMember] Out = 11,
+        [EnumMember] Outbound = 12,
+        [EnumMember] PACKET = 13,
+        [EnumMember] Proxy = 14,
+        [EnumMember] Radio = 15,
+        [EnumMember] Rotator = 16,
+        [EnumMember] Serial = 17,
+        [EnumMember] TCP = 18,
+        [EnumMember] TCPProxy = 19,
+        [EnumMember] TCPUDP = 20,
+        [EnumMember] THIRDPARTY = 21,
+        Tcp = TCP,
+        [EnumMember] UDP = 22,
+        [EnumMember] UDPIn = 23,
+        [EnumMember] UDPOut = 24,
+        [EnumMember] UDP_RECEIVER = 25,
+        [EnumMember] UDP_SENDER = 26,
+        Udp = UDP,
     }
 } // end namespace

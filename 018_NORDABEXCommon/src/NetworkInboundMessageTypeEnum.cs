@@ -43,5 +43,33 @@ namespace NORDABEX.Common
         /// Common message listener
         /// </summary>
         [EnumMember] MESSAGE_LISTENER = 99,
+        // Names that callers use; a name for an existing member shares its value.
+        [EnumMember] ADIF = 100,
+        [EnumMember] AutoIma = 101,
+        [EnumMember] Bye = 102,
+        [EnumMember] CAT = 103,
+        [EnumMember] Command = 104,
+        [EnumMember] CommandMessage = 105,
+        [EnumMember] DEVICE = 106,
+        [EnumMember] DXSlashSpot = 107,
+        [EnumMember] GEOTOSAT = 108,
+        [EnumMember] JTMSG = 109,
+        [EnumMember] LOG_ONLY = 110,
+        [EnumMember] Lines = 111,
+        [EnumMember] NONE = 112,
+        None = NONE,
+        [EnumMember] PIPE = 113,
+        [EnumMember] Packets = 114,
+        [EnumMember] Qso = 115,
+        [EnumMember] REMOTECONTROL = 116,
+        [EnumMember] RINEXSEND = 117,
+        [EnumMember] SOCKET = 118,
+        [EnumMember] SaveLog = 119,
+        [EnumMember] TRAXAPP = 120,
+        [EnumMember] Test = 121,
+        [EnumMember] ValidatedQSO = 122,
+        [EnumMember] WEBAPI = 123,
+        [EnumMember] WEBSERVICE = 124,
+        [EnumMember] XMLLOG = 125,
     }
 } // end namespace

@@ -43,5 +43,19 @@ namespace NORDABEX.Common
         /// JT Message
         /// </summary>
         [EnumMember] JT_COMMAND = 6,
+        // Names that callers use; a name for an existing member shares its value.
+        [EnumMember] ADIF = 7,
+        [EnumMember] DataChanged = 8,
+        [EnumMember] InternetSocketQso = 9,
+        [EnumMember] N1MM = 10,
+        [EnumMember] NONE = 11,
+        [EnumMember] NoNetwork = 12,
+        None = NONE,
+        [EnumMember] OnCallsignEntered = 13,
+        PstRotator = PSTROTATOR,
+        [EnumMember] QSOCounter = 14,
+        [EnumMember] QSO_DATACHANGE = 15,
+        [EnumMember] Qso = 16,
+        [EnumMember] Rotator = 17,
     }
 } // end namespace

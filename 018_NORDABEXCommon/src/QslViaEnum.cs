@@ -28,5 +28,18 @@ namespace NORDABEX.Common
         /// QSL via electronic confirmation
         /// </summary>
         [EnumMember] Electronic = 3,
+        // Names that callers use; a name for an existing member shares its value.
+        BUREAU = Bureau,
+        DIRECT = Direct,
+        [EnumMember] EClog = 4,
+        ELECTRONIC = Electronic,
+        [EnumMember] Empty = 5,
+        [EnumMember] Internet = 6,
+        NONE = Undefined,
+        [EnumMember] NonDefined = 7,
+        None = Undefined,
+        [EnumMember] Unknown = 8,
+        [EnumMember] Upload = 9,
+        none = Undefined,
     } // end enum
 } // end namespace

@@ -33,5 +33,33 @@ namespace NORDABEX.Common
         /// QSL received from our recipient
         /// </summary>
         [EnumMember] Yes = 3,
+        // Names that callers use; a name for an existing member shares its value.
+        [EnumMember] Confirmado = 4,
+        [EnumMember] Confirmed = 5,
+        [EnumMember] Empty = 6,
+        I = Invalid,
+        [EnumMember] IncorrectConfirmed = 7,
+        N = No,
+        NO = No,
+        [EnumMember] Needed = 8,
+        [EnumMember] NewOneWorkedBandMode = 9,
+        [EnumMember] NewOneWorkedMode = 10,
+        [EnumMember] NewToProcess = 11,
+        [EnumMember] None = 12,
+        [EnumMember] NotNeeded = 13,
+        [EnumMember] NotNewOneWorkedBandModeNeedConfirmation = 14,
+        [EnumMember] Pending = 15,
+        R = Requested,
+        [EnumMember] RECEIVED = 16,
+        Received = RECEIVED,
+        [EnumMember] Reconfirm = 17,
+        [EnumMember] RequestReceived = 18,
+        [EnumMember] Unknown = 19,
+        [EnumMember] Verified = 20,
+        [EnumMember] Waited = 21,
+        [EnumMember] Wanted = 22,
+        [EnumMember] Worked = 23,
+        Y = Yes,
+        YES = Yes,
     } // end enum
 } // end namespace

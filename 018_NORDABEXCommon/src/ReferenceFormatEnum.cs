@@ -18,5 +18,8 @@ namespace NORDABEX.Common
         /// integer format value
         /// </summary>
         [EnumMember] INTEGER = 1,
+        // Names that callers use; a name for an existing member shares its value.
+        Numeric = INTEGER,
+        String = STRING,
     } // end enum
 } // end namespace

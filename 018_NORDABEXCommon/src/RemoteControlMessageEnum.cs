@@ -58,5 +58,15 @@ namespace NORDABEX.Common
         /// Force RX Frequency - Forza la ricezione di una frequenza dall'esterno
         /// </summary>
         [EnumMember] ForceRxFrequency = 401,
+        // Names that callers use; a name for an existing member shares its value.
+        [EnumMember] GetCALLSIGNS = 402,
+        [EnumMember] HideMessagePanel = 403,
+        [EnumMember] Lookup = 404,
+        Ping = Alive,
+        [EnumMember] RadioBroadcastInfo = 405,
+        RadioStatusRequest = GetRadioStatus,
+        SetRXFreq = SetRxFrequency,
+        SetTXFreq = SetTxFrequency,
+        SetWorkedBefore = WorkedBefore,
     } // end enum
 } // end namespace

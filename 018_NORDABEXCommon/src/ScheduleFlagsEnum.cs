@@ -20,6 +20,10 @@ namespace NORDABEX.Common
         /// </summary>
         [EnumMember]
         KILL = 1,
-
+        // Names that callers use; a name for an existing member shares its value.
+        [EnumMember] DoNotRun = 2,
+        KillIfRunning = KILL,
+        [EnumMember] SkipIfRunning = 3,
+        TheOneAndOnly = SINGLETON,
     } // end enum
 } // end namespace

@@ -38,5 +38,32 @@ namespace NORDABEX.Common
         /// QSL sent to our recipient
         /// </summary>
         [EnumMember] Yes = 4,
+        // Names that callers use; a name for an existing member shares its value.
+        [EnumMember] DELIVERED = 5,
+        [EnumMember] Empty = 6,
+        I = Invalid,
+        [EnumMember] M = 7,
+        N = No,
+        NO = No,
+        [EnumMember] NOP = 8,
+        [EnumMember] NOT_SENT = 9,
+        [EnumMember] NULL = 10,
+        [EnumMember] None = 11,
+        [EnumMember] Pending = 12,
+        [EnumMember] Printed = 13,
+        Q = Queued,
+        R = Requested,
+        REQUESTED = Requested,
+        [EnumMember] Ready = 14,
+        [EnumMember] Received = 15,
+        [EnumMember] Report = 16,
+        [EnumMember] Retry = 17,
+        [EnumMember] SENT = 18,
+        [EnumMember] Send = 19,
+        Sent = SENT,
+        [EnumMember] Unknown = 20,
+        [EnumMember] Waiting = 21,
+        Y = Yes,
+        YES = Yes,
     } // end enum
 } // end namespace

@@ -22,6 +22,10 @@ namespace NORDABEX.Common
         /// <summary>
         /// Use RTS
         /// </summary>
-        [EnumMember] RTS = 2
+        [EnumMember] RTS = 2,
+        // Names that callers use; a name for an existing member shares its value.
+        [EnumMember] Both = 3,
+        [EnumMember] ChannelA = 4,
+        [EnumMember] ChannelB = 5,
     } // end enum
 } // end namespace

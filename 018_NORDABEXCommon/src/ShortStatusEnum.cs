@@ -28,5 +28,12 @@ namespace NORDABEX.Common
         /// worked and confirmed station (received qsl card)
         /// </summary>
         [EnumMember] Confirmed = 2,
+        // Names that callers use; a name for an existing member shares its value.
+        [EnumMember] AtLocation = 3,
+        Confirm = Confirmed,
+        [EnumMember] No = 4,
+        [EnumMember] None = 5,
+        [EnumMember] Validated = 6,
+        [EnumMember] Yes = 7,
     } // end enum
 } // end namespace

@@ -28,5 +28,15 @@ namespace NORDABEX.Common
         /// Clublog as source
         /// </summary>
         [EnumMember] Clublog = 3,
+        // Names that callers use; a name for an existing member shares its value.
+        [EnumMember] CTYDatabase = 4,
+        [EnumMember] ClublogDatabase = 5,
+        [EnumMember] DiskMemory = 6,
+        [EnumMember] HamQTH = 7,
+        [EnumMember] LotW = 8,
+        [EnumMember] PRIMARY = 9,
+        [EnumMember] QRZ_COM = 10,
+        [EnumMember] SECONDARY = 11,
+        [EnumMember] TERCIARY = 12,
     } // end enum
 } // end namespace

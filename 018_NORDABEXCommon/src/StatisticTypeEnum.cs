@@ -23,5 +23,7 @@ namespace NORDABEX.Common
         /// Statistics by gridquare
         /// </summary>
         [EnumMember] GridsquareStatistics = 2,
+        // Names that callers use; a name for an existing member shares its value.
+        GridSquareStatistics = GridsquareStatistics,
     } // end enum
 } // end namespace
