@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 using System.Runtime.Serialization;
 
@@ -51,6 +52,15 @@ namespace NORDABEX.BE
         public SerialKeyerConfiguration SerialConfiguration { get; set; } = new SerialKeyerConfiguration();
         [DataMember]
         public bool DisableSpeedPot { get; set; }
+        /// <summary>
+        /// The keyer window's macros: key (message text) and description, as the window fills them.
+        /// </summary>
+        [DataMember]
+        public List<KeyValuePair<string, string>> WkMacros { get; set; } = new List<KeyValuePair<string, string>>();
+        [DataMember]
+        public string LastMacroFile { get; set; } = string.Empty;
+        [DataMember]
+        public bool KeepOnTop { get; set; }
 
         public object Clone()
         {

@@ -2,6 +2,6 @@
 /// Non-generic source whose cursor yields items as object, for callers that do not know the item
 /// type.
 /// </summary>
-interface ICursorSource {
+partial interface ICursorSource {
     IItemCursor GetCursor();
 }

@@ -1,4 +1,4 @@
-interface IItemCursor<T> : IItemCursor, IReleasable {
+partial interface IItemCursor<T> : IItemCursor, IReleasable {
     /// <summary>
     /// Hides the object-returning GetCurrent so typed callers get T without a cast.
     /// </summary>

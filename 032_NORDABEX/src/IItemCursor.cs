@@ -1,4 +1,4 @@
-internal interface IItemCursor<T> : IXEnumerator, IReleasable
+internal partial interface IItemCursor<T> : IXEnumerator, IReleasable
 {
     /// <summary>
     /// Hides the untyped Current() method; calls through IXEnumerator still return object.

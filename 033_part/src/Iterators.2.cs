@@ -1,4 +1,4 @@
-internal interface IIterable {
+internal partial interface IIterable {
     IIterator GetIterator();
 }
 

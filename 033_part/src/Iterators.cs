@@ -22,7 +22,7 @@
         IStepper<T> GetEnumerator();
     }
 
-    internal interface IIterable
+    internal partial interface IIterable
     {
         IStepperBase GetStepper();
     }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using NORDABEX.BE.Contact;
-using NORDABEX.BE.CT;
+// using NORDABEX.BE.CT; (no such namespace: the CT items stand in NORDABEX.BE.External, and nothing here uses them)
 using NORDABEX.Common;
 using NORDABEX.Logger;
 

@@ -22,5 +22,8 @@ namespace NORDABEX.BE.AW
 
         [EnumMember]
         Bool,
+
+        // Names that callers use, each valued as the member of the same meaning.
+        Numeric = Number,
     }
 }

@@ -67,5 +67,11 @@ namespace NORDABEX.BE.AW
 
         [EnumMember]
         AssociationMembership,
+
+        // Names that callers use, each valued as the member of the same meaning.
+        Mode = ModeName,
+        ReferenceCombo = RefOnRefPair,
+        AssociationAny = AssociationMembership,
+        AssociationValue = AssociationCode,
     }
 }

@@ -22,5 +22,10 @@ namespace NORDABEX.BE.AW
 
         [EnumMember]
         ContactAndMyPair,
+
+        // Names that callers use, each valued as the member of the same meaning.
+        ContactOnly = Contact,
+        MyOnly = My,
+        Any = ContactAndMyPair,
     }
 }

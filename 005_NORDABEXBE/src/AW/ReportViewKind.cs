@@ -14,5 +14,9 @@ namespace NORDABEX.BE.AW
 
         [EnumMember]
         GroupTable,
+
+        // Names that callers use, each valued as the member of the same meaning.
+        KpiGroup = Kpi,
+        Table = GroupTable,
     }
 }

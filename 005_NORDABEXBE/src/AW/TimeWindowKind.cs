@@ -19,5 +19,11 @@ namespace NORDABEX.BE.AW
 
         [EnumMember]
         DateRange,
+
+        // Names that callers use, each valued as the member of the same meaning.
+        All = None,
+        Year = CalendarYear,
+        Custom = DateRange,
+        CustomRange = DateRange,
     }
 }

@@ -528,6 +528,31 @@ namespace NORDABEX.BE.Configuration
         public string AdifOutputFile { get; set; } = string.Empty;
 
         /// <summary>
+        /// Look-up sources by rank (1 first) for current contacts; the settings form writes it and
+        /// data enrichment follows it.
+        /// </summary>
+        [DataMember]
+        public Dictionary<int, SourcePriorityEnum> ExternalSourcePriority { get; set; } = new Dictionary<int, SourcePriorityEnum>();
+
+        /// <summary>
+        /// The same ranking for historic contacts.
+        /// </summary>
+        [DataMember]
+        public Dictionary<int, SourcePriorityEnum> ExternalSourceHistoricPriority { get; set; } = new Dictionary<int, SourcePriorityEnum>();
+
+        [DataMember]
+        public bool UseCTYDatabaseOnHistoricCq { get; set; }
+
+        [DataMember]
+        public bool FlDigiEnabled { get; set; }
+
+        /// <summary>
+        /// FLDIGI's XML-RPC host[:port]; empty uses Constants.DefaultFLDigiAddress.
+        /// </summary>
+        [DataMember]
+        public string FLDigiAddress { get; set; } = string.Empty;
+
+        /// <summary>
         /// Deep-copied in Clone, unlike the obsolete single-connection members below, which are
         /// plain values or a shared dictionary.
         /// </summary>

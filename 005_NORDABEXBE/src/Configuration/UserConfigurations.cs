@@ -17,6 +17,11 @@ namespace NORDABEX.BE.Configuration
 
         #region Memberfunctions
         /// <summary>
+        /// The configurations, for callers that read the set as Values.
+        /// </summary>
+        public IEnumerable<UserConfiguration> Values => this;
+
+        /// <summary>
         /// Replaces any entry with the same ConfigurationId, so IDs stay unique and the new item
         /// goes to the end. A null item is ignored. This method hides List.Add rather than
         /// overriding it, so calls through a List&lt;UserConfiguration&gt; reference skip the

@@ -15,7 +15,7 @@ namespace NORDABEX.BE.Contact
     /// </summary>
     [DataContract(Namespace = "http//Log4OMNG/BE/CONTACT")]
     [Serializable]
-    public class QSO : IComparable, ICloneable
+    public partial class QSO : IComparable, ICloneable
     {
         /// <summary>
         /// Backing field for Action. It is set through the Action property so that Dirty stays in

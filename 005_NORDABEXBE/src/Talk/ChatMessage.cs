@@ -1,4 +1,4 @@
-using NORDABEX.Common.Message;
+// using NORDABEX.Common.Message; (no such namespace, and nothing here uses it)
 using NORDABEX.Logger;
 using Newtonsoft.Json;
 using System;

@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using NORDABEX.BE;
 using NORDABEX.BE.Contact;
 using NORDABEX.BE.Database;
@@ -189,6 +190,38 @@ namespace NORDABEX.INTERFACES
         DatabaseChecksEnum DatabaseUpgradeRequired(int upgradeToVersion);
 
         DatabaseChecksEnum PerformDatabaseUpdate(string scriptName, string dbVersion);
+
+        // The views of the logbook grid (020's UCQsoGrid and UserEditQSO). Each returns the
+        // matching contacts as a list of logs: one log per group for the grouped views, else a
+        // single log, and an empty list when nothing matches.
+        Task<List<Log>> GetLogAsync(QueryParameters queryParams, SortParameters qrySortParam);
+
+        List<Log> GetLastContacts();
+
+        List<Log> GetQsosByDateRange(int yearStart, int yearEnd, QueryParameters queryParams, SortParameters qrySortParam);
+
+        List<Log> GetQsosByDateRange(int yearStart, int yearEnd, string groupField, bool grouped, QueryParameters queryParams, SortParameters qrySortParam);
+
+        List<Log> GetQsosGroupByCallsign(QueryParameters queryParams, SortParameters qrySortParam);
+
+        List<Log> GetQsosGroupByCallsign(int qsoLimit);
+
+        List<Log> GetMatchingCallSignsByDailyOneTime(QueryParameters queryParams, SortParameters qrySortParam, bool todayOnly = false);
+
+        List<Log> GetCallsignsOnAir(QueryParameters queryParams, SortParameters qrySortParam);
+
+        List<Log> GetLogPull(QueryParameters queryParams, SortParameters qrySortParam);
+
+        List<Log> GetGotaStations(QueryParameters queryParams, SortParameters qrySortParam);
+
+        List<Log> GetQsosWithLikeMeta(string meta, QueryParameters queryParams, SortParameters qrySortParam);
+
+        List<Log> GetLogMonth(string month, QueryParameters queryParams, SortParameters qrySortParam);
+
+        /// <summary>
+        ///     Updates the QSO when its id is in the log, else inserts it; a virtual QSO is not written.
+        /// </summary>
+        bool InsertUpdateQso(QSO qso, bool isVirtual);
 
         /// <summary>
         /// Declared directly instead of through IDisposable, so a using block cannot take an

@@ -1,0 +1,4 @@
+// IValueHolder<T> (AbstractCacheManager.cs) is an IComponent; no member of it is called.
+internal interface IComponent
+{
+}
