@@ -2,7 +2,6 @@
 // not decoded: each lookup returns the key's number as text.
 internal static class ResourceKeys
 {
-    internal static string Get(int key) => key.ToString();
     internal static string GetString(int key) => key.ToString();
 }
 

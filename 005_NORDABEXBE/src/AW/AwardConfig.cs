@@ -113,6 +113,12 @@ namespace NORDABEX.BE.AW
         public bool ExcludeSatellite { get; set; } 
         [DataMember]
         public bool AdifGrantedOutput { get; set; } 
+        /// <summary>
+        /// A do-it-yourself configuration whose grant code goes to the ADIF output whatever the
+        /// award's AdifGrantedOutput says.
+        /// </summary>
+        [DataMember]
+        public bool DoItYourselfDynamic { get; set; }
         #endregion Properties
         /// <summary>
         /// Clone an instance of the object

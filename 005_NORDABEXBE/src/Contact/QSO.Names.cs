@@ -1,7 +1,16 @@
+using System.Runtime.Serialization;
+
 namespace NORDABEX.BE.Contact
 {
     public partial class QSO
     {
+        /// <summary>
+        /// Whether the station takes QSL cards through the bureau, as the callbook look-ups report
+        /// it. Not saved with the contact.
+        /// </summary>
+        [IgnoreDataMember]
+        public bool Bureau { get; set; }
+
         /// <summary>
         /// Logbook column names that the data layer and the statistics query by; the logbook table
         /// is QSOREC (TableNames.Log).
