@@ -22,8 +22,8 @@ namespace NORDABEX.BE
     }
 
     /// <summary>
-    /// The part's string resources. No resource file exists: the named ones find nothing (null)
-    /// and the numbered ones return their number as text.
+    /// The part's string resources. No resource file exists: the named ones find nothing (null,
+    /// or the key's name where a value is needed) and the numbered ones return their number as text.
     /// </summary>
     internal static class Resources
     {
@@ -33,7 +33,11 @@ namespace NORDABEX.BE
 
         internal static class Options
         {
-            internal static string ANTENNA_ISOTROPHIC => null;
+            /// <summary>
+            /// The default antenna id of a VOACAP request: the key's name, since a null id stops the
+            /// calculation.
+            /// </summary>
+            internal static string ANTENNA_ISOTROPHIC => nameof(ANTENNA_ISOTROPHIC);
         }
     }
 }

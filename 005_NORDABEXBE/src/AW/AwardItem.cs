@@ -93,7 +93,7 @@ namespace NORDABEX.BE.AW
             return dateTime >= ValidFrom && dateTime <= ValidTo; 
         }
 
-        public QsoReference GetReference(bool doNotGroup)
+        public QsoReference GetReference(bool doNotGroup = false)
         {
             try
             {

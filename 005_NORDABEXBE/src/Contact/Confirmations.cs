@@ -115,10 +115,10 @@ namespace NORDABEX.BE.Contact
     }
 
     /// <summary>
-    /// Returns the first entry of the type; with AddIfNeeded a new empty entry is appended and
+    /// Returns the first entry of the type; with update a new empty entry is appended and
     /// kept, otherwise null.
     /// </summary>
-    public Confirmation this[ConfirmationTypeEnum confirmationType, bool AddIfNeeded]
+    public Confirmation this[ConfirmationTypeEnum confirmationType, bool update]
     {
       get
       {
@@ -126,7 +126,7 @@ namespace NORDABEX.BE.Contact
         {
           if (confirm.ConfirmationType == confirmationType) return confirm;
         }
-        if (AddIfNeeded)
+        if (update)
         {
           Confirmation confirmation = new Confirmation(confirmationType);
           // base.Add keeps the returned object itself in the list, so callers' changes to it are
@@ -137,6 +137,11 @@ namespace NORDABEX.BE.Contact
         return null;
       }
     }
+
+    /// <summary>
+    /// The first entry of the type, or null (nothing is added).
+    /// </summary>
+    public Confirmation this[ConfirmationTypeEnum confirmationType] => this[confirmationType, false];
 
     /// <summary>
     /// Stores a clone and replaces any entry of the same type, so later changes to item do not

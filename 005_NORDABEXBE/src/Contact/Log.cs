@@ -14,6 +14,11 @@ namespace NORDABEX.BE.Contact
   {
     public string LogName = string.Empty;
 
+    /// <summary>
+    /// The logbook's id.
+    /// </summary>
+    public long ID { get; set; }
+
     public Log() { }
 
     /// <summary>

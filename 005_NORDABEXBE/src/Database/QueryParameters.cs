@@ -14,7 +14,8 @@ namespace NORDABEX.BE.Database
     /// </summary>
     [Serializable]
     [CollectionDataContract(Namespace = "http://NORDABEX/BE/DATABASE")]
-    public class QueryParameters
+    [Newtonsoft.Json.JsonObject]
+    public class QueryParameters : IEnumerable<QueryParameter>
     {
         /// <summary>
         /// Set name
@@ -445,5 +446,24 @@ namespace NORDABEX.BE.Database
         {
             get { return Parameters.Count > 0 || SearchConfirmation != null || SearchContactReference != null || SearchMyReference != null; }
         }
+
+        /// <summary>
+        /// The parameters, so a search can be written as a collection initializer.
+        /// </summary>
+        public IEnumerator<QueryParameter> GetEnumerator() => Parameters.GetEnumerator();
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+
+        // What the QSO grid's search box last asked for (the grid logs it with each search), and
+        // the logbook a grid shows alone (0: every logbook).
+        public string ColSearchTerm { get; set; } = string.Empty;
+        public string RadioSearchTerm { get; set; } = string.Empty;
+        public bool FromChecked { get; set; }
+        public DateTime FromDate { get; set; }
+        public bool ToChecked { get; set; }
+        public DateTime ToDate { get; set; }
+        public int DateRangeLimit { get; set; }
+        public DateTime OnlyServiceDate { get; set; }
+        public long ExclusiveLogId { get; set; }
     }
 }

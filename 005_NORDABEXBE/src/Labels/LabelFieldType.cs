@@ -73,5 +73,66 @@ namespace NORDABEX.BE.Labels
         /// </summary>
         [EnumMember]
         CustomText = 990,
+
+        // Fields that the label designers place and the list lacked (values of their own).
+        [EnumMember]
+        MyName = 11,
+        [EnumMember]
+        MyQTH = 12,
+        [EnumMember]
+        QsoGrid = 240,
+        [EnumMember]
+        QsoQTH = 241,
+        [EnumMember]
+        QrCallsign = 300,
+        [EnumMember]
+        QrDate = 301,
+        [EnumMember]
+        QrLocator = 302,
+        [EnumMember]
+        QrName = 303,
+        [EnumMember]
+        QrQTH = 304,
+        [EnumMember]
+        SURNAME = 511,
+        [EnumMember]
+        STREET1 = 521,
+        [EnumMember]
+        STREET2 = 522,
+        [EnumMember]
+        OpCity = 531,
+        [EnumMember]
+        STATE = 532,
+        [EnumMember]
+        ZIP_POSTAL_CODE = 533,
+        [EnumMember]
+        QSL_QSO_GRID_2 = 600,
+        [EnumMember]
+        LINE = 991,
+
+        // Names that the label designers use, each valued as the field of the same meaning.
+        MyCallsign = StationCallsign,
+        MyAddress = ReturnAddress,
+        QsoCallsign = Callsign,
+        CALL = Callsign,
+        QsoName = ContactName,
+        QSL_VIA = Manager,
+        QSO_DATE = QsoDate,
+        TIME_ON = QsoTime,
+        QsoBand = Band,
+        BAND = Band,
+        QsoMode = Mode,
+        MODE = Mode,
+        QsoRstSent = RstSent,
+        QsoRstRcvd = RstReceived,
+        QsoCountry = QslCountry,
+        QsoNotes = Notes,
+        ReceiverInfo = AddressTo,
+        OpName = AddressName,
+        NAME = AddressName,
+        OpAddress = AddressLines,
+        OpCountry = AddressCountry,
+        CITY = OpCity,
+        TEXT = CustomText,
     }
 }

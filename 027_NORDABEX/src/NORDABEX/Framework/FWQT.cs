@@ -14,7 +14,7 @@ namespace NORDABEX.Framework
         /// <summary>
         /// 解码Q表中的bool型的数据各式使用
         /// </summary>
-        public static bool DecodeQUBoolean(byte[] buffer, ref int offset)
+        public static bool DecodeQUBoolean(this byte[] buffer, ref int offset)
         {
             // Only an offset beyond the end is caught here. offset == Length and a null buffer
             // reach the try, which throws, logs and returns a neutral value.
@@ -74,7 +74,7 @@ namespace NORDABEX.Framework
         /// <summary>
         /// 解码Q表中的uint32型的数据各式使用
         /// </summary>
-        public static uint DecodeQUINT32(byte[] buffer, ref int offset)
+        public static uint DecodeQUINT32(this byte[] buffer, ref int offset)
         {
             if (buffer != null && offset > buffer.Length)
             {
@@ -171,7 +171,7 @@ namespace NORDABEX.Framework
         /// <summary>
         /// 解码Q表中的long型的数据各式使用
         /// </summary>
-        public static long DecodeQUINT64(byte[] buffer, ref int offset)
+        public static long DecodeQUINT64(this byte[] buffer, ref int offset)
         {
             if (buffer != null && offset > buffer.Length)
             {
@@ -195,7 +195,7 @@ namespace NORDABEX.Framework
         /// <summary>
         /// 解码Q表中的UTF8型的数据各式使用
         /// </summary>
-        public static string DecodeQUTF8(byte[] buffer, ref int offset)
+        public static string DecodeQUTF8(this byte[] buffer, ref int offset)
         {
             if (buffer != null && offset > buffer.Length)
             {

@@ -83,6 +83,18 @@ namespace NORDABEX.Logger
             set { lastException = value; }
         }
 
+        // Like LogCat, the switches of the main window's "log UDP" and "log chat" menu items.
+        public static bool LogUdp { get; set; }
+        public static bool LogTalk { get; set; }
+
+        // Source names that callers pass in place of the caller's file path.
+        public static class Categories
+        {
+            public const string EXCEPTION = "EXCEPTION";
+        }
+
+        public const string Redirect = "Redirect";
+
         public static bool LogCat
         {
             get { return logCat; }
@@ -476,14 +488,14 @@ namespace NORDABEX.Logger
         /// Error writes always close a pending timer for this caller, if one exists, and print its
         /// duration.
         /// </summary>
-        public static void Write(string message, Exception exception, LogTarget target = LogTarget.Generic, [CallerMemberName] string callerMemberName = "", [CallerFilePath] string callerFilePath = "", [CallerLineNumber] int callerLineNumber = 0)
+        public static bool Write(string message, Exception exception, LogTarget target = LogTarget.Generic, [CallerMemberName] string callerMemberName = "", [CallerFilePath] string callerFilePath = "", [CallerLineNumber] int callerLineNumber = 0)
         {
-            if (Level.Error > CurrentLogLevel) return;
-            if (!isInitialized) return;
+            if (Level.Error > CurrentLogLevel) return false;
+            if (!isInitialized) return false;
             try
             {
                 var loggersNow = GetLoggers(target);
-                if (loggersNow.Count == 0) return;
+                if (loggersNow.Count == 0) return false;
 
                 string signatureFileName = string.Empty;
                 string signatureMethodName = string.Empty;
@@ -525,22 +537,23 @@ namespace NORDABEX.Logger
 
                 DebugLogUpdatedEvent?.Invoke(formattedLog, Level.Error);
             }
-            catch { }
+            catch { return false; }
+            return true;
         }
 
         /// <summary>
         /// When elapsed is false, any open timer for this caller is still closed by the
         /// "LOG_IGNORE" path.
         /// </summary>
-        public static void Write(string message, Level level, Exception exception, bool elapsed = false, string elapsedKey = "", LogTarget target = LogTarget.Generic, [CallerMemberName] string callerMemberName = "", [CallerFilePath] string callerFilePath = "", [CallerLineNumber] int callerLineNumber = 0)
+        public static bool Write(string message, Level level, Exception exception, bool elapsed = false, string elapsedKey = "", LogTarget target = LogTarget.Generic, [CallerMemberName] string callerMemberName = "", [CallerFilePath] string callerFilePath = "", [CallerLineNumber] int callerLineNumber = 0)
         {
-            if (level > CurrentLogLevel) return;
-            if (!isInitialized) return;
+            if (level > CurrentLogLevel) return false;
+            if (!isInitialized) return false;
 
             try
             {
                 var loggersNow = GetLoggers(target);
-                if (loggersNow.Count == 0) return;
+                if (loggersNow.Count == 0) return false;
 
                 string signatureFileName = string.Empty;
                 string signatureMethodName = string.Empty;
@@ -587,7 +600,8 @@ namespace NORDABEX.Logger
                 }
                 DebugLogUpdatedEvent?.Invoke(formattedLog, level);
             }
-            catch { }
+            catch { return false; }
+            return true;
         }
 
         /// <summary>
@@ -828,6 +842,14 @@ namespace NORDABEX.Logger
             // under the first line. Only "\r\n" is handled; a bare "\n" is left as is.
             return rev.Replace("\r\n", "\r\n" + new string(' ', 38));
         }
+
+        // Callers that name the writing method and assembly themselves (logSource, logAssemblyName):
+        // those stand where the compiler would put the caller's method and file.
+        public static void Write(string message, string logSource, string logAssemblyName) => Write(message, false, string.Empty, LogTarget.Generic, logSource, logAssemblyName);
+        public static void Write(string message, bool elapsed, string logSource, string logAssemblyName) => Write(message, elapsed, string.Empty, LogTarget.Generic, logSource, logAssemblyName);
+        public static bool Write(string message, Exception exception, string logSource, string logAssemblyName) => Write(message, exception, LogTarget.Generic, logSource, logAssemblyName);
+        public static void Write(Exception exception, string logSource, string logAssemblyName) => Write(exception, LogTarget.Generic, logSource, logAssemblyName);
+        public static void Write(string message, Level level, bool elapsed, string logSource, string logAssemblyName) => Write(message, level, elapsed, string.Empty, LogTarget.Generic, logSource, logAssemblyName);
 
         public static Dictionary<string, int> CurrentInternalProcess
         {
