@@ -8,7 +8,8 @@ dotnet build tests/NORDABEX.Tests/NORDABEX.Tests.csproj -nologo -v q -clp:NoSumm
 runner="$(find ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472 -name xunit.console.exe | head -1)"
 result="$(mktemp -d)/result.xml"
 status=0
-(cd out && xvfb-run -a mono "$runner" NORDABEX.Tests.dll -xml "$result" -parallel none) || status=$?
+# The serial-keyer tests key through socat pseudo-terminals: stubs/ptymodem holds their DTR/RTS lines.
+(cd out && xvfb-run -a env LD_PRELOAD="$PWD/libptymodem.so" mono "$runner" NORDABEX.Tests.dll -xml "$result" -parallel none -noshadow) || status=$?
 python3 - "$result" <<'PY'
 import sys, xml.etree.ElementTree as ET
 try:

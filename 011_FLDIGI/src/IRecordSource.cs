@@ -4,3 +4,6 @@ interface IRecordSource<T> : IRecordSource {
     /// </summary>
     IRecordCursor<T> GetEnumerator();
 }
+
+interface IRecordSource {
+}

@@ -3,6 +3,7 @@ using System.IO.Ports;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using NORDABEX.BL.KeyerEngine;
 
 namespace NORDABEX.BL.Winkeyer
 {

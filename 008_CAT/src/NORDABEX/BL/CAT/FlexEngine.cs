@@ -126,6 +126,10 @@ namespace NORDABEX.BL.CAT
         {
 
         }
+
+        public void SendAudioStream(string audioFileName)
+        {
+        }
         #endregion
     }
 }

@@ -271,7 +271,7 @@ namespace NORDABEX.BL.Cluster
             // known DXCC (greater than zero), and award parsing is enabled.
             if (!item.ProcessedWithThrottling && (item.NoteList.Count > 0 && (item.Country.Dxcc > 0 && ProgramStorage.ProgramConfig.ClusterAwardParse)))
             {
-                var awardTemp = await AwardParser.ParseStringAsync(item.NoteList, item.Country.Dxcc, DateTime.UtcNow, item.Band, item.SpotMode, item.EmissionType, excludedAwards: ProgramStorage.RunningConfig.ExcludedAwardsList);
+                var awardTemp = await AwardParser.ParseStringAsync(item.NoteList, item.Country.Dxcc, DateTime.UtcNow, item.Band, item.SpotMode, item.EmissionType, exclusionList: ProgramStorage.RunningConfig.ExcludedAwardsList);
 
                 item.References = awardTemp;
             }

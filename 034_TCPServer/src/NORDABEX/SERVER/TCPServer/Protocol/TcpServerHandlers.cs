@@ -1,0 +1,6 @@
+using NORDABEX.TCPServer;
+
+namespace NORDABEX.SERVER.TCPServer.Protocol
+{
+    public delegate void TcpServerConnectionChanged(TcpServerConnection connection);
+}
