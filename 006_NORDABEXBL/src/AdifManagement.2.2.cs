@@ -1,5 +1,5 @@
 using NORDABEX.BE;
-using NORDABEX.BE.EnumProvider;
+// using NORDABEX.BE.EnumProvider; (namespace declared nowhere)
 using NORDABEX.Framework;
 using System;
 using System.Collections.Concurrent;
@@ -15,7 +15,7 @@ namespace NORDABEX.BL {
 
         #region "PRIVATE METHODS"
         /** Construye un campo ADIF tipo string */
-        private string BuildStringField(string fieldName, string value, List<string> allowedFields, string defaultValue) {
+        private string AdifString(string fieldName, string value, List<string> allowedFields, string defaultValue) {
             try {
                 // A null or empty allowedFields list lets every field through, and names match
                 // case-insensitively. The default check runs on the raw value before trimming, so
@@ -39,7 +39,7 @@ namespace NORDABEX.BL {
             catch { return string.Empty; }
         }
         /** Construye un campo ADIF tipo Hertios */
-        private string BuildFrequencyField(string fieldName, decimal frequency, List<string> allowedFields) {
+        private string AdifFrequency(string fieldName, decimal frequency, List<string> allowedFields) {
             try {
                 if (frequency == 0 ||
                     (allowedFields != null && allowedFields.Count > 0 && !allowedFields.Contains(fieldName, StringComparer.OrdinalIgnoreCase))) { return string.Empty; }
@@ -57,7 +57,7 @@ namespace NORDABEX.BL {
             catch { return string.Empty; }
         }
         /** Construye un campo ADIF tipo DECIMAL() */
-        private string BuildDecimalField(string fieldName, decimal value, List<string> allowedFields, decimal defaultValue = 0) {
+        private string AdifDecimal(string fieldName, decimal value, List<string> allowedFields, decimal defaultValue = 0) {
             try {
                 if (value == defaultValue ||
                     (allowedFields != null && allowedFields.Count > 0 && !allowedFields.Contains(fieldName, StringComparer.OrdinalIgnoreCase))) { return string.Empty; }
@@ -72,7 +72,7 @@ namespace NORDABEX.BL {
             catch { return string.Empty; }
         }
         /** Construye un campo ADIF tipo DECIMAL() */
-        private string BuildDoubleField(string fieldName, double value, List<string> allowedFields, double defaultValue = 0) {
+        private string AdifDecimal(string fieldName, double value, List<string> allowedFields, double defaultValue = 0) {
             try {
                 if (value == defaultValue ||
                     (allowedFields != null && allowedFields.Count > 0 && !allowedFields.Contains(fieldName, StringComparer.OrdinalIgnoreCase))) { return string.Empty; }
@@ -87,7 +87,7 @@ namespace NORDABEX.BL {
             catch { return string.Empty; }
         }
         /** Construye un campo ADIF tipo INTEGER() */
-        private string BuildIntegerField(string fieldName, int value, List<string> allowedFields, int defaultValue = 0) {
+        private string AdifInt(string fieldName, int value, List<string> allowedFields, int defaultValue = 0) {
             try {
                 if (value == defaultValue ||
                     (allowedFields != null && allowedFields.Count > 0 && !allowedFields.Contains(fieldName, StringComparer.OrdinalIgnoreCase))) { return string.Empty; }
@@ -98,7 +98,7 @@ namespace NORDABEX.BL {
             catch { return string.Empty; }
         }
         /** Construye un campo ADIF tipo BOLEANO */
-        private string BuildBooleanField(string fieldName, bool value, List<string> allowedFields) {
+        private string AdifBool(string fieldName, bool value, List<string> allowedFields) {
             // Boolean fields are never skipped for their value, only by the allowedFields filter,
             // so false is written too. A null fieldName throws here because there is no try.
             if (allowedFields != null && allowedFields.Count > 0 && !allowedFields.Contains(fieldName, StringComparer.OrdinalIgnoreCase)) { return string.Empty; }
@@ -132,7 +132,7 @@ namespace NORDABEX.BL {
             catch { return string.Empty; }
         }
         /** Construye un campo ADIF tipo GROUP() con MULTI-STRING  */
-        private string BuildGroupField(string fieldName, Dictionary<string, string> groups, List<string> allowedFields) {
+        private string AdifDictionary(string fieldName, Dictionary<string, string> groups, List<string> allowedFields) {
             try {
                 // A null groups dictionary throws on Count and ends in the catch, giving an empty
                 // string.
@@ -151,7 +151,7 @@ namespace NORDABEX.BL {
             catch { return string.Empty; }
         }
         /** Construye un campo ADIF tipo MULTI-GROUP */
-        private string BuildMultiGroupField(string fieldName, string value, List<string> allowedFields) {
+        private string AdifCustomString(string fieldName, string value, List<string> allowedFields) {
             // Only the length step below is guarded here. A failure elsewhere in this method
             // reaches the caller.
             if (string.IsNullOrWhiteSpace(value) ||

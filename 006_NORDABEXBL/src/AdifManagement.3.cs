@@ -2,7 +2,7 @@ using NORDABEX.BE;
 using NORDABEX.BE.AW;
 using NORDABEX.BE.Contact;
 using NORDABEX.Common;
-using NORDABEX.Framework.DataAccessLayer;
+// using NORDABEX.Framework.DataAccessLayer; (namespace declared nowhere)
 using NORDABEX.Logger;
 using NORDABEX.Storage;
 using System;

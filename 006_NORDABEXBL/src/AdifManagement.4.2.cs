@@ -5,9 +5,9 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using NORDABEX.BE;
-using NORDABEX.BE.Awards;
+using NORDABEX.BE.AW;
 using NORDABEX.BE.Contact;
-using NORDABEX.BL.AWARDS;
+using NORDABEX.BL.AW;
 using NORDABEX.BL.CAT;
 using NORDABEX.BL.DATASEARCH;
 using NORDABEX.Common;
@@ -52,7 +52,7 @@ namespace NORDABEX.BL
                 // field. The consumed text is removed from the front of the record.
                 while (record.Length > 0)
                 {
-                    if (record.Replace("<EOR>", string.Empty).Trim() != "<EOR>")
+                    if (record.Replace("<EOR>", string.Empty).Trim() != string.Empty)
                     {
                         var indexOf = record.IndexOf("<", 0, StringComparison.Ordinal);
                         aux = record.Substring(indexOf, record.IndexOf("<", indexOf + 1, StringComparison.Ordinal) - indexOf);
@@ -432,7 +432,7 @@ namespace NORDABEX.BL
                 }
                 else if (adifData.ContainsKey("station_callsign"))
                 {
-                    qso.StationCountry = ProgramStorage.TheCountries.SearchCallsign(adifData["station_callsign"], isStationCall: true);
+                    qso.StationCountry = ProgramStorage.TheCountries.SearchCallsign(adifData["station_callsign"]);
                 }
                 else
                 {
@@ -795,7 +795,7 @@ namespace NORDABEX.BL
                         var gridsquare = qso.Gridsquare;
                         var hasZoneTags = qso.QsoTag.ContainsKey("cqzone") || qso.QsoTag.ContainsKey("ituzone");
 
-                        await DataEnrichManagement.EnrichQsoDataAsync(qso, updateIfNewInformation: true, onlyDxccEntity: false, hasZoneTags, cancellationToken);
+                        await DataEnrichManagement.EnrichQsoDataAsync(qso, hasZoneTags);
                         if (dxcc3 != qso.QsoCountry.Dxcc)
                         {
                             LogEvent?.Invoke(LogHandle, $"{qso.LogInformation}: Fixing QSO Dxcc from {dxcc3} to {qso.QsoCountry.Dxcc}");
@@ -827,7 +827,7 @@ namespace NORDABEX.BL
                     {
                         // This lookup uses only callsign and date, and its result is compared with
                         // the contact without replacing its fields.
-                        var qso3 = await DataEnrichManagement.EnrichQsoDataAsync(qso.Callsign, qso.QsoDate, false, false, cancellationToken);
+                        var qso3 = await DataEnrichManagement.EnrichQsoDataAsync(qso.Callsign, qso.QsoDate, false);
                         if (qso3.QsoCountry.Dxcc != qso.QsoCountry.Dxcc)
                         {
                             LogEvent?.Invoke(LogHandle, $"{qso.LogInformation}: Fixing QSO Dxcc from {qso.QsoCountry.Dxcc} to {qso3.QsoCountry.Dxcc}");

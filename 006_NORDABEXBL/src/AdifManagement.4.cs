@@ -41,7 +41,7 @@ namespace NORDABEX.BL
                 
                 ProgramStorage.AddProcess("Adif Import", RunningProcessType.Background);
                 
-                if (pAdifContent.Contains("EOR>"))
+                if (!pAdifContent.Contains("EOR>"))
                 {
                     LogWriter.Write("UnsupportedAdifFormat", Level.Warning);
                     return new Log();
@@ -53,7 +53,7 @@ namespace NORDABEX.BL
                 
                 // The header marker and lowercase record ends are normalised before splitting,
                 // because the split and the IndexOf below match only the exact "<EOR>" text.
-                pAdifContent = pAdifContent.Replace("<EOH>", "");
+                pAdifContent = pAdifContent.Replace("<EOH>", "<EOR>");
                 pAdifContent = pAdifContent.Replace("<PROGRAMID:8>Log4OMv2<EOR>","<EOR>");
                 pAdifContent = pAdifContent.Replace("<eor>", "<EOR>");
                 
@@ -95,7 +95,7 @@ namespace NORDABEX.BL
                         {
                             throw new OperationCanceledException("Parsing of ADIF stopped intentionally");
                         }
-                        qso = await ParseQsoAsync(rawQso, pCheck, pOnlyOfficial);
+                        qso = await ProcessAdifSpecificationAsync(rawQso, pCheck, pCT);
                         
                         if (qso.Valid || pOnlyValid)
                         {

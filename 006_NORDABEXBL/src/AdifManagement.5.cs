@@ -50,7 +50,7 @@ public partial class AdifManagement
             try
             {
                 this.startTime = DateTime.UtcNow;
-                qso = await ConvertAdifToQso(stDataEntity, check, validate);
+                qso = await ProcessAdifSpecificationAsync(stDataEntity, check, System.Threading.CancellationToken.None);
             }
             catch (Exception ex)
             {
@@ -62,7 +62,7 @@ public partial class AdifManagement
             switch (typeAward)
             {
                 case Common.AwardSearchEnum.WAS:
-                  await AwardParser.ParseQsoAsync(qso);
+                  await AwardParser.ParseQsoAsync(qso, false);
                   break;
 
                 case Common.AwardSearchEnum.WAC:

@@ -4,7 +4,7 @@ using System.Globalization;
 using System.Linq;
 using System.Text;
 using NORDABEX.BE;
-using NORDABEX.BE.Awards;
+using NORDABEX.BE.AW;
 using NORDABEX.BE.Contact;
 using NORDABEX.Common;
 using NORDABEX.Framework;
@@ -23,7 +23,7 @@ namespace NORDABEX.BL
         /// unchanged to each Adif* helper. When tempQso is true the internal extension fields are
         /// left out, but the group header line is still written at the end.
         /// </summary>
-        private void AddAdifAllFieldsExtraInternal(bool tempQso, StringBuilder stringBuilder, QSO contact, List<string> fields)
+        private void FormatQsoToAdifString(bool tempQso, StringBuilder stringBuilder, QSO contact, List<string> fields)
         {
             #region Main Grid Contact Fields
 
@@ -330,7 +330,7 @@ namespace NORDABEX.BL
             // repeats. Example: granted {"A","B"} and {"B"} with both listed gives "A,B".
             List<string> gridList = new List<string>();
             foreach (QsoReference item in contact.ContactReferenceList.Where(p =>
-                (p.Type & ReferenceTypeEnum.SummitsOnTheAir) > 0))
+                p.AwardCode == ReferenceTypeEnum.SummitsOnTheAir))
             {
                 foreach (string grid in item.Granted)
                 {

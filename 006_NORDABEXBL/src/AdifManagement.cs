@@ -8,6 +8,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using NORDABEX.BE;
+using Contact = NORDABEX.BE.Contact; // the file names its types Contact.QSO, Contact.Log
 using NORDABEX.Common;
 using NORDABEX.Logger;
 using NORDABEX.Storage;
@@ -35,6 +36,7 @@ namespace NORDABEX.BL
 
         private List<string> processedItems = new List<string>();
 
+#if ADIF_IMPORT_BY_FILE_LINES // repeat of ImportAdifAsync/ImportAdifFileAsync in AdifManagement.4.cs, which is built: its ImportAdifAsync takes the ADIF text that the callers pass
         /// <summary>
         /// Import an ADIF file
         /// </summary>
@@ -212,6 +214,7 @@ namespace NORDABEX.BL
             }
             return log;
         }
+#endif
 
         /// <summary>
         /// The message argument is not passed on; subscribers always receive an empty string.
@@ -236,9 +239,9 @@ namespace NORDABEX.BL
             try
             {
                 stopwatch.Start();
-                Contact.QSO qso = await this.ImportLogEntryAsync(internalLogString, check, isRunningOnStartUp);
+                Contact.QSO qso = await this.InsertEntityFromAdif(internalLogString, check, false, award);
                 // The single-QSO path resets the end time to default(DateTime).
-                qso.Operation.EndTime = default(DateTime);
+                qso.QsoEndDate = default(DateTime);
                 stopwatch.Stop();
                 return qso;
             }
@@ -255,6 +258,7 @@ namespace NORDABEX.BL
             return null;
         }
 
+#if ADIF_IMPORT_BY_FILE_LINES // written against another QSO model (Operation, MustBeUpdated, ContestBroker): repeat of InsertEntityFromAdif (AdifManagement.5.cs), which ImportQsoAsync now calls
         private async Task<Contact.QSO> ImportLogEntryAsync(string logString, CheckEnum check, bool isRunningOnStartUp)
         {
             Contact.QSO qso = new Contact.QSO(isRunningOnStartUp);
@@ -359,6 +363,7 @@ namespace NORDABEX.BL
                 return qso;
             }
         }
+#endif
 
         /// <summary>
         /// This returns the upper-cased field name and puts the trimmed text after the first '&gt;'
@@ -414,9 +419,9 @@ namespace NORDABEX.BL
                     stringBuilder.AppendLine("Copyright Sample Logger 2017-" + DateTime.Now.ToLongDateString());
                     stringBuilder.AppendLine("ADIF Export from Sample Logger");
                     stringBuilder.AppendLine();
-                    stringBuilder.Append(TagValueToString("ADIF_VER", NORDABEX.Common.Constants.AdifVersion, null, string.Empty));
-                    stringBuilder.Append(TagValueToString("PROGRAMID", NORDABEX.Common.Constants.Log4OM2ApplicationName, null, string.Empty));
-                    stringBuilder.Append(TagValueToString("PROGRAMVERSION", Assembly.GetExecutingAssembly().GetName().Version.ToString(), null, string.Empty));
+                    stringBuilder.Append(AdifString("ADIF_VER", NORDABEX.Common.Constants.AdifVersion, null, string.Empty));
+                    stringBuilder.Append(AdifString("PROGRAMID", NORDABEX.Common.Constants.Log4OM2ApplicationName, null, string.Empty));
+                    stringBuilder.Append(AdifString("PROGRAMVERSION", Assembly.GetExecutingAssembly().GetName().Version.ToString(), null, string.Empty));
                     stringBuilder.AppendLine("<EOH>");
                     writer.WriteLine(stringBuilder.ToString());
                     stringBuilder = new StringBuilder();
@@ -503,9 +508,9 @@ namespace NORDABEX.BL
                     stringBuilder.AppendLine("Copyright Sample Logger 2017-" + DateTime.Now.ToLongDateString());
                     stringBuilder.AppendLine("ADIF Export from Sample Logger");
                     stringBuilder.AppendLine();
-                    stringBuilder.Append(TagValueToString("ADIF_VER", NORDABEX.Common.Constants.AdifVersion, null, string.Empty));
-                    stringBuilder.Append(TagValueToString("PROGRAMID", NORDABEX.Common.Constants.Log4OM2ApplicationName, null, string.Empty));
-                    stringBuilder.Append(TagValueToString("PROGRAMVERSION", NORDABEX.Common.Constants.Log4OM2ProgramVersion, null, string.Empty));
+                    stringBuilder.Append(AdifString("ADIF_VER", NORDABEX.Common.Constants.AdifVersion, null, string.Empty));
+                    stringBuilder.Append(AdifString("PROGRAMID", NORDABEX.Common.Constants.Log4OM2ApplicationName, null, string.Empty));
+                    stringBuilder.Append(AdifString("PROGRAMVERSION", NORDABEX.Common.Constants.Log4OM2ProgramVersion, null, string.Empty));
                     stringBuilder.AppendLine("<EOH>");
                 }
                 foreach (Contact.QSO current in log)

@@ -119,7 +119,7 @@ namespace NORDABEX.BL
                                                 continue;
                                             }
 
-                                            if (await QsoManagement.AddQsoAsync(qso, adifMonitor.UpdateExternalSources, adifMonitor.AutoUpload, AwardSearchEnum.Search, true))
+                                            if (await QsoManagement.AddQsoAsync(qso, adifMonitor.UpdateExternalSources, adifMonitor.AutoUpload, AwardSearchEnum.Search, true, true))
                                             {
                                                 LogWriter.Write($"ADIF Monitor: {adifMonitor.FileName} Qso added {qso.Keys}");
                                             }

@@ -1,7 +1,7 @@
 using NORDABEX.BE;
 using NORDABEX.Common;
 using NORDABEX.Logger;
-using NORDABEX.Properties;
+// using NORDABEX.Properties; (namespace declared nowhere)
 using NORDABEX.Storage;
 using NAudio.Wave;
 using System;
@@ -281,7 +281,7 @@ namespace NORDABEX.BL
                 // waveReader is kept in a field so DisposeAudio can close it after the loop
                 // wrapper stops playing.
                 waveReader = new WaveFileReader(Resources.dtmf_5);
-                var loop = new LoopStream(waveReader);
+                var loop = new RepeatingWaveStream(waveReader);
 
                 waveOut.DeviceNumber = deviceNumber;
                 waveOut.Init(loop);

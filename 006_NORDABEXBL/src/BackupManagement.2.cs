@@ -54,7 +54,7 @@ namespace NORDABEX.BL
 
                 // Fills _userCallsign through the ref argument. Every backup file name starts with
                 // this value.
-                FwHam.ExtractCallsign(ProgramStorage.RunningConfig.StationCallsign, ref this._userCallsign, true);
+                FwHam.ExtractCallsign(ProgramStorage.RunningConfig.StationCallsign, out this._userCallsign, true);
 
                 ProgramStorage.AddProcess("Backup", RunningProcessType.SupportProcess, true);
 

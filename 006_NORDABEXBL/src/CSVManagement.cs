@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.IO;
-using NORDABEX.BE.Awards;
+using NORDABEX.BE.AW;
 using NORDABEX.Common;
 using NORDABEX.Logger;
 using NORDABEX.Storage;

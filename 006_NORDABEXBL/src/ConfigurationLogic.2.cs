@@ -1,8 +1,8 @@
 using NORDABEX.BE;
 using NORDABEX.BE.Configuration;
 using NORDABEX.BE.Configuration.CAT;
-using NORDABEX.BE.Configuration.DataSearch;
-using NORDABEX.BE.Extensions;
+// using NORDABEX.BE.Configuration.DataSearch; (namespace declared nowhere)
+// using NORDABEX.BE.Extensions; (namespace declared nowhere)
 using NORDABEX.Common;
 using NORDABEX.Framework;
 using NORDABEX.Logger;
@@ -33,7 +33,7 @@ namespace NORDABEX.BL
             try
             {
 
-                LogWriter.Write("Load Configuration", needTime: false);
+                LogWriter.Write("Load Configuration", elapsed: false);
 
                 ProgramStorage.AddProcess("LoadConfig", RunningProcessType.Shared);
 
@@ -103,7 +103,7 @@ namespace NORDABEX.BL
                 {
                     var configFile = (ProgramConfiguration)FwFile.JsonDeserializeObject(typeof(ProgramConfiguration), xmlConfigFilePath);
 
-                    LogWriter.Write("Configuration file loaded " + xmlConfigFilePath, needTime: false);
+                    LogWriter.Write("Configuration file loaded " + xmlConfigFilePath, elapsed: false);
 
                     try
                     {
@@ -128,7 +128,7 @@ namespace NORDABEX.BL
                         LogWriter.Write("Not able to create backup copy of config file ", ex);
                     }
 
-                    LogWriter.Write("Check user configs", needTime: false);
+                    LogWriter.Write("Check user configs", elapsed: false);
 
                     // Missing or empty collections are refilled so the rest of the program can
                     // iterate them without null checks. PreferredBands is seeded from
@@ -137,7 +137,7 @@ namespace NORDABEX.BL
                     {
                         if (userConfig.PreferredBands == null || userConfig.PreferredBands.Count == 0)
                         {
-                            LogWriter.Write("User config PreferredBands is null or empty, reset - " + userConfig.ConfigurationId.ToString(), needTime: false);
+                            LogWriter.Write("User config PreferredBands is null or empty, reset - " + userConfig.ConfigurationId.ToString(), elapsed: false);
 
                             userConfig.PreferredBands = new Bands();
                             userConfig.PreferredBands.AddRange(ProgramStorage.TheBands);
@@ -150,7 +150,7 @@ namespace NORDABEX.BL
 
                         if (userConfig.PreferredModes == null || userConfig.PreferredModes.Count == 0)
                         {
-                            LogWriter.Write("User config PreferredModes is null or empty, reset - " + userConfig.ConfigurationId.ToString(), needTime: false);
+                            LogWriter.Write("User config PreferredModes is null or empty, reset - " + userConfig.ConfigurationId.ToString(), elapsed: false);
 
                             userConfig.PreferredModes = new Modes();
                             userConfig.PreferredModes.Add(new Mode("CW"));
@@ -162,7 +162,7 @@ namespace NORDABEX.BL
                     
                         if (userConfig.ConfirmationView == null || userConfig.ConfirmationView.Count == 0)
                         {
-                            LogWriter.Write("User config ConfirmationView is null or empty, reset - " + userConfig.ConfigurationId.ToString(), needTime: false);
+                            LogWriter.Write("User config ConfirmationView is null or empty, reset - " + userConfig.ConfigurationId.ToString(), elapsed: false);
 
                             userConfig.ConfirmationView = new List<ConfirmationTypeEnum>();
                             userConfig.ConfirmationView.Add(ConfirmationTypeEnum.All);
@@ -170,7 +170,7 @@ namespace NORDABEX.BL
 
                     }
 
-                    LogWriter.Write("Check configurationVersion", needTime: false);
+                    LogWriter.Write("Check configurationVersion", elapsed: false);
 
                     // The version is only ever raised here, never lowered.
                     if (configFile.ConfigurationVersion < Constants.Log4OM2ProgramVersionId)
@@ -179,7 +179,7 @@ namespace NORDABEX.BL
                     }
 
 
-                    LogWriter.Write("Check connections", needTime: false);
+                    LogWriter.Write("Check connections", elapsed: false);
 
                     foreach (var userConfig in configFile.UserConfigs)
                     {
@@ -218,7 +218,7 @@ namespace NORDABEX.BL
                 }
                 else
                 {
-                    LogWriter.Write("Configuration file not found, default will be load", needTime: false);
+                    LogWriter.Write("Configuration file not found, default will be load", elapsed: false);
 
                     var newConfig = new ProgramConfiguration()
                     {
@@ -276,22 +276,22 @@ namespace NORDABEX.BL
 
                     xmlConfigFilePathPersonalData = FwFile.ComposeFilename(Constants.fileNameConfigXmlV2_0, ActionEnum.Backup, flagCheckIfExists: false, userfolder);
 
-                    LogWriter.Write("Serialize configuration file in backup mode " + xmlConfigFilePathPersonalData, needTime: false);
+                    LogWriter.Write("Serialize configuration file in backup mode " + xmlConfigFilePathPersonalData, elapsed: false);
 
                     FwFile.JsonSerializeObject(configuration, xmlConfigFilePathPersonalData);
 
-                    LogWriter.Write("Configuration data saved", needTime: false);
+                    LogWriter.Write("Configuration data saved", elapsed: false);
                 }
                 catch (Exception ex)
                 {
                     LogWriter.Write("Not Able to save configuration file " + xmlConfigFilePathPersonalData, LogWriter.Level.Warn, ex, false);
                 }
 
-                LogWriter.Write("Serialize configuration file " + xmlConfigFilePath, needTime: false);
+                LogWriter.Write("Serialize configuration file " + xmlConfigFilePath, elapsed: false);
 
                 FwFile.JsonSerializeObject(configuration, xmlConfigFilePath);
 
-                LogWriter.Write("Configuration data saved", needTime: false);
+                LogWriter.Write("Configuration data saved", elapsed: false);
 
             }
             catch (Exception ex)
@@ -341,11 +341,11 @@ namespace NORDABEX.BL
                 safeCfg.ProgramVersion = Application.ProductVersion;
                 safeCfg.ConfigurationVersion = Constants.Log4OM2ProgramVersionId;
 
-                LogWriter.Write("Serialize configuration file " + filePath, needTime: false);
+                LogWriter.Write("Serialize configuration file " + filePath, elapsed: false);
 
                 FwFile.JsonSerializeObject(safeCfg, filePath);
 
-                LogWriter.Write("Configuration data saved", needTime: false);
+                LogWriter.Write("Configuration data saved", elapsed: false);
 
             }
             catch (Exception ex)
@@ -364,7 +364,7 @@ namespace NORDABEX.BL
         /// Returns an empty Countries when another load already holds the process token. This means
         /// concurrent callers get an empty list rather than waiting.
         /// </summary>
-        public async Task<Countries> LoadCountriesAsync(bool checkOnline, string fileName = "")
+        public async Task<Countries> LoadCountriesAsync(bool checkOnline = false, string fileName = "")
         {
             try
             {
@@ -380,7 +380,7 @@ namespace NORDABEX.BL
 
                     var countries = new Countries();
 
-                    LogWriter.Write("Check for new data ", needTime: false);
+                    LogWriter.Write("Check for new data ", elapsed: false);
 
                     var mng = new UpdateManagement();
 
@@ -423,7 +423,7 @@ namespace NORDABEX.BL
 
                         if (countries.CountryList.Count > 0)
                         {
-                            LogWriter.Write("Countries List data loaded - List item " + countries.CountryList.Count.ToString() + ", Last Update " + countries.LastUpdate.ToString(), needTime: false);
+                            LogWriter.Write("Countries List data loaded - List item " + countries.CountryList.Count.ToString() + ", Last Update " + countries.LastUpdate.ToString(), elapsed: false);
                         }
                         else
                         {
@@ -482,7 +482,7 @@ namespace NORDABEX.BL
                     savePath = FwFile.ComposeFilename(Constants.csFileCountriesJson, ActionEnum.Backup, flagCheckIfExists: false);
                 }
 
-                LogWriter.Write("Write updated countries data " + savePath, needTime: false);
+                LogWriter.Write("Write updated countries data " + savePath, elapsed: false);
 
                 theCountries.LastUpdate = DateTime.UtcNow;
                 FwFile.SerializeObject(theCountries, savePath);
@@ -510,11 +510,11 @@ namespace NORDABEX.BL
 
                 if (File.Exists(fileName))
                 {
-                    LogWriter.Write("Load bands from " + fileName, needTime: false);
+                    LogWriter.Write("Load bands from " + fileName, elapsed: false);
 
                     theBands.FromList(FwFile.LoadFileAsList(fileName));
 
-                    LogWriter.Write("Bands loaded, items " + theBands.Count.ToString() + ".", needTime: false);
+                    LogWriter.Write("Bands loaded, items " + theBands.Count.ToString() + ".", elapsed: false);
 
                     return theBands;
                 }
@@ -548,7 +548,7 @@ namespace NORDABEX.BL
 
                 if (File.Exists(fileName))
                 {
-                    LogWriter.Write("Load modes from " + fileName, needTime: false);
+                    LogWriter.Write("Load modes from " + fileName, elapsed: false);
 
                     var values = FwFile.LoadFileAsArray(fileName);
                     foreach (var v in values)
@@ -771,7 +771,7 @@ namespace NORDABEX.BL
 
                 if (!string.IsNullOrEmpty(fileName))
                 {
-                    LogWriter.Write("Normal States data load " + fileName, needTime: false);
+                    LogWriter.Write("Normal States data load " + fileName, elapsed: false);
 
                     var lines = FwFile.LoadFileAsList(fileName);
 
@@ -824,7 +824,7 @@ namespace NORDABEX.BL
 
                 if (!string.IsNullOrEmpty(fileName))
                 {
-                    LogWriter.Write("ITU_IARU load " + fileName, needTime: false);
+                    LogWriter.Write("ITU_IARU load " + fileName, elapsed: false);
 
                     return FwFile.LoadFileAsDictionaryIntInt(fileName, ',');
                 }
@@ -840,6 +840,37 @@ namespace NORDABEX.BL
         }
 
         #endregion ITU_IARU Zone
+
+        #region Voacap antennas
+
+        // Moved from ConfigurationLogic.cs (left out as a repeat): the only member that copy adds.
+        // That copy named the file Filenames.VOACAP_ANTENNALIST, a class the tree holds nowhere.
+        private const string FileVoacapAntennas = "VoacapAntennas.txt";
+
+        public List<string> LoadVoacapAntennas(string path = "")
+        {
+            try
+            {
+                if (string.IsNullOrEmpty(path))
+                {
+                    path = FwFile.ComposeFilename(FileVoacapAntennas, ActionEnum.CONFIG, flagCheckIfExists: true);
+                }
+                LogWriter.Write("Start loading voacap antennas from file " + path, LogWriter.Level.DEBUG);
+                if (!File.Exists(path))
+                {
+                    throw new Exception("No file found");
+                }
+                LogWriter.Write("Voacap already done - loading antenna from file ", LogWriter.Level.DEBUG);
+                return FwFile.LoadFileAsList(path, "", bDistinct: false);
+            }
+            catch (Exception ex)
+            {
+                LogWriter.Write("Warning during loadnonstandardcallsign :", ex);
+                return new List<string>();
+            }
+        }
+
+        #endregion Voacap antennas
 
         #endregion Files Read/Write
     }

@@ -1,7 +1,7 @@
 using NORDABEX.BE;
 using NORDABEX.BE.Contact;
 using NORDABEX.BE.External;
-using NORDABEX.BL.CLUSTER;
+// using NORDABEX.BL.CLUSTER; (namespace declared nowhere)
 using NORDABEX.Common;
 using NORDABEX.DAL.INTERFACES;
 using NORDABEX.Framework;
@@ -114,9 +114,9 @@ namespace NORDABEX.BL
                 int cqZ = 0;
                 int itu = 0;
                 if (isHistoric)
-                    cqZ = ProgramStorage.ClublogDatabase.GetCQZoneRecord(q.Callsign, q.QsoDate);
+                    cqZ = ProgramStorage.ClublogDatabase.GetZoneException(q.Callsign, q.QsoDate);
                 else
-                    cqZ = ProgramStorage.ClublogDatabase.GetActualCQZoneRecord(q.Callsign);
+                    cqZ = ProgramStorage.ClublogDatabase.GetActualZoneException(q.Callsign);
 
                 // Each source adds at most one entry, under the priority key whose value is
                 // PRIMARY. Dictionary.Add throws if two source levels map to the same key, and the
@@ -167,7 +167,7 @@ namespace NORDABEX.BL
                     if (!isHistoric || ProgramStorage.RunningConfig.UseCTYDatabaseOnHistoricCq)
                     {
                         // Just recover the data
-                        if (ProgramStorage.CTYData.GetCQZoneRecord(q.Callsign, q.Dxcc, out cqZ, out itu))
+                        if (ProgramStorage.CTYData.GetCQZoneRecord(q.Callsign, q.Dxcc, false, out cqZ, out itu, out _, out _, out _))
                         {
                             // Assign the primary source (with status zero=normal operation)
                             if (cqZ > 0 && cqZ != q.QsoCountry.CqZone && q.QsoCountry.CqZoneList.Contains(cqZ)) // Has to be in the list
@@ -250,16 +250,16 @@ namespace NORDABEX.BL
                         switch (ProgramStorage.RunningConfig.PrimaryExternalSource)
                         {
                             case ExternalSourcesEnum.QRZCOM:
-                                await ((iSearchEngines)new SearchEngines.QrzComManagement()).SearchAsync(q, bypassContinentIntegrity);
+                                await ((iSearchEngines)new SearchEngines.QrzComManagement()).SearchCallAsync(q, bypassContinentIntegrity);
                                 break;
                             case ExternalSourcesEnum.QRZCQ:
-                                await ((iSearchEngines)new SearchEngines.QrzCQManagement()).SearchAsync(q, bypassContinentIntegrity);
+                                await ((iSearchEngines)new SearchEngines.QrzCQManagement()).SearchCallAsync(q, bypassContinentIntegrity);
                                 break;
                             case ExternalSourcesEnum.HAMQTH:
-                                await ((iSearchEngines)new SearchEngines.HamQTHManagement()).SearchAsync(q, bypassContinentIntegrity);
+                                await ((iSearchEngines)new SearchEngines.HamQTHManagement()).SearchCallAsync(q, bypassContinentIntegrity);
                                 break;
                             case ExternalSourcesEnum.HAMCALLONLINE:
-                                await ((iSearchEngines)new SearchEngines.HamCallOnlineManagement()).SearchAsync(q, bypassContinentIntegrity);
+                                await ((iSearchEngines)new SearchEngines.HamCallOnlineManagement()).SearchCallAsync(q, bypassContinentIntegrity);
                                 break;
                             // All the other websites don't have enough information about the QSO
                         }
@@ -270,16 +270,16 @@ namespace NORDABEX.BL
                             switch (ProgramStorage.RunningConfig.SecondaryExternalSource)
                             {
                                 case ExternalSourcesEnum.QRZCOM:
-                                    await ((iSearchEngines)new SearchEngines.QrzComManagement()).SearchAsync(q, bypassContinentIntegrity);
+                                    await ((iSearchEngines)new SearchEngines.QrzComManagement()).SearchCallAsync(q, bypassContinentIntegrity);
                                     break;
                                 case ExternalSourcesEnum.QRZCQ:
-                                    await ((iSearchEngines)new SearchEngines.QrzCQManagement()).SearchAsync(q, bypassContinentIntegrity);
+                                    await ((iSearchEngines)new SearchEngines.QrzCQManagement()).SearchCallAsync(q, bypassContinentIntegrity);
                                     break;
                                 case ExternalSourcesEnum.HAMQTH:
-                                    await ((iSearchEngines)new SearchEngines.HamQTHManagement()).SearchAsync(q, bypassContinentIntegrity);
+                                    await ((iSearchEngines)new SearchEngines.HamQTHManagement()).SearchCallAsync(q, bypassContinentIntegrity);
                                     break;
                                 case ExternalSourcesEnum.HAMCALLONLINE:
-                                    await ((iSearchEngines)new SearchEngines.HamCallOnlineManagement()).SearchAsync(q, bypassContinentIntegrity);
+                                    await ((iSearchEngines)new SearchEngines.HamCallOnlineManagement()).SearchCallAsync(q, bypassContinentIntegrity);
                                     break;
                                 // All the other websites don't have enough information about the qso
                             }
@@ -424,7 +424,7 @@ namespace NORDABEX.BL
                         if (isHistoric)
                             cExcpRec = ProgramStorage.ClublogDatabase.GetExceptionRecord(q.Callsign, q.QsoDate);
                         else
-                            cExcpRec = ProgramStorage.ClublogDatabase.GetActualExceptionRecord(q.Callsign);
+                            cExcpRec = ProgramStorage.ClublogDatabase.GetExceptionRecord(q.Callsign);
                         if (cExcpRec != null)
                         {
                             // Check if there is a different DXCC number
@@ -504,6 +504,12 @@ namespace NORDABEX.BL
             return true;
         }
         /// <summary>
+        /// The state code for a QSO's entity: FwHam.FixState with the program's state list (the form
+        /// QsoManagement and AdifManagement call).
+        /// </summary>
+        public static string FixState(int dxcc, string state) => FwHam.FixState(dxcc, state, ProgramStorage.WasStates);
+
+        /// <summary>
         /// Query portable websites
         /// </summary>
         /// <param name="callsign"></param>
@@ -524,16 +530,16 @@ namespace NORDABEX.BL
                 switch (externalSources)
                 {
                     case ExternalSourcesEnum.HAMQTH:
-                        await ((iSearchEngines)new SearchEngines.HamQTHManagement()).SearchAsync(q, true);
+                        await ((iSearchEngines)new SearchEngines.HamQTHManagement()).SearchCallAsync(q, true);
                         break;
                     case ExternalSourcesEnum.QRZCQ:
-                        await ((iSearchEngines)new SearchEngines.QrzCQManagement()).SearchAsync(q, true);
+                        await ((iSearchEngines)new SearchEngines.QrzCQManagement()).SearchCallAsync(q, true);
                         break;
                     case ExternalSourcesEnum.QRZCOM:
-                        await ((iSearchEngines)new SearchEngines.QrzComManagement()).SearchAsync(q, true);
+                        await ((iSearchEngines)new SearchEngines.QrzComManagement()).SearchCallAsync(q, true);
                         break;
                     case ExternalSourcesEnum.HAMCALLONLINE:
-                        await ((iSearchEngines)new SearchEngines.HamCallOnlineManagement()).SearchAsync(q, true);
+                        await ((iSearchEngines)new SearchEngines.HamCallOnlineManagement()).SearchCallAsync(q, true);
                         break;
                 }
                 return q;

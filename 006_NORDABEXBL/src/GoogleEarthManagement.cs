@@ -100,7 +100,7 @@ namespace NORDABEX.BL
                             {
                                 LatLong point = new LatLong();
                                 // We obtain the coordinates of the grid square
-                                point = GridSquare.LocatorToLatLong(loc.Locator);
+                                point = GridSquare.LocatorToLatLong(loc.GridSquare);
 
                                 // We build pop up text
                                 tempLocatorString = "<div style=\"width: 350px;\">";
@@ -114,8 +114,8 @@ namespace NORDABEX.BL
                                 tempLocatorString += "<a href=\"https://locatormap.example/map?qth=%3Cempty%3E&qths=y&locs=y&locatorSearch=Search\">Map link</a>";
 
                                 // We write placemark to file
-                                file.WriteLine("<Placemark><name>" + loc.Locator + "</name>");
-                                file.WriteLine("<description>6-digit Locator " + loc.Locator + "</description>");
+                                file.WriteLine("<Placemark><name>" + loc.GridSquare + "</name>");
+                                file.WriteLine("<description>6-digit Locator " + loc.GridSquare + "</description>");
                                 file.WriteLine("<snippet>" + tempLocatorString + "</snippet>");
                                 // Every point placemark uses the b1 style defined in the header.
                                 file.WriteLine("<styleUrl>#b1</styleUrl>");
@@ -145,12 +145,12 @@ namespace NORDABEX.BL
                                     // 1 that gives 10000. Any precision other than 2, 4, 6, 8 or
                                     // 10 leaves the factor at 0, which is the same value the
                                     // single-point branch passes.
-                                    latLonPoints = GridSquare.LocatorCoordinates(loc.Locator, factor * tempLocatorString.Split(new string[] { "</div>" }, StringSplitOptions.None).Count(), true);
+                                    latLonPoints = GridSquare.LocatorCoordinates(loc.GridSquare, factor * tempLocatorString.Split(new string[] { "</div>" }, StringSplitOptions.None).Count(), true);
                                 }
                                 else
                                 {
                                     //We get one single point in the center of the Locator.
-                                    latLonPoints = GridSquare.LocatorCoordinates(loc.Locator, 0, true);
+                                    latLonPoints = GridSquare.LocatorCoordinates(loc.GridSquare, 0, true);
                                 }
 
                                 if (string.IsNullOrEmpty(latLonPoints))

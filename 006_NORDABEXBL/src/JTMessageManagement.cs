@@ -7,7 +7,7 @@ using NORDABEX.BE.Contact;
 using NORDABEX.Framework;
 using System.Text;
 using NORDABEX.Logger;
-using NORDABEX.Intefaces;
+// using NORDABEX.Intefaces; (namespace declared nowhere)
 namespace NORDABEX.BL
 {
 	/// <summary>

@@ -76,7 +76,7 @@ namespace NORDABEX.BL
                         kml.AttachedLog.Add(qso);
 
                         // Analyze Gridsquare log
-                        kml.Stat.GridSquareStat.Analyze( qso.Band, qso.Mode, qso.QsoConfirmations, null );
+                        kml.Stat.GridSquareStat.Analyze( qso.Band, qso.Mode, qso.QsoConfirmations );
                     }
                 }
 
@@ -307,7 +307,7 @@ namespace NORDABEX.BL
                         kml.AttachedLog.Add(qso);
 
                         // Analyze Gridsquare log
-                        kml.Stat.GridSquareStat.Analyze(qso.Band, qso.Mode, qso.QsoConfirmations, null);
+                        kml.Stat.GridSquareStat.Analyze(qso.Band, qso.Mode, qso.QsoConfirmations);
                     }
                 }
 

@@ -208,7 +208,7 @@ namespace NORDABEX.BL
             {
                 // The subsolar point is taken at call time, so each call reflects the current
                 // moment.
-                LatLong currentSubSolarPosition = SolarInfo.SubsolarPoint();
+                var subsolar = NORDABEX.Framework.FWSubsolarPoint.CalculateSubsolarPoint(DateTime.UtcNow); LatLong currentSubSolarPosition = new LatLong(subsolar?.Latitude ?? 0, subsolar?.Longitude ?? 0);
 
                 LogWriter.Write("FUNCTION START", LogWriter.Level.DEBUG, true);
                 

@@ -1,6 +1,6 @@
 #region
 
-using InvokationSpace;
+// using InvokationSpace; (namespace declared nowhere)
 using NORDABEX.BE.Configuration;
 using NORDABEX.BL.AW;
 using NORDABEX.BL.AW.SpecificAwards;

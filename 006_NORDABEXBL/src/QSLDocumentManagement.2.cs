@@ -152,7 +152,7 @@ namespace NORDABEX.BL
                 // Slashes and backslashes in the station callsign become dashes, so a portable
                 // call yields one folder name instead of nested folders. Calls that cannot be
                 // extracted share the "Unknown station" folder.
-                if (!FwHam.ExtractCallsign(qso.StationCallsign, ref stationCallsign, true))
+                if (!FwHam.ExtractCallsign(qso.StationCallsign, out stationCallsign, true))
                 {
                     path = Path.Combine(Constants.Log4OM2UserAttachmentFolder, "Unknown station");
                 }
@@ -226,7 +226,7 @@ namespace NORDABEX.BL
                 // e.g. "QSL-AB1CD-20240105-1432-20M-CW-".
                 fileName = attachmentType.ToString() + "-";
 
-                if (FwHam.ExtractCallsign(qso.Callsign, ref callsign, true))
+                if (FwHam.ExtractCallsign(qso.Callsign, out callsign, true))
                 {
                     fileName += callsign.Replace('/', '-').Replace('\\', '-');
                     // Band and mode are uppercased and trimmed so that case or spacing differences

@@ -1,6 +1,6 @@
 using NORDABEX.BE.Contact;
 using NORDABEX.Common;
-using NORDABEX.Common.Resources;
+// using NORDABEX.Common.Resources; (namespace declared nowhere)
 using NORDABEX.Framework;
 using NORDABEX.Logger;
 using System;

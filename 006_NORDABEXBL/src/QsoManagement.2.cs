@@ -4,11 +4,11 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using NORDABEX.BE;
-using NORDABEX.BE.Awards;
+using NORDABEX.BE.AW;
 using NORDABEX.BE.Contact;
 
 using NORDABEX.BL.DATASEARCH;
-using NORDABEX.BL.AWARDS;
+using NORDABEX.BL.AW;
 using NORDABEX.BL.WORKEDBEFORE;
 
 using NORDABEX.DAL;
@@ -34,7 +34,7 @@ namespace NORDABEX.BL
                 {
                     if (!string.IsNullOrWhiteSpace(actualQso.Callsign) && actualQso.Mode.IsValid && !string.IsNullOrWhiteSpace(actualQso.Band) && actualQso.QsoDate != DateTime.MinValue)
                     {
-                        FwHam.ExtractCallsign(actualQso.Callsign, ref strLogCall, true);
+                        FwHam.ExtractCallsign(actualQso.Callsign, out strLogCall, true);
 
                         ProgramStorage.AddProcess(strLogCall, RunningProcessType.DataOut);
 
@@ -63,7 +63,7 @@ namespace NORDABEX.BL
                             }
                         }
 
-                        await DataEnrichManagement.EnrichQsoDataAsync(actualQso, bFastParse, bEnrich, bDiplomaParse, bWebSend);
+                        await DataEnrichManagement.EnrichQsoDataAsync(actualQso, bFastParse, bEnrich);
 
                         QsoReferences _references = (QsoReferences)actualQso.ContactReferenceList.Clone();
 

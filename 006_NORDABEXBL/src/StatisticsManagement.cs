@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 using NORDABEX.BE.AW;
 using NORDABEX.BE.Contact;
 using NORDABEX.BE.Stats;
-using NORDABEX.Common.Resources;
+// using NORDABEX.Common.Resources; (namespace declared nowhere)
 using NORDABEX.BE.Database;
 using NORDABEX.Framework;
 using static NORDABEX.Logger.LogWriter;
@@ -20,6 +20,11 @@ namespace NORDABEX.BL
 {
     public class StatisticsManagement
     {
+        // The progress lines of a recalculation go to the program log.
+        private static void WriteHere(string message, bool elapsed) => LogWriter.Write(message, elapsed);
+
+        private static void WriteHere(string message, LogWriter.Level level) => LogWriter.Write(message, level);
+
         public StatisticsManagement()
         {
         }
@@ -145,7 +150,7 @@ namespace NORDABEX.BL
                         {
                             if (FwHam.ExtractCallsign(q.Callsign, out string call_item, true) && call_item == call)
                             {
-                                retVal.CountryStat.Analyze(q.Band, q.Mode, q.QsoConfirmations, null);
+                                retVal.CountryStat.Analyze(q.Band, q.Mode, q.QsoConfirmations);
                             }
                         }
                         return retVal;
@@ -184,7 +189,7 @@ namespace NORDABEX.BL
                 var sort = new SortParameters
                 {
                     {
-                        new SortParameter(NORDABEX.BE.Contact.QSO.DbFieldNames.DXCC, SortOrderEnum.Ascending)
+                        new SortParameter(NORDABEX.BE.Contact.QSO.DbFieldNames.DXCC, "ASC")
                     }
                 };
 
@@ -205,7 +210,7 @@ namespace NORDABEX.BL
 
                     if (cs != null)
                     {
-                        cs.CountryStat.Analyze(q.Band, q.Mode, q.QsoConfirmations, null);
+                        cs.CountryStat.Analyze(q.Band, q.Mode, q.QsoConfirmations);
                     }
                 }
 
@@ -256,7 +261,7 @@ namespace NORDABEX.BL
                 var sort = new SortParameters
                 {
                     {
-                        new SortParameter(NORDABEX.BE.Contact.QSO.DbFieldNames.GRIDSQUARE, SortOrderEnum.Ascending)
+                        new SortParameter(NORDABEX.BE.Contact.QSO.DbFieldNames.GRIDSQUARE, "ASC")
                     }
                 };
 
@@ -292,7 +297,7 @@ namespace NORDABEX.BL
                     var gsq = retVal[gs, q.Dxcc];
 
                     gsq.GridCountry = ProgramStorage.TheCountries[q.Dxcc];
-                    gsq?.GridSquareStat.Analyze(q.Band, q.Mode, q.QsoConfirmations, null);
+                    gsq?.GridSquareStat.Analyze(q.Band, q.Mode, q.QsoConfirmations);
                 }
 
                 return retVal;

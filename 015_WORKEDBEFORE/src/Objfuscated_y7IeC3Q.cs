@@ -7,9 +7,6 @@ internal interface ITypedRecordSource<T> : IRecordSource {
     /// </summary>
     ITypedRecord<T> GetEnumerator();
 }
-internal interface IResettable {
-    void Reset();
-}
 internal interface IRecordSource {
     IRecord GetRecord();
 }

@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 /// 具型別的游標
 /// </summary>
 /// <typeparam name="T">資料型別</typeparam>
-internal interface ITypedCursor<T> : ICursor, IReleasable
+internal partial interface ITypedCursor<T> : ICursor, IReleasable
 {
     /// <summary>
     /// 取得目前資料

@@ -1,7 +1,7 @@
 /// <summary>
 /// Joins ICursor with IReleasable, so one typed cursor reference also allows release.
 /// </summary>
-internal interface ITypedCursor<T> : ICursor, IReleasable
+internal partial interface ITypedCursor<T> : ICursor, IReleasable
 {
     T Current { get; }
 }

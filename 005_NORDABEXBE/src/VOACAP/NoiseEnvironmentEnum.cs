@@ -16,5 +16,8 @@ namespace NORDABEX.BE.VOACAP
         [EnumMember] Mobile = 30,
         [EnumMember] Rural = 40,
         [EnumMember] QuietRural = 50,
+        [EnumMember] Quiet_Suburban = 60,
+        // A name that callers use, valued as the member of the same meaning.
+        ManMade_Residential = Residential,
     }
 }

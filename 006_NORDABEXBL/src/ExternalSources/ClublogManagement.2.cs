@@ -339,7 +339,7 @@ namespace NORDABEX.BL.ExternalSources
 							item.Callsign = FwXML.GetXmlKey(nodeElement, "call");
 							item.Entity = FwXML.GetXmlKey(nodeElement, "entity");
 
-							FwHam.ExtractCallsign(item.Callsign, out String callsignPart, out String prefixPart, out Suffix _, out Prefix _);
+							FwHam.ExtractCallsign(item.Callsign, out String callsignPart, out String prefixPart, out string _, out string _);
 							item.CallsignPart = callsignPart;
 							item.PrefixPart = prefixPart;
 							// A missing or non-numeric adif value parses to 0 and leaves Adif
@@ -442,7 +442,7 @@ namespace NORDABEX.BL.ExternalSources
 							var item = new NORDABEX.BE.External.InvalidOperation();
 							item.Callsign = FwXML.GetXmlKey(nodeElement, "call");
 
-							FwHam.ExtractCallsign(item.Callsign, out String callsignPart, out String prefixPart, out Suffix _, out Prefix _);
+							FwHam.ExtractCallsign(item.Callsign, out String callsignPart, out String prefixPart, out string _, out string _);
 							// When no callsign part can be extracted, the full call is used, so
 							// matching still has a key to work with.
 							item.CallsignPart = String.IsNullOrEmpty(callsignPart) ? item.Callsign : callsignPart;
@@ -470,7 +470,7 @@ namespace NORDABEX.BL.ExternalSources
 							nodeElement.InnerXml = node.InnerXml;
 							var item = new NORDABEX.BE.External.ZoneException();
 							item.Callsign = FwXML.GetXmlKey(nodeElement, "call");
-							FwHam.ExtractCallsign(item.Callsign, out String callsignPart, out String prefixPart, out Suffix _, out Prefix _);
+							FwHam.ExtractCallsign(item.Callsign, out String callsignPart, out String prefixPart, out string _, out string _);
 							item.CallsignPart = callsignPart;
 							item.PrefixPart = prefixPart;
 							Int32.TryParse(FwXML.GetXmlKey(nodeElement, "zone"), out Int32 zone);

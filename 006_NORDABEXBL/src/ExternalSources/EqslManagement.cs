@@ -1,12 +1,12 @@
 using NORDABEX.BE;
 using NORDABEX.BE.Contact;
 using NORDABEX.BE.Database;
-using NORDABEX.BL.AWARDS;
+using NORDABEX.BL.AW;
 using NORDABEX.BL.CAT;
 using NORDABEX.BL.VOACAP;
 using NORDABEX.BL.WORKEDBEFORE;
 using NORDABEX.Common;
-using NORDABEX.Common.Interfaces;
+// using NORDABEX.Common.Interfaces; (namespace declared nowhere)
 using NORDABEX.DAL;
 using NORDABEX.Framework;
 using NORDABEX.Logger;

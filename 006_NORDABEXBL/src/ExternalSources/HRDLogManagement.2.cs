@@ -209,7 +209,7 @@ namespace NORDABEX.BL.ExternalSources
                             if (updateDb && ProgramStorage.DbConnected)
                             {
                                 qso.Action = QsoActionEnum.Updated;
-                                await QsoManagement.UpdateQsoAsync(qso, suppressMessages: true);
+                                await QsoManagement.UpdateQsoAsync(qso, false);
                             }
 
                             return true;
@@ -292,7 +292,7 @@ namespace NORDABEX.BL.ExternalSources
                             if (updateDb)
                             {
                                 qso.Action = QsoActionEnum.Updated;
-                                await QsoManagement.UpdateQsoAsync(qso, suppressMessages: true);
+                                await QsoManagement.UpdateQsoAsync(qso, false);
                                 LogWriter.Write("QSO updated in HRD Log", LogWriter.Level.info);
                             }
 

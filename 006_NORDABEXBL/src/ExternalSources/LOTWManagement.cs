@@ -798,7 +798,7 @@ namespace NORDABEX.BL.ExternalSources
                 MessageEvent?.Invoke("Done getting web server LOTW Data.");
 
                 // The raw response is saved to a temporary file only at DEBUG level or above.
-                if (Logger.LogWriter.CurrentLogLevel >= Common.LogLevel.DEBUG)
+                if (Logger.LogWriter.CurrentLogLevel >= Logger.LogWriter.Level.DEBUG)
                 {
                     string loTWDataView = WriteTemporaryFile(LoTWData, @"LoTW_Granted.adi");
 
@@ -1078,7 +1078,7 @@ namespace NORDABEX.BL.ExternalSources
                     string LoTWData = await FWWeb.GetStringFromUrlAsync(url, 180, false);
                     MessageEvent?.Invoke("Done getting web server LOTW Data.");
 
-                    if (LogWriter.CurrentLogLevel >= Common.LogLevel.DEBUG)
+                    if (LogWriter.CurrentLogLevel >= Logger.LogWriter.Level.DEBUG)
                     {
                         string dataFile = WriteTemporaryFile(LoTWData, @"LoTW_Download.adi");
                         MessageEvent?.Invoke("LoTW data saved in: " + dataFile);
@@ -1219,7 +1219,7 @@ namespace NORDABEX.BL.ExternalSources
 
                                 // The multiple-match note is added only at DEBUG level. Every
                                 // match is still updated.
-                                if (logresult.Count > 1 && LogWriter.CurrentLogLevel >= Common.LogLevel.DEBUG)
+                                if (logresult.Count > 1 && LogWriter.CurrentLogLevel >= Logger.LogWriter.Level.DEBUG)
                                 {
                                     info = info + "Multiple QSOs found for: " + q.Keys + "\r\n";
                                 }
@@ -1231,7 +1231,7 @@ namespace NORDABEX.BL.ExternalSources
                                 // date below is still filled if missing.
                                 if (logLOTW.Received == ReceivedStatusEnum.YES)
                                 {
-                                    if (LogWriter.CurrentLogLevel >= Common.LogLevel.DEBUG)
+                                    if (LogWriter.CurrentLogLevel >= Logger.LogWriter.Level.DEBUG)
                                     {
                                         info += "LOTW - Already confirmed. ";
                                     }

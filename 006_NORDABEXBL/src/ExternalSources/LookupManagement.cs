@@ -1,7 +1,7 @@
 using System;
 using System.Threading.Tasks;
 
-using NORDABEX.BL.DATASEARCH.SearchEngines;
+using NORDABEX.BL.SearchEngines;
 using NORDABEX.Common;
 
 namespace NORDABEX.BL.ExternalSources
@@ -45,7 +45,7 @@ namespace NORDABEX.BL.ExternalSources
                             retVal = await System.Threading.Tasks.Task.Run(async () =>
                             {
                                 QrzComManagement qrzManagement = new();
-                                if (!await qrzManagement.LogonAsync(callsign, password))
+                                if (!await qrzManagement.QRZCOMLoginAsync(callsign, password))
                                 {
                                     // A failed logon returns the manager's own error text instead
                                     // of the empty string.
@@ -61,7 +61,7 @@ namespace NORDABEX.BL.ExternalSources
                             retVal = await System.Threading.Tasks.Task.Run(async () =>
                             {
                                 QrzCQManagement qrzManagement = new();
-                                if (! await qrzManagement.LogonAsync(callsign, password))
+                                if (! await qrzManagement.LoginAsync(callsign, password))
                                 {
                                     retVal = qrzManagement.LastException;
                                 }
@@ -75,7 +75,7 @@ namespace NORDABEX.BL.ExternalSources
                             retVal = await System.Threading.Tasks.Task.Run(async () =>
                             {
                                 HamQTHManagement hamQTHManagement = new();
-                                if (! await hamQTHManagement.LogonAsync(callsign, password))
+                                if (! await hamQTHManagement.Login(callsign, password))
                                 {
                                     retVal = hamQTHManagement.LastException;
                                 }

@@ -2,7 +2,7 @@ using System;
 using System.Security.Policy;
 using System.Threading;
 using System.Threading.Tasks;
-using static NORDABEX.BL.AWARDS.AwardManager;
+// using static NORDABEX.BL.AWARDS.AwardManager; (namespace declared nowhere)
 
 namespace NORDABEX.BL.ExternalSources
 {

@@ -397,9 +397,7 @@ namespace NORDABEX.BL.JT
                     qso = await DataEnrichManagement.EnrichQsoDataAsync(
                         primaryCallsign,
                         DateTime.UtcNow,
-                        false,
-                        true,
-                        true);
+                        false);
 
                     ProgramStorage.SetApplicationCache<QSO>(primaryCallsign, CacheSourceEnum.QsoEnrich, qso);
                 }

@@ -1,4 +1,4 @@
-using NORDABEX.BE.Awards;
+using NORDABEX.BE.AW;
 using NORDABEX.BE.Contact;
 using NORDABEX.Common;
 using NORDABEX.DAL.INTERFACES;
@@ -24,7 +24,7 @@ namespace NORDABEX.BL.SearchEngines
 
         public delegate void MessageHandler(string message);
 
-        public async Task SearchAsync(QSO q, bool ov = false)
+        public async Task SearchCallAsync(QSO q, bool ov = false)
         {
             try
             {

@@ -1,9 +1,9 @@
 using NORDABEX.BE;
-using NORDABEX.BE.Awards;
+using NORDABEX.BE.AW;
 using NORDABEX.BE.Contact;
-using NORDABEX.BL.Awards;
+using NORDABEX.BL.AW;
 using NORDABEX.Common;
-using NORDABEX.Common.Settings;
+// using NORDABEX.Common.Settings; (namespace declared nowhere)
 using NORDABEX.DAL;
 using NORDABEX.DAL.INTERFACES;
 using NORDABEX.Framework;
@@ -86,7 +86,7 @@ namespace NORDABEX.BL.SearchEngines
             }
         }
 
-        public async Task SearchAsync(QSO contact, bool myForceUpdate)
+        public async Task SearchCallAsync(QSO contact, bool myForceUpdate)
         {
             try
             {
@@ -135,7 +135,7 @@ namespace NORDABEX.BL.SearchEngines
                         if (tmpResponeError.ToUpper().Contains("LOGIN"))
                         {
                             ProgramStorage.HamQthSessionId = string.Empty;
-                            await SearchAsync(contact, myForceUpdate);
+                            await SearchCallAsync(contact, myForceUpdate);
                             return;
                         }
                         LogWriter.Write(@"Callsign not found. " + tmpResponeError, false, string.Empty);
@@ -312,11 +312,11 @@ namespace NORDABEX.BL.SearchEngines
             {
                 if (!Constants.InternetConnected) return false;
 
-                LogWriter.Write("Upload log to HamQTH [ContactID: " + qso.Keys(), LogWriter.Level.Info, false, string.Empty);
+                LogWriter.Write("Upload log to HamQTH [ContactID: " + qso.Keys, LogWriter.Level.Info, false, string.Empty);
 
                 var myUrl = Functions.GetConfigKey(StorageKeys.LOG4ON_SETTINGS, StorageKeys.HAMQTH_ADD_URL);
                 var tmpMyData = new AdifManagement();
-                var tmpMyADIF = tmpMyData.WriteToAdif(qso, true, false);
+                var tmpMyADIF = tmpMyData.WriteToAdif(qso, true);
                 var parameters = @"u=" + ProgramStorage.RunningConfig.HAMQTHUploadUser;
 
                 parameters = parameters + @"&p=" + HttpUtility.UrlEncode(ProgramStorage.RunningConfig.HAMQTHUploadPassword);
@@ -330,8 +330,8 @@ namespace NORDABEX.BL.SearchEngines
 
                 if (tmpResult == "OK")
                 {
-                    MessageEvent?.Invoke(@"Qso upload to HamQTH: " + tmpResult + " [QSO ID: " + qso.LogInformation());
-                    LogWriter.Write(@"Qso upload to HamQTH: " + tmpResult + " [QSO ID: " + qso.LogInformation(), LogWriter.Level.Info, false, string.Empty);
+                    MessageEvent?.Invoke(@"Qso upload to HamQTH: " + tmpResult + " [QSO ID: " + qso.LogInformation);
+                    LogWriter.Write(@"Qso upload to HamQTH: " + tmpResult + " [QSO ID: " + qso.LogInformation, LogWriter.Level.Info, false, string.Empty);
                     qso.Action = QsoActionEnum.UPDATE;
                     Confirmation hamQthConfirmation = qso.QsoConfirmations[ConfirmationTypeEnum.HAMQTH, true];
                     hamQthConfirmation.Sent = SentStatusEnum.YES;
@@ -340,16 +340,16 @@ namespace NORDABEX.BL.SearchEngines
 
                     if (forceForm && ProgramStorage.DbConnected)
                     {
-                        LogWriter.Write(@"Forcing save qso to db. QsoId: " + qso.LogInformation(), false, string.Empty);
+                        LogWriter.Write(@"Forcing save qso to db. QsoId: " + qso.LogInformation, false, string.Empty);
                         DatabaseManagement.CurrentDatabase.SaveQso(qso);
                     }
-                    LogWriter.Write(@"End function. QsoId: " + qso.LogInformation(), false, string.Empty);
+                    LogWriter.Write(@"End function. QsoId: " + qso.LogInformation, false, string.Empty);
                     return true;
                 }
                 else
                 {
-                    MessageEvent?.Invoke(@"Error uploading log to HamQTH : " + tmpResult + " [QSO ID: " + qso.LogInformation());
-                    LogWriter.Write(@"Error uploading log to HamQTH : " + tmpResult + " [QSO ID: " + qso.LogInformation(), LogWriter.Level.Warning, false, string.Empty);
+                    MessageEvent?.Invoke(@"Error uploading log to HamQTH : " + tmpResult + " [QSO ID: " + qso.LogInformation);
+                    LogWriter.Write(@"Error uploading log to HamQTH : " + tmpResult + " [QSO ID: " + qso.LogInformation, LogWriter.Level.Warning, false, string.Empty);
                     return false;
                 }
             }

@@ -113,7 +113,7 @@ namespace NORDABEX.BL.SearchEngines
         /// are only logged and leave InformationRetrieved false, so nothing is thrown to the
         /// caller.
         /// </summary>
-        public async Task SearchAsync(QSO qso, bool updateAlways)
+        public async Task SearchCallAsync(QSO qso, bool updateAlways)
         {
             try
             {
@@ -180,7 +180,7 @@ namespace NORDABEX.BL.SearchEngines
                             // A session error clears the stored key, so the recursive call logs in
                             // again before retrying. If the server keeps answering with a session
                             // error after each new login, this recursion does not stop.
-                            await SearchAsync(qso, updateAlways);
+                            await SearchCallAsync(qso, updateAlways);
                             return;
                         }
 
@@ -242,7 +242,7 @@ namespace NORDABEX.BL.SearchEngines
                         // yet, so a repeated search does not add a duplicate.
                         if (!string.IsNullOrEmpty(FwXML.GetXmlKey(rootxmlElement, "QRZCQLogbook:QSO/QRZCQLogbook:USACA", nsMgr)) && qso.ContactReferenceList[Constants.DefaultAwardsCodes.Uc].Count == 0)
                         {
-                            BE.Awards.QsoReference contactRef = new BE.Awards.QsoReference()
+                            BE.AW.QsoReference contactRef = new BE.AW.QsoReference()
                             {
                                 AwardCode = Constants.DefaultAwardsCodes.Uc,
                                 ReferenceCode = FwXML.GetXmlKey(rootxmlElement, "QRZCQLogbook:QSO/QRZCQLogbook:USACA", nsMgr),                                

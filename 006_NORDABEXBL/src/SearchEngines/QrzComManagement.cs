@@ -1,10 +1,10 @@
 namespace NORDABEX.BL.SearchEngines
 {
     using NORDABEX.BE;
-    using NORDABEX.BE.Awards;
+    using NORDABEX.BE.AW;
     using NORDABEX.BE.Contact;
-    using NORDABEX.BE.User;
-    using NORDABEX.BL.SearchEngines.Entities;
+    // using NORDABEX.BE.User; (namespace declared nowhere)
+    // using NORDABEX.BL.SearchEngines.Entities; (namespace declared nowhere)
     using NORDABEX.Common;
     using NORDABEX.DAL;
     using NORDABEX.DAL.INTERFACES;
@@ -129,7 +129,7 @@ namespace NORDABEX.BL.SearchEngines
         /// coordinates and the POTA reference are only ever filled when empty, and country data is
         /// skipped for contacts marked OutsideCountry.
         /// </summary>
-        public async Task SearchAsync(QSO qso, bool searchOutOfDb)
+        public async Task SearchCallAsync(QSO qso, bool searchOutOfDb)
         {
             try
             {
@@ -196,7 +196,7 @@ namespace NORDABEX.BL.SearchEngines
                             {
                                 // Login again and restart query
                                 ProgramStorage.QrzComSessionId = string.Empty;
-                                await SearchAsync(qso, searchOutOfDb).ConfigureAwait(false);
+                                await SearchCallAsync(qso, searchOutOfDb).ConfigureAwait(false);
                                 return;
                             }
                             else
@@ -381,9 +381,9 @@ namespace NORDABEX.BL.SearchEngines
             try
             {
                 // Write message
-                LogWriter.Write(ProgramStorage.lang.get(BusinessLogicLanguageItems.FunctionUploadingToQrzCom) + qso.Keys(), LogWriter.Level.INFORMATION, true, string.Empty);
+                LogWriter.Write(ProgramStorage.lang.get(BusinessLogicLanguageItems.FunctionUploadingToQrzCom) + qso.Keys, LogWriter.Level.INFORMATION, true, string.Empty);
                 AdifManagement adifManagement = new AdifManagement();
-                string adifDocument = adifManagement.WriteToAdif(qso, true, false);
+                string adifDocument = adifManagement.WriteToAdif(qso, true);
                 // Line breaks become spaces and '#' becomes a space before encoding, and the ADIF
                 // version header text is removed, so only the record is sent in the ADIF
                 // parameter.
@@ -400,8 +400,8 @@ namespace NORDABEX.BL.SearchEngines
                 // as success.
                 if (stringResult.Contains("OK"))
                 {
-                    LogWriter.Write(ProgramStorage.lang.get(BusinessLogicLanguageItems.QsoHasBeenUploaded) + stringResult + ProgramStorage.lang.get(BusinessLogicLanguageItems.OperationReturn) + qso.LogInformation(), LogWriter.Level.INFORMATION, false, string.Empty);
-                    MessageEvent?.Invoke(ProgramStorage.lang.get(BusinessLogicLanguageItems.QsoHasBeenUploaded) + stringResult + ProgramStorage.lang.get(BusinessLogicLanguageItems.OperationReturn) + qso.LogInformation());
+                    LogWriter.Write(ProgramStorage.lang.get(BusinessLogicLanguageItems.QsoHasBeenUploaded) + stringResult + ProgramStorage.lang.get(BusinessLogicLanguageItems.OperationReturn) + qso.LogInformation, LogWriter.Level.INFORMATION, false, string.Empty);
+                    MessageEvent?.Invoke(ProgramStorage.lang.get(BusinessLogicLanguageItems.QsoHasBeenUploaded) + stringResult + ProgramStorage.lang.get(BusinessLogicLanguageItems.OperationReturn) + qso.LogInformation);
 
                     qso.QsoConfirmations[ConfirmationTypeEnum.QRZCOM, true].SentDate = DateTime.UtcNow;
                     qso.QsoConfirmations[ConfirmationTypeEnum.QRZCOM, true].Sent = SentStatusEnum.Y;
@@ -410,16 +410,16 @@ namespace NORDABEX.BL.SearchEngines
                     // Save uploaded changes only into database
                     if (recordChangeHistory && ProgramStorage.DbConnected)
                     {
-                        LogWriter.Write("QRZ.com:" + qso.LogInformation(), false, string.Empty);
+                        LogWriter.Write("QRZ.com:" + qso.LogInformation, false, string.Empty);
                         DatabaseManagement.CurrentDatabase.SaveQso(qso);
                     }
 
-                    LogWriter.Write(ProgramStorage.lang.get(BusinessLogicLanguageItems.OperationResultUpdatingSent) + qso.LogInformation(), false, string.Empty);
+                    LogWriter.Write(ProgramStorage.lang.get(BusinessLogicLanguageItems.OperationResultUpdatingSent) + qso.LogInformation, false, string.Empty);
                     return true;
                 }
 
-                MessageEvent?.Invoke(ProgramStorage.lang.get(BusinessLogicLanguageItems.CannotUploadToQrzCom) + stringResult + ProgramStorage.lang.get(BusinessLogicLanguageItems.OperationReturn) + qso.LogInformation());
-                LogWriter.Write(ProgramStorage.lang.get(BusinessLogicLanguageItems.CannotUploadToQrzCom) + stringResult + ProgramStorage.lang.get(BusinessLogicLanguageItems.OperationReturn) + qso.LogInformation(), LogWriter.Level.ERROR, false, string.Empty);
+                MessageEvent?.Invoke(ProgramStorage.lang.get(BusinessLogicLanguageItems.CannotUploadToQrzCom) + stringResult + ProgramStorage.lang.get(BusinessLogicLanguageItems.OperationReturn) + qso.LogInformation);
+                LogWriter.Write(ProgramStorage.lang.get(BusinessLogicLanguageItems.CannotUploadToQrzCom) + stringResult + ProgramStorage.lang.get(BusinessLogicLanguageItems.OperationReturn) + qso.LogInformation, LogWriter.Level.ERROR, false, string.Empty);
                 return false;
             }
             catch (Exception ex)

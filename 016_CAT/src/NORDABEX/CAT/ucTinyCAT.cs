@@ -479,7 +479,7 @@ namespace NORDABEX.CAT
                 base.Site = value;
                 // The site is also passed on so the shared design-mode helper can tell designer
                 // hosting apart from runtime.
-                NORDABEXUserControlDesignMode.ucNORDABEXUserControlDesignMode_SetSite(value);
+                DesignTimeGuard.ThrowIfDesignMode(value);
             }
         }
     }

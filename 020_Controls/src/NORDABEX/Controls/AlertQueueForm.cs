@@ -1,5 +1,4 @@
 using NORDABEX.BE;
-using NORDABEX.BL.Cluster;
 using NORDABEX.BL.DATASEARCH;
 using NORDABEX.Common;
 using NORDABEX.DAL.AWARDS;

@@ -79,7 +79,7 @@ namespace NORDABEX.Controls
             set
             {
                 base.Site = value;
-                e.cp(value);
+                DesignModeGuard.ThrowIfDesignMode(value);
             }
         }
     }

@@ -96,7 +96,7 @@ namespace NORDABEX.Controls
             set
             {
                 base.Site = value;
-                SiteHelper.SetSiteComputed(value);
+                DesignModeGuard.ThrowIfDesignMode(value);
             }
         }
     }

@@ -128,7 +128,7 @@ namespace NORDABEX.Controls
           base.Site = value;
           // The value is passed on as given, including null when the component leaves a design
           // surface.
-          SiteTracker.InitialRegister(value);
+          DesignModeGuard.ThrowIfDesignMode(value);
         }
 
     }

@@ -265,7 +265,7 @@ namespace NORDABEX.Controls
                 // The base site is assigned before the call below, so that call runs with the new
                 // site already in place.
                 base.Site = value;
-                dje_qPYNT4SB9YCW87EGVVNWYKLMXGUC9J9RRLZUNQFBJ99JYKQ5MNG5Q_ejd.dje_zYWZUB8TB_ejd(value);
+                DesignModeGuard.ThrowIfDesignMode(value);
             }
         }
         #endregion

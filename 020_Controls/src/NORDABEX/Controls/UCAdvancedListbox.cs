@@ -57,7 +57,7 @@ namespace NORDABEX.Controls
             this.InitializeComponent();
 
             // Double buffering reduces flicker while lines are being appended quickly.
-            this.txtListbox.DoubleBuffer();
+            ExtensionMethods.SetDoubleBuffer(this.txtListbox, true);
             this.DoubleBuffered = true;
             this.txtListbox.HideSelection = true;
             this.txtListbox.DetectUrls = false;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using NORDABEX.Common;
 using NORDABEX.Framework;
 using NORDABEX.Logger;
-using NORDABEX.Properties;
 
 namespace NORDABEX.Controls
 {

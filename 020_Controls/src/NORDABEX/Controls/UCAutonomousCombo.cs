@@ -1,7 +1,6 @@
 using NORDABEX.BE;
 using NORDABEX.Common;
 using NORDABEX.Framework;
-using NORDABEX.INTERFACES.LOG;
 using NORDABEX.Logger;
 using NORDABEX.Storage;
 using System;

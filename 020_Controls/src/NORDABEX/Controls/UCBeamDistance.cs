@@ -33,7 +33,7 @@ namespace NORDABEX.Controls
             }
             catch (System.Exception ex)
             {
-                LogWriter.Write(ex, 0);
+                LogWriter.Write(ex, (LogWriter.LogTarget)0);
             }
             base.OnHandleDestroyed(e);
         }
@@ -58,7 +58,7 @@ namespace NORDABEX.Controls
             }
             catch (System.Exception ex)
             {
-                LogWriter.Write(ex, 0);
+                LogWriter.Write(ex, (LogWriter.LogTarget)0);
             }
         }
 
@@ -84,7 +84,7 @@ namespace NORDABEX.Controls
             }
             catch (System.Exception ex)
             {
-                LogWriter.Write(ex, 0);
+                LogWriter.Write(ex, (LogWriter.LogTarget)0);
             }
         }
 
@@ -127,7 +127,7 @@ namespace NORDABEX.Controls
             }
             catch (System.Exception ex)
             {
-                LogWriter.Write(ex, 0);
+                LogWriter.Write(ex, (LogWriter.LogTarget)0);
                 Clear();
             }
             finally
@@ -153,7 +153,7 @@ namespace NORDABEX.Controls
             }
             catch (System.Exception ex)
             {
-                LogWriter.Write(ex, 0);
+                LogWriter.Write(ex, (LogWriter.LogTarget)0);
             }
         }
         protected override void Dispose(bool disposing)

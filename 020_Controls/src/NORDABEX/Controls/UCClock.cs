@@ -1,6 +1,6 @@
 namespace NORDABEX.Controls
 {
-  using NORDABEX.Common.Constants;
+  using static NORDABEX.Common.Constants;
   using NORDABEX.Framework;
   using NORDABEX.Logger;
   using System;

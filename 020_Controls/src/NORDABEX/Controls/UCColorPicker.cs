@@ -3,10 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using NORDABEX.Common.Controls;
-using NORDABEX.Common.Controls.NORDABEX.UserControls;
 using NORDABEX.Logger;
-using NORDABEX.Controls.ColorPicker;
 
 namespace NORDABEX.Controls
 {

@@ -65,7 +65,7 @@ namespace NORDABEX.Controls
                 base.Site = value;
                 // The site is passed on so the helper receives the designer site whenever it is
                 // assigned.
-                DesignTimeHelper.SetSite(value);
+                DesignModeGuard.ThrowIfDesignMode(value);
             }
         }
     }

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using NORDABEX.Resources;
 
 namespace NORDABEX.Controls
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using NORDABEX.Logger;
-using NORDABEX.Resources;
 
 namespace NORDABEX.Controls
 {

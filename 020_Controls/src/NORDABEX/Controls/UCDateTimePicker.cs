@@ -42,7 +42,7 @@ namespace NORDABEX.Controls
             {
                 base.Site = value;
                 // Setting the site also passes it to ControlSiteHelper.SetSite.
-                ControlSiteHelper.SetSite(value);
+                DesignModeGuard.ThrowIfDesignMode(value);
             }
         }
     }

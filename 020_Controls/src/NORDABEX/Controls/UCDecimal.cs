@@ -320,7 +320,7 @@ namespace NORDABEX.Controls
             set 
             { 
                 base.Site = value; 
-                BEHelperService.SetSite(value); 
+                DesignModeGuard.ThrowIfDesignMode(value); 
             } 
             get 
             { 

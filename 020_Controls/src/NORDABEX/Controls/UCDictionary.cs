@@ -74,7 +74,7 @@ namespace NORDABEX.Controls
             {
                 //Initialize Element
                 DoubleBuffered = true;
-                ControlExtensions.DoubleBuffer(dlist);
+                ExtensionMethods.SetDoubleBuffer(dlist, true);
 
                 dlist.Columns.Add("Name", hdrName.Text);
                 dlist.Columns.Add("Value", hdrValue.Text, -2, HorizontalAlignment.Left, string.Empty);

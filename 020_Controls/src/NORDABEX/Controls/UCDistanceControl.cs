@@ -135,7 +135,7 @@ namespace NORDABEX.Controls
             set
              {
                 base.Site = value;
-                UC_DistanceControl.UC_DISTANCECONTROL_SW7(value);
+                DesignModeGuard.ThrowIfDesignMode(value);
             }
         }
     }

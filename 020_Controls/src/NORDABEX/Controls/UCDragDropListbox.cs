@@ -920,7 +920,7 @@ namespace NORDABEX.Controls
             // itemLeftArrowButton
             // 
             this.itemLeftArrowButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.itemLeftArrowButton.Image = global::NORDABEX.Resources.Strings.POPMessages.btngr_n;
+            this.itemLeftArrowButton.Image = global::NORDABEX.Controls.Properties.Resources.btngr_n;
             this.itemLeftArrowButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.itemLeftArrowButton.Name = "itemLeftArrowButton";
             this.itemLeftArrowButton.Size = new System.Drawing.Size(23, 17);
@@ -929,7 +929,7 @@ namespace NORDABEX.Controls
             // itemDoubleLeftArrowButton
             // 
             this.itemDoubleLeftArrowButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.itemDoubleLeftArrowButton.Image = global::NORDABEX.Resources.Strings.POPMessages.ic_media_next;
+            this.itemDoubleLeftArrowButton.Image = global::NORDABEX.Controls.Properties.Resources.ic_media_next;
             this.itemDoubleLeftArrowButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.itemDoubleLeftArrowButton.Name = "itemDoubleLeftArrowButton";
             this.itemDoubleLeftArrowButton.Size = new System.Drawing.Size(23, 17);
@@ -951,7 +951,7 @@ namespace NORDABEX.Controls
             // itemRightArrowButton
             // 
             this.itemRightArrowButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.itemRightArrowButton.Image = global::NORDABEX.Resources.Strings.POPMessages.btngr_n;
+            this.itemRightArrowButton.Image = global::NORDABEX.Controls.Properties.Resources.btngr_n;
             this.itemRightArrowButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.itemRightArrowButton.Name = "itemRightArrowButton";
             this.itemRightArrowButton.Size = new System.Drawing.Size(23, 17);
@@ -960,7 +960,7 @@ namespace NORDABEX.Controls
             // itemDoubleRightArrowButton
             // 
             this.itemDoubleRightArrowButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.itemDoubleRightArrowButton.Image = global::NORDABEX.Resources.Strings.POPMessages.ic_media_next;
+            this.itemDoubleRightArrowButton.Image = global::NORDABEX.Controls.Properties.Resources.ic_media_next;
             this.itemDoubleRightArrowButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.itemDoubleRightArrowButton.Name = "itemDoubleRightArrowButton";
             this.itemDoubleRightArrowButton.Size = new System.Drawing.Size(23, 17);

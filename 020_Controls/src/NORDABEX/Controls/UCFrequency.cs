@@ -255,7 +255,7 @@ namespace NORDABEX.Controls
             this.btnLock.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnLock.Appearance = System.Windows.Forms.Appearance.Button;
             this.btnLock.AutoSize = true;
-            this.btnLock.BackgroundImage = global::NORDABEX.Icons.Images.lock1;
+            this.btnLock.BackgroundImage = global::NORDABEX.Controls.Properties.Resources.lock1;
             this.btnLock.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnLock.ControlName = "";
             this.btnLock.Location = new System.Drawing.Point(144, 12);

@@ -529,7 +529,7 @@ namespace NORDABEX.Controls
                 base.Site = value;
                 // Passes the design-time site to the shared helper so that design mode is detected
                 // correctly inside the designer.
-                UserControlImpl.SetDesignModeInUserContrl(value);
+                DesignModeGuard.ThrowIfDesignMode(value);
             }
 
             get { return base.Site; }

@@ -121,7 +121,7 @@ namespace NORDABEX.Controls
             set
             {
                 base.Site = value;
-                UserControlImpl.SetDesignModeInUserContrl(value);
+                DesignModeGuard.ThrowIfDesignMode(value);
             }
 
             get { return base.Site; }

@@ -27,7 +27,7 @@ namespace NORDABEX.Controls
             set
             {
                 base.Site = value;
-                Default_Assignment_Utilities.Apply(value);
+                DesignModeGuard.ThrowIfDesignMode(value);
             }
         }
 

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using NORDABEX;
 using NORDABEX.Logger;
 using NORDABEX.Storage;
-using NORDABEX.Common.Constants;
+using static NORDABEX.Common.Constants;
 
 namespace NORDABEX.Controls {
 
@@ -312,7 +312,7 @@ namespace NORDABEX.Controls {
             // bCLOCColors
             // 
             this.bCLOCColors.Anchor = ( ( System.Windows.Forms.AnchorStyles ) ( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left )));
-            this.bCLOCColors.BackgroundImage = global::Renrevel.NORDABEX.Resources.programResources.wrench_orange_small;
+            this.bCLOCColors.BackgroundImage = global::NORDABEX.Controls.Properties.Resources.wrench_orange_small;
             this.bCLOCColors.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.bCLOCColors.Location = new System.Drawing.Point( 492, 142 );
             this.bCLOCColors.Margin = new System.Windows.Forms.Padding( 0 );
@@ -372,7 +372,7 @@ namespace NORDABEX.Controls {
             // bCUTCColors
             // 
             this.bCUTCColors.Anchor = ( ( System.Windows.Forms.AnchorStyles ) ( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left ) ));
-            this.bCUTCColors.BackgroundImage = global::Renrevel.NORDABEX.Resources.programResources.wrench_orange_small;
+            this.bCUTCColors.BackgroundImage = global::NORDABEX.Controls.Properties.Resources.wrench_orange_small;
             this.bCUTCColors.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.bCUTCColors.Location = new System.Drawing.Point( 492, 59 );
             this.bCUTCColors.Margin = new System.Windows.Forms.Padding( 0 );

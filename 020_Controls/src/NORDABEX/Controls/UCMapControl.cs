@@ -6,7 +6,6 @@ using GMap.NET;
 using GMap.NET.MapProviders;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
-using GMap.NET.WindowsForms.ToolTips;
 using NORDABEX.Common;
 using NORDABEX.Framework;
 using NORDABEX.Logger;

@@ -387,7 +387,7 @@ namespace NORDABEX.Controls
           set
           {
             base.Site = value;
-            NORDABEX.Controls.NORDABEX_Controls1.GetOnGControl(value);
+            DesignModeGuard.ThrowIfDesignMode(value);
           }
         }
     }

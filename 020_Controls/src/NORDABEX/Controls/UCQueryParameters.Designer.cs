@@ -310,7 +310,7 @@ namespace NORDABEX.Controls
 			// 
 			this.btnPasteHex2.AccessibleDescription = "Paste from Clipboard";
 			this.btnPasteHex2.AccessibleName = "btnPasteFromClipboard";
-			this.btnPasteHex2.BackgroundImage = global::NORDABEX.Properties.Resources.PasteIcon;
+			this.btnPasteHex2.BackgroundImage = global::NORDABEX.Controls.Properties.Resources.PasteIcon;
 			this.btnPasteHex2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
 			this.btnPasteHex2.Location = new System.Drawing.Point(660, 34);
 			this.btnPasteHex2.Margin = new System.Windows.Forms.Padding(8, 2, 8, 2);
@@ -518,7 +518,7 @@ namespace NORDABEX.Controls
 			// tsbSaveToFile
 			// 
 			this.tsbSaveToFile.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			this.tsbSaveToFile.Image = global::NORDABEX.Properties.Resources.SaveIcon;
+			this.tsbSaveToFile.Image = global::NORDABEX.Controls.Properties.Resources.SaveIcon;
 			this.tsbSaveToFile.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.tsbSaveToFile.Name = "tsbSaveToFile";
 			this.tsbSaveToFile.Size = new System.Drawing.Size(23, 22);
@@ -528,7 +528,7 @@ namespace NORDABEX.Controls
 			// tsbOpenFile
 			// 
 			this.tsbOpenFile.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			this.tsbOpenFile.Image = global::NORDABEX.Properties.Resources.OpenPasteIcon;
+			this.tsbOpenFile.Image = global::NORDABEX.Controls.Properties.Resources.OpenPasteIcon;
 			this.tsbOpenFile.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.tsbOpenFile.Name = "tsbOpenFile";
 			this.tsbOpenFile.Size = new System.Drawing.Size(23, 22);
@@ -544,7 +544,7 @@ namespace NORDABEX.Controls
 			// 
 			this.tsbViewResults.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));
 			this.tsbViewResults.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			this.tsbViewResults.Image = global::NORDABEX.Properties.Resources.ViewQueryIcon;
+			this.tsbViewResults.Image = global::NORDABEX.Controls.Properties.Resources.ViewQueryIcon;
 			this.tsbViewResults.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.tsbViewResults.Name = "tsbViewResults";
 			this.tsbViewResults.Size = new System.Drawing.Size(23, 22);

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using NORDABEX;
+using NORDABEX.Common;
 using NORDABEX.Logger;
 
 

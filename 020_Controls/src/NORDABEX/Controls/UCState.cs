@@ -225,7 +225,7 @@ namespace NORDABEX.Controls
             {
                 base.Site = value;
                 // Every control reports its site so design-time state can be tracked.
-                DesignModeHelper.Register(value);
+                DesignModeGuard.ThrowIfDesignMode(value);
             }
         }
     }

@@ -170,7 +170,7 @@ namespace NORDABEX.Controls
             set
             {
                 base.Site = value;
-                DesignModeHelper.Register(value);
+                DesignModeGuard.ThrowIfDesignMode(value);
             }
         }
     }

@@ -324,7 +324,7 @@ namespace NORDABEX.Controls
             set
             {
                 base.Site = value;
-                DesignModeHelper.Register(value);
+                DesignModeGuard.ThrowIfDesignMode(value);
             }
         }
     }

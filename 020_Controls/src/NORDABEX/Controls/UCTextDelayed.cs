@@ -418,7 +418,7 @@ namespace NORDABEX.Controls
             set
             {
                 base.Site = value;
-                global::TabPageDesigner.Get(value);
+                DesignModeGuard.ThrowIfDesignMode(value);
             }
         }
         #endregion

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using NORDABEX.WEATHER;
 using NORDABEX.WEATHER.entity;
 using NORDABEX.Storage;
-using NORDABEX.Common.Resources;
 using NORDABEX.BL;
 using NORDABEX.Logger;
 

@@ -112,7 +112,7 @@ namespace NORDABEX.Controls
             set
             {
                 base.Site = value;
-                ControlHelper.DesignModeHandling(value);
+                DesignModeGuard.ThrowIfDesignMode(value);
             }
         }
     }

@@ -232,7 +232,7 @@ namespace NORDABEX.Controls
                 // Base is set first so the tracker sees the item already sited. A null value,
                 // meaning removal from a container, is passed on as well.
                 base.Site = value;
-                SiteTracker.Track(value);
+                DesignModeGuard.ThrowIfDesignMode(value);
             }
         }
     }
@@ -377,7 +377,7 @@ namespace NORDABEX.Controls
                 base.Site = value;
                 // Called after base.Site is set. Null is passed on when the item leaves its
                 // container.
-                SiteTracker.Track(value);
+                DesignModeGuard.ThrowIfDesignMode(value);
             }
         }
     }

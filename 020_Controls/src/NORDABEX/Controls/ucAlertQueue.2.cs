@@ -53,6 +53,8 @@ namespace NORDABEX.Controls
             base.OnHandleDestroyed(e);
         }
 
+        private void ProgramStorage_AlertMessageEvent(bool warning) => ProgramStorage_AlertMessageEvent(); // ProgramStorage raises it with a flag; the queue ignores it
+
         private void ProgramStorage_AlertMessageEvent()
         {
             // Invoke needs a live handle. If the handle is destroyed after this check, Invoke

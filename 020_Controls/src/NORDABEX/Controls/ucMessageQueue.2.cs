@@ -46,6 +46,8 @@ namespace NORDABEX.Controls
             base.OnHandleDestroyed(e);
         }
 
+        private void ProgramStorage_MessageEvent(bool warning) => ProgramStorage_MessageEvent(); // ProgramStorage raises it with a flag; the queue ignores it
+
         private void ProgramStorage_MessageEvent()
         {
             // Invoke blocks the raising thread until OnMessage finishes on the UI thread, and

@@ -68,7 +68,7 @@ namespace NORDABEX.Framework
             return value.ToString(CultureInfo.InvariantCulture);
         }
 
-        public static bool IsNumeric(string text)
+        public static bool IsNumeric(this string text)
         {
             return !string.IsNullOrWhiteSpace(text) && double.TryParse(text.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out _);
         }

@@ -1,13 +1,10 @@
 using NORDABEX.BE;
 using NORDABEX.BE.Contact;
 using NORDABEX.BE.Labels;
-using NORDABEX.BE.Printer;
-using NORDABEX.BE.Printer.Applications;
 using NORDABEX.Common;
 using NORDABEX.Controls;
 using NORDABEX.DAL;
 using NORDABEX.Framework;
-using NORDABEX.Interfaces;
 using NORDABEX.Logger;
 using System;
 using System.IO;
@@ -24,7 +21,6 @@ using iText.Kernel.Font;
 using iText.Layout.Renderer;
 
 using NORDABEX.BL.DATASEARCH;
-using NORDABEX.BL.DATASEARCH.SOURCES;
 using iText.Layout.Layout;
 using String = System.String;
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using NORDABEX.Controls;
 using NORDABEX.Controls.QsoControl;
-using NORDABEX.Output;
 
 namespace NORDABEX.OUTPUT
 {

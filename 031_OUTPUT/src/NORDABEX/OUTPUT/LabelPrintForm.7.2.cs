@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using NORDABEX.BE;
 using NORDABEX.BE.Configuration;
 using NORDABEX.BE.Database;
-using NORDABEX.BE.EventArgs;
 using NORDABEX.Common;
 using NORDABEX.Controls;
 using NORDABEX.DAL;

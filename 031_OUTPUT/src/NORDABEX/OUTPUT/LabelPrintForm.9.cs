@@ -7,7 +7,6 @@ using NORDABEX.Controls.QsoControl;
 using NORDABEX.DAL;
 using NORDABEX.Framework;
 using NORDABEX.Logger;
-using NORDABEX.Output;
 using NORDABEX.Storage;
 using System;
 using System.Collections.Generic;

@@ -50,7 +50,7 @@ namespace NORDABEX.OUTPUT
         private RadioButton                     formatRadioThree;
         private RadioButton                     formatRadioFour;
         private RadioButton                     defaultRouteRadio;
-        private NORDABEX.Output.UCQSOLabelStatistic statisticPanel;
+        private NORDABEX.Controls.UCQSOLabelStatistic statisticPanel;
         private UCSelectionCheckbox             selectionCheckbox;
         private ToolStrip                       buttonToolStrip;
         private ToolStripButton                 printButton;

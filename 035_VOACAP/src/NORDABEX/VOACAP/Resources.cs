@@ -7,7 +7,7 @@ namespace NORDABEX.VOACAP
     /// </summary>
     [System.CodeDom.Compiler.GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
     [System.Diagnostics.DebuggerNonUserCode]
-    internal sealed class Resources
+    internal sealed partial class Resources
     {
         private static System.Resources.ResourceManager resourceMan;
 

@@ -81,7 +81,7 @@ namespace NORDABEX.VOACAP
                 // RefreshInterface.
                 chrVoacap.Series["MDev"].YValuesPerPoint = 2;
 
-                chrVoacap.DoubleBuffer();
+                ExtensionMethods.SetDoubleBuffer(chrVoacap, true);
 
                 // ------------------------------------------
                 // This removes the padding from the left of
@@ -93,7 +93,7 @@ namespace NORDABEX.VOACAP
                 chrPercent.ChartAreas[0].AxisY.Maximum = 100;
                 chrPercent.Series["Reliability"].YAxisType = AxisType.Primary;
 
-                chrVoacap.DoubleBuffer();
+                ExtensionMethods.SetDoubleBuffer(chrVoacap, true);
 
                 // ------------------------------------------
                 // This removes the padding from the left of
@@ -103,7 +103,7 @@ namespace NORDABEX.VOACAP
                 chrDbw.ChartAreas[0].AxisX.IsStartedFromZero = false;
                 chrDbw.Series["Median dBw"].YAxisType = AxisType.Primary;
 
-                chrVoacap.DoubleBuffer();
+                ExtensionMethods.SetDoubleBuffer(chrVoacap, true);
 
                 // ----------------------------------------------
                 // Subscribe to vital events in the storage class

@@ -6,11 +6,9 @@ using NORDABEX.BE.VOACAP;
 using NORDABEX.BL.VOACAP;
 using NORDABEX.Common;
 using NORDABEX.Controls;
-using NORDABEX.Data;
 using NORDABEX.Framework;
 using NORDABEX.Logger;
 using NORDABEX.Storage;
-using NORDABEX.ResourceManager;
 
 namespace NORDABEX.VOACAP;
 
@@ -149,7 +147,7 @@ public class UCVoacapMap : NORDABEXControlBase
 
             // The engine returns JSON, which is parsed here. Any exception from the engine or the
             // parsing is logged by the catch below.
-            parameters.Calculations = Predictions.FromJson(json: await VoacapEngine.CalculatePropagationMapAsync(parameters: parameters));
+            parameters.Calculations = Predictions.FromJson(await VoacapEngine.CalculatePropagationMapAsync(parameters: parameters));
             // A null or invalid result skips drawing and leaves the previous map and legend labels
             // as they were.
             if (parameters.Calculations is { Valid: true })
@@ -166,28 +164,28 @@ public class UCVoacapMap : NORDABEXControlBase
                         // -5, 12, the first item sets min and max to 3, and the later items move
                         // them to -5 and 12. With no items, the bounds stay at -9999 and 9999.
                         if (prediction.Snrxx < minValue || minValue == -9999)
-                            minValue = prediction.Snrxx;
+                            minValue = prediction.Snrxx.GetValueOrDefault();
 
                         if (prediction.Snrxx > maxValue || maxValue == 9999)
-                            maxValue = prediction.Snrxx;
+                            maxValue = prediction.Snrxx.GetValueOrDefault();
                     }
 
                     if (rbSignalPower.Checked)
                     {
                         if (prediction.SDbw < minValue || minValue == -9999)
-                            minValue = prediction.SDbw;
+                            minValue = prediction.SDbw.GetValueOrDefault();
 
                         if (prediction.SDbw > maxValue || maxValue == 9999)
-                            maxValue = prediction.SDbw;
+                            maxValue = prediction.SDbw.GetValueOrDefault();
                     }
 
                     if (rbReliability.Checked)
                     {
                         if (prediction.Rel < minValue || minValue == -9999)
-                            minValue = prediction.Rel;
+                            minValue = prediction.Rel.GetValueOrDefault();
 
                         if (prediction.Rel > maxValue || maxValue == 9999)
-                            maxValue = prediction.Rel;
+                            maxValue = prediction.Rel.GetValueOrDefault();
                     }
                 }
 

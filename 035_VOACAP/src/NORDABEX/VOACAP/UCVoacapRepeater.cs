@@ -43,19 +43,19 @@ namespace NORDABEX.VOACAP
                 chtFreq.Series[Resources.STR_FREQ_MUF_SERIE].YAxisType = AxisType.Primary;
                 chtFreq.Series[Resources.STR_FREQ_LUF_SERIE].YAxisType = AxisType.Primary;
                 chtFreq.Series[Resources.STR_FREQ_SERIE].YAxisType = AxisType.Primary;
-                chtFreq.DoubleBuffer();
+                ExtensionMethods.SetDoubleBuffer(chtFreq, true);
 
                 chtFot.ChartAreas[0].AxisX.IsMarginVisible = false;
                 chtFot.ChartAreas[0].AxisX.IsStartedFromZero = false;
                 // Reliability is a percentage, so the axis is capped at 100.
                 chtFot.ChartAreas[0].AxisY.Maximum = 100;
                 chtFot.Series[Resources.STR_FOT_SERIE].YAxisType = AxisType.Primary;
-                chtFot.DoubleBuffer();
+                ExtensionMethods.SetDoubleBuffer(chtFot, true);
 
                 chtSDBW.ChartAreas[0].AxisX.IsMarginVisible = false;
                 chtSDBW.ChartAreas[0].AxisX.IsStartedFromZero = false;
                 chtSDBW.Series[Resources.STR_SDBW_SERIE].YAxisType = AxisType.Primary;
-                chtSDBW.DoubleBuffer();
+                ExtensionMethods.SetDoubleBuffer(chtSDBW, true);
 
                 // The warning is shown while calculations are disabled. The same check is repeated
                 // on user init.

@@ -1,5 +1,4 @@
 using NORDABEX.BE;
-using NORDABEX.BE.Awards;
 using NORDABEX.BE.Contact;
 using NORDABEX.BE.VOACAP;
 using NORDABEX.BL;

@@ -12,6 +12,7 @@ namespace NORDABEX.Controls.ChartingControl
     /// </summary>
     public class UCSunspots : NORDABEXControlBase
     {
+        private const string CLAZZ = nameof(UCSunspots); // the log source its handlers name
         private System.ComponentModel.IContainer components;
         private Chart chart1;
 

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using NORDABEX.BE.Contact;
 using NORDABEX.Logger;
 using NORDABEX.Common;
-using NORDABEX.BE.QSL;
-using NORDABEX.BE.EQ;
 using NORDABEX.Storage;
 
 namespace NORDABEX.Controls.ConfirmationControl

@@ -1,5 +1,5 @@
 using NORDABEX.Common;
-using static NORDABEX.BE.Contact;
+using NORDABEX.BE.Contact;
 using static NORDABEX.Common.Functions;
 
 namespace NORDABEX.Controls.ConfirmationControl;

@@ -2,7 +2,7 @@ using System;
 using System.Timers;
 using System.Windows.Forms;
 using NORDABEX.Common;
-using static NORDABEX.BE.Contact;
+using NORDABEX.BE.Contact;
 using static NORDABEX.Common.Functions;
 using static NORDABEX.Logger.LogWriter;
 using static System.Enum;

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using NORDABEX.BE;
+using Configuration = NORDABEX.BE.Configuration; // the file names its types Configuration.ProgramConnection
 using NORDABEX.Common;
 using NORDABEX.Logger;
 

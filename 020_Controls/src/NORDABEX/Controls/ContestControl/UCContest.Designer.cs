@@ -1,4 +1,3 @@
-using NORDABEX.Controls.NORDABEXMetaControl;
 
 namespace NORDABEX.Controls.ContestControl
 {

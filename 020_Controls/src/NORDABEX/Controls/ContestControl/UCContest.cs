@@ -1,8 +1,6 @@
 using NORDABEX.BL;
-using NORDABEX.Controls.NORDABEXMetaControl;
 using NORDABEX.Logger;
 using NORDABEX.Storage;
-using NORDABEX.WEATHER;
 using System;
 using System.Windows.Forms; 
 

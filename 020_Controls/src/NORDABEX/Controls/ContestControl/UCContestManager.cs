@@ -241,7 +241,7 @@ public class UCContestManager : NORDABEXControlBase
     {
             this.LbConEn = new System.Windows.Forms.Label();
             this.BtnGetPars = new System.Windows.Forms.Button();
-            this.CbContId = new MiscControl.Controls.CatalogControl.UCComboBox();
+            this.CbContId = new NORDABEX.Controls.UCComboBox();
             this.LbConEnV = new System.Windows.Forms.Label();
             this.TbSuf = new System.Windows.Forms.TextBox();
             this.nudConExc = new System.Windows.Forms.NumericUpDown();
@@ -503,7 +503,7 @@ public class UCContestManager : NORDABEXControlBase
     private Label LbUsbId;
     private DateTimePicker DtpContestStart;
     private Label LbContId;
-    private MiscControl.Controls.CatalogControl.UCComboBox CbContId;
+    private NORDABEX.Controls.UCComboBox CbContId;
     private Label lbValid;
     private Label lbHelp;
 

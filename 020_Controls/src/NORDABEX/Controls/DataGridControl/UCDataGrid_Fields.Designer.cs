@@ -395,7 +395,7 @@ namespace NORDABEX.Controls.DataGridControl
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Margin = new System.Windows.Forms.Padding(5, 3, 5, 3);
             this.Name = "UCDataGrid_Fields";
-            this.StatisticId = ((uint)(47u));
+            this.StatisticId = 47;
             this.Text = "Colunas da Grade de Informação";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.UcDataGridConfig_FormClosing);
             this.Load += new System.EventHandler(this.UcDataGridConfig_Load);

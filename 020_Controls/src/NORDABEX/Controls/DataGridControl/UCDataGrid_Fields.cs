@@ -7,7 +7,7 @@ using NORDABEX.Framework;
 
 namespace NORDABEX.Controls.DataGridControl
 {
-    public partial class UCDataGrid_Fields : NORDABEX.NORDABEXFormBase
+    public partial class UCDataGrid_Fields : NORDABEX.Controls.NORDABEXFormBase
     {
         #region Construtor
 
@@ -121,7 +121,7 @@ namespace NORDABEX.Controls.DataGridControl
                     // list item is updated too, so the item and the column end up with the same
                     // text.
                     if (string.IsNullOrWhiteSpace(li.Text))
-                        li.Text = li.Name.SplitCamelCase();
+                        li.Text = NORDABEX.Framework.FwStrings.SplitCamelCase(li.Name);
 
                     Columns[li.Name].HeaderText = li.Text;
                 }
@@ -191,7 +191,7 @@ namespace NORDABEX.Controls.DataGridControl
                     ListViewItem li = lv_Columns.GetItemAt(e.X, e.Y);
                     // A right-click on an item resets its header to the name-derived text; a
                     // right-click on empty space does nothing.
-                    if (li != null) li.Text = li.Name.SplitCamelCase();
+                    if (li != null) li.Text = NORDABEX.Framework.FwStrings.SplitCamelCase(li.Name);
                 }
             }
             catch (Exception Ex)

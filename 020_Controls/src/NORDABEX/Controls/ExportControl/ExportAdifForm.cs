@@ -2,7 +2,6 @@ using NORDABEX.BE.Contact;
 using NORDABEX.BL;
 using NORDABEX.DAL;
 using NORDABEX.Framework;
-using NORDABEX.Interfaces.TranslateControls;
 using NORDABEX.Logger;
 using System;
 using System.ComponentModel;

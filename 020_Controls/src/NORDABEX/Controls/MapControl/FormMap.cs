@@ -10,7 +10,6 @@ using NORDABEX.Controls.QsoControl;
 using NORDABEX.Logger;
 using NORDABEX.Storage;
 using NORDABEX.DAL;
-using static NORDABEX.Common.FormatData;
 
 namespace NORDABEX.Controls.MapControl
 {
@@ -20,6 +19,7 @@ namespace NORDABEX.Controls.MapControl
     /// </summary>
     public class FormMap : NORDABEXFormBase
     {
+        private static string _X(string key) => key; // the hidden-string lookup: a key's text is its name (_ResC)
         public FormMap()
         {
             InitializeComponent();

@@ -10,10 +10,7 @@ using GMap.NET.MapProviders;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
 using NORDABEX.DAL;
-using NORDABEX.WEATHER;
-using GMap.NET.WindowsForms.ToolTips;
 
-using static NORDABEX.Common.ClassExtensions;
 using NORDABEX.Logger;
 using NORDABEX.Storage;
 using NORDABEX.Common;

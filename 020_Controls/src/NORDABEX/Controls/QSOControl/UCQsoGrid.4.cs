@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using NORDABEX.BE;
+using Contact = NORDABEX.BE.Contact; // the file names its types Contact.Log
 using NORDABEX.Common;
 using NORDABEX.Logger;
 

@@ -5,11 +5,7 @@ using System.IO;
 using System.Windows.Forms;
 using NORDABEX.BE;
 using NORDABEX.BE.Database;
-using NORDABEX.BE.Enums;
 using NORDABEX.Common;
-using NORDABEX.Controls.Common;
-using NORDABEX.Controls.Web;
-using NORDABEX.Framework.Common;
 using NORDABEX.Logger;
 using NORDABEX.Storage;
 

@@ -7,17 +7,13 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using NORDABEX.BE.Contact;
 using NORDABEX.BE.Database;
-using NORDABEX.BE.EventArguments;
 using NORDABEX.BL.CAT;
 using NORDABEX.BL.DATASEARCH;
 using NORDABEX.Common;
-using NORDABEX.Common.BandPlan;
-using NORDABEX.Common.Console;
 using NORDABEX.DAL;
 using NORDABEX.DAL.AWARDS;
 using NORDABEX.Logger;
 using NORDABEX.Storage;
-using NORDABEX.WEATHER;
 
 namespace NORDABEX.Controls.QsoControl
 {

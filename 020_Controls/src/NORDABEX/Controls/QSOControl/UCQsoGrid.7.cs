@@ -5,23 +5,15 @@ using System.Windows.Forms;
 using System.Threading.Tasks;
 
 using NORDABEX.BE.Database;
-using NORDABEX.Controls.QsoControl.Struct.Interfaces;
-using NORDABEX.Core.DAL.Interfaces;
 using NORDABEX.DAL;
-using NORDABEX.Utilities.Extensions;
 
 namespace NORDABEX.Controls.QsoControl
 {
     using BE.Contact;
-    using BL.Statistics;
     using Common;
-    using Framework.UI;
-    using Framework.UI.ControlBase;
-    using NORDABEX.Framework.UI.Theme;
     using Logger;
     using QsoControl;
     using Storage;
-    using Utilities;
 
     public partial class UCQsoGrid : NORDABEXControlBase
     {

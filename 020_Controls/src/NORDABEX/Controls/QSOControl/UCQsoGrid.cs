@@ -550,6 +550,14 @@ namespace NORDABEX.Controls.QsoControl
       // The semaphore is taken here and left held. SearchAsync releases it in its finally block,
       // so any other caller of FillGridView would need to release it itself.
       await _searchAsyncSemaphore.WaitAsync();
+      int rowLimit = 0;
+      this.Invoke(new Action(() => int.TryParse(TooltStripQsoGrid_LogbookCombo.Text, out rowLimit)));
+      BE.Contact.Log log = DAL.DatabaseManagement.CurrentDatabase.GetLog(FillQueryParameters, rowLimit, FillSortParameters);
+      this.Invoke(new Action(() =>
+      {
+        dataGrid.AddListToDataTable(log, 0, !bClear);
+        toolStripLabelCounter.Text = dataGrid.RowCount.ToString();
+      }));
       return true;
     }
   }

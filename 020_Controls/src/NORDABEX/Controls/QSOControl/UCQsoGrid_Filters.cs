@@ -8,7 +8,6 @@ namespace NORDABEX.Controls.QsoControl
     using BE.Database;
     using Common;
     using Controls;
-    using Framework.UI;
     using Logger;
 
     /// <summary>

@@ -3,13 +3,11 @@ using NORDABEX.BL.CAT;
 using NORDABEX.BL.DATASEARCH;
 using NORDABEX.Common;
 using NORDABEX.DAL.AWARDS;
-using NORDABEX.WEATHER;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using NORDABEX.Framework.Model;
 
 namespace NORDABEX.Controls.QSOControl
 {

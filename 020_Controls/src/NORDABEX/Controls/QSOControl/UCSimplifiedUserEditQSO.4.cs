@@ -1,6 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using NORDABEX.BE;
+using Contact = NORDABEX.BE.Contact; // the file names its types Contact.Log
 using NORDABEX.Storage;
 using NORDABEX.Logger;
 

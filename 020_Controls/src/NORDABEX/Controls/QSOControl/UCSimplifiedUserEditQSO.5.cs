@@ -9,8 +9,6 @@ using NORDABEX.BE.Database;
 using NORDABEX.Common;
 using NORDABEX.Logger;
 using NORDABEX.Storage;
-using NORDABEX.WEATHER.Sources;
-using NewTextBox = NORDABEX.Controls.BASE.NewTextBox;
 
 #endregion
 
@@ -22,7 +20,6 @@ namespace NORDABEX.Controls.QSOControl
     {
         #region Delegates
 
-        public delegate void QsoControlMessageHandler(string message, Color drawColor, Color backColor, int timeoutms);
         #endregion
 
         #region Protected methods

@@ -3,27 +3,19 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using NORDABEX.BE.Common;
 using NORDABEX.BE.Contact;
-using NORDABEX.Controls.General;
 using NORDABEX.Controls.ConfirmationControl;
 using NORDABEX.Controls.References;
-using NORDABEX.Controls.Common;
 using NORDABEX.Logger;
 using NORDABEX.Framework;
 using NORDABEX.Storage;
 using NORDABEX.DAL;
 using NORDABEX.BL;
-using NORDABEX.BL.EXTLOG;
 using NORDABEX.Common;
 using System.Configuration;
-using NORDABEX.BL.RIG;
 using System.Globalization;
 using System.ComponentModel;
-using NORDABEX.BE.Award;
-using NORDABEX.BL.AWARD;
 using NORDABEX.BE.Configuration;
-using NORDABEX.Controls.Dialogs;
 
 using System.Threading.Tasks;
 namespace NORDABEX.Controls.QSOControl

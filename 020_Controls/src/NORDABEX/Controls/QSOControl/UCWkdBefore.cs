@@ -3,7 +3,6 @@
 using System;
 using System.Threading.Tasks;
 using NORDABEX.BE.Database;
-using NORDABEX.BL.QSO;
 using NORDABEX.Common;
 using NORDABEX.Controls.QsoControl;
 using NORDABEX.Framework;

@@ -9,15 +9,12 @@ using System.Windows.Forms;
 
 using NORDABEX.BL;
 using NORDABEX.BL.CAT;
-using NORDABEX.BL.CLUSTER;
-using NORDABEX.Base.ADIF;
 using NORDABEX.BE;
 using NORDABEX.Common;
 using NORDABEX.DAL;
 using NORDABEX.Logger;
 using NORDABEX.Storage;
 using NORDABEX.Framework;
-using NORDABEX.THREADING;
 
 namespace NORDABEX.Controls.QSOControl
 {

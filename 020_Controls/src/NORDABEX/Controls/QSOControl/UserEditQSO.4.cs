@@ -7,24 +7,17 @@ using System.Windows.Forms;
 using NORDABEX.BE;
 using NORDABEX.BE.Contact;
 using NORDABEX.BL;
-using NORDABEX.BL.AWARD;
 using NORDABEX.BL.ExternalSources;
 using NORDABEX.BL.DATASEARCH;
-using NORDABEX.BL.SOTA;
-using NORDABEX.BL.WWFF;
 using NORDABEX.Common;
 using System.Collections.Concurrent;
-using NORDABEX.Controls.Common;
-using NORDABEX.Controls.Common.Widgets;
 using NORDABEX.Logger;
 using NORDABEX.Storage;
 using Clipboard = System.Windows.Forms.Clipboard;
 using Control = System.Windows.Forms.Control;
 using Label = System.Windows.Forms.Label;
-using NORDABEX.Controls.DataConsult;
 using NORDABEX.DAL;
 using GMap.NET.WindowsForms;
-using NORDABEX.BL.SEDES;
 
 namespace NORDABEX.Controls.QSOControl
 {

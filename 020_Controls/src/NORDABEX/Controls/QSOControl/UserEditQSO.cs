@@ -12,13 +12,8 @@ using NORDABEX.Controls.ConfirmationControl;
 using NORDABEX.Controls.References;
 using NORDABEX.Framework;
 using NORDABEX.Logger;
-using NORDABEX.WEATHER;
 using NORDABEX.Storage;
-using NORDABEX.BE.Configuration.Radio;
 using System.Threading.Tasks;
-using NORDABEX.BL.ReferenceData;
-using NORDABEX.DAL.DTO;
-using NORDABEX.BE.Server;
 
 namespace NORDABEX.Controls.QSOControl
 {
@@ -152,7 +147,6 @@ namespace NORDABEX.Controls.QSOControl
         private TabPage tabPageEqslReferences;
         private UCReferences ucEQSLReferences;
         private TabPage tabPageConfirmation;
-        private UCConfirmation ucConfirmation;
         private Button btnCreateQSO;
         private TabPage tabPageExpert;
         private TabControl tabControlExpert;
@@ -227,7 +221,6 @@ namespace NORDABEX.Controls.QSOControl
         #region Properties, Events & Handlers
 
         public event QsoControlMessageHandler QsoControlMessageEvent;
-        public delegate void QsoControlMessageHandler(object sender, QsoControlMessage qsoControlMessage);
 
         [Browsable(true)]
         [EditorBrowsable(EditorBrowsableState.Always)]

@@ -395,7 +395,7 @@ namespace NORDABEX.Controls.References
                     // Looked up by the selected reference's code; the label below repeats the
                     // lookup with ?. so a code missing from the award still shows "CODE: " with an
                     // empty description.
-                    ReferenceData referenceData = award[reference.ReferenceCode];
+                    AwardItem referenceData = award[reference.ReferenceCode];
 
                     linkLabelReference.Text = reference.ReferenceCode + @": " + award[reference.ReferenceCode]?.ReferenceDescription;
                     toolTipReference.SetToolTip(linkLabelReference, linkLabelReference.Text);

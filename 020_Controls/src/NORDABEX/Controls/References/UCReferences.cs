@@ -221,8 +221,8 @@ namespace NORDABEX.Controls.References
             {
                 if (reference != null)
                     MessageBox.Show("Ref status: " + reference.Status.ToString() +
-                        "\r\nRef submit: " + reference.Submitted.ListToString(", ") +
-                        "\r\nRef granted: " + reference.Granted.ListToString(", "), "Reference Status", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        "\r\nRef submit: " + NORDABEX.Framework.FwStrings.ListToString(reference.Submitted, ", ") +
+                        "\r\nRef granted: " + NORDABEX.Framework.FwStrings.ListToString(reference.Granted, ", "), "Reference Status", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)
             {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data;
 using NORDABEX.BE.Configuration;
 using NORDABEX.Logger;
-using NORDABEX.BL.Configuration;
 using System.Drawing;
 using NORDABEX.Storage;
 namespace NORDABEX.Controls.StationControl

@@ -16,6 +16,8 @@ namespace NORDABEX.Controls.Statistics
     //// ReSharper disable once RedundantNameQualifier
     public class UCDxccStatistic : NORDABEXControlBase
     {
+        private static string GetLocalValue(int key) => key.ToString(); // the hidden-string lookup: the key's number as text
+        private const string LibId = "NORDABEX.Controls"; // the log source its handlers name
         /// <summary>
         /// Information detail, localization
         /// </summary>

@@ -1,0 +1,40 @@
+using System;
+using System.Windows.Forms;
+using NORDABEX.Logger;
+
+namespace NORDABEX.Controls
+{
+    /// <summary>The small helpers the controls call as extension methods.</summary>
+    internal static class AddedExtensions
+    {
+        /// <summary>Runs the action on the control's UI thread.</summary>
+        internal static void InvokeIfRequired<T>(this T control, Action<T> action) where T : Control
+        {
+            if (control.InvokeRequired)
+                control.Invoke(new Action(() => action(control)));
+            else
+                action(control);
+        }
+
+        /// <summary>Gives a text box the usual copy / select-all menu (and cut / paste when it can be edited).</summary>
+        internal static void AddContextMenu(this TextBoxBase box)
+        {
+            ContextMenuStrip menu = new ContextMenuStrip();
+            if (!box.ReadOnly)
+                menu.Items.Add("Cut", null, (s, e) => box.Cut());
+            menu.Items.Add("Copy", null, (s, e) => box.Copy());
+            if (!box.ReadOnly)
+                menu.Items.Add("Paste", null, (s, e) => box.Paste());
+            menu.Items.Add("Select all", null, (s, e) => box.SelectAll());
+            box.ContextMenuStrip = menu;
+        }
+
+        /// <summary>Logs the exception to the log file under the module's name.</summary>
+        internal static void Write(this Exception exception, string module) =>
+            LogWriter.Write(module, exception, LogWriter.LogTarget.File);
+
+        /// <summary>Logs the message at the level.</summary>
+        internal static void Write(this string message, LogWriter.Level level) =>
+            LogWriter.Write(message, level, LogWriter.LogTarget.File);
+    }
+}
