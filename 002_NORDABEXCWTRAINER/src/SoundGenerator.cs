@@ -30,10 +30,10 @@ namespace NORDABEX.CWTRAINER
         private static WaveFormat waveFormat = null;
 
         private static SignalGenerator toneGenerator = null;
-        private static WaveOutEvent toneOutput = null;
+        private static IWavePlayer toneOutput = null;
 
         private static SignalGenerator noiseGenerator = null;
-        private static WaveOutEvent noiseOutput = null;
+        private static IWavePlayer noiseOutput = null;
 
         private static bool isSending = false;
         private static bool fadingEnabled = false;
@@ -488,8 +488,7 @@ namespace NORDABEX.CWTRAINER
                     Gain = 0.5
                 };
                 toneOutput?.Stop();
-                toneOutput = new WaveOutEvent { DeviceNumber = deviceNumber };
-                toneOutput.Init(toneGenerator);
+                toneOutput = OpenOutput(deviceNumber, toneGenerator);
             }
             catch (Exception e)
             {
@@ -507,8 +506,7 @@ namespace NORDABEX.CWTRAINER
                     Type = SignalGeneratorType.White
                 };
                 noiseOutput?.Stop();
-                noiseOutput = new WaveOutEvent { DeviceNumber = deviceNumber };
-                noiseOutput.Init(noiseGenerator);
+                noiseOutput = OpenOutput(deviceNumber, noiseGenerator);
                 // Rebuilding the output stops playback, so it is restarted if a batch is in
                 // progress.
                 if (isSending)
@@ -539,6 +537,26 @@ namespace NORDABEX.CWTRAINER
             catch (Exception e)
             {
                 LogWriter.Write(e);
+            }
+        }
+
+        /// <summary>
+        /// The wave output of the device; where the machine has none, the WAV buffer stand-in.
+        /// </summary>
+        private static IWavePlayer OpenOutput(int deviceNumber, ISampleProvider provider)
+        {
+            try
+            {
+                var output = new WaveOutEvent { DeviceNumber = deviceNumber };
+                output.Init(provider);
+                return output;
+            }
+            catch (Exception e)
+            {
+                LogWriter.Write(e);
+                var buffer = new WaveBufferOutput();
+                buffer.Init(provider);
+                return buffer;
             }
         }
 

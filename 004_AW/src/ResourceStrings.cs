@@ -4,7 +4,7 @@
 /// resourceCulture.
 /// </summary>
 [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0"), global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-internal sealed class ResourceStrings
+internal sealed partial class ResourceStrings
 {
 
     private static global::System.Resources.ResourceManager resourceMan;

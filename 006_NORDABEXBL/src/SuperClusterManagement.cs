@@ -47,7 +47,7 @@ namespace NORDABEX.BL
                 loopTimer.Start();
 
                 clusterManagement.InitModeList();
-                ProgramStorage.SuperClusterConnectionStatus = ClusterConnStateEnum.Connected;
+                ProgramStorage.SuperClusterConnectionStatus = ConnectionStatusEnum.Connected;
             }
             catch (Exception ex)
             {
@@ -76,7 +76,7 @@ namespace NORDABEX.BL
             finally
             {
                 clusterManagement = null;
-                ProgramStorage.SuperClusterConnectionStatus = ClusterConnStateEnum.Off;
+                ProgramStorage.SuperClusterConnectionStatus = ConnectionStatusEnum.Off;
                 // Only the shared list is cleared, and TheSuperCluster keeps its sightings.
                 ProgramStorage.TheCluster.RemoveAll(s => s.SpotSource == ClusterSourceEnum.SUPERCLUSTER);
             }

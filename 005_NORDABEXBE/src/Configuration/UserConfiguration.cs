@@ -553,6 +553,32 @@ namespace NORDABEX.BE.Configuration
         public string FLDigiAddress { get; set; } = string.Empty;
 
         /// <summary>
+        /// FLDIGI's XML-RPC port as the settings show it (7362 is FLDIGI's own default).
+        /// </summary>
+        [DataMember]
+        public int FlDigiPort { get; set; } = 7362;
+
+        [DataMember]
+        public bool UseCTYDatabaseOnHistoricItu { get; set; }
+
+        [DataMember]
+        public bool WSJTMessage12 { get; set; }
+
+        // Chat (talk) settings: start with the program, play a sound (1..8) on a message, and the
+        // chat service's id for this user.
+        [DataMember]
+        public bool AutoStartChat { get; set; }
+
+        [DataMember]
+        public bool ChatPlaySound { get; set; }
+
+        [DataMember]
+        public int ChatSound { get; set; } = 1;
+
+        [DataMember]
+        public string ChatUUID { get; set; } = string.Empty;
+
+        /// <summary>
         /// Deep-copied in Clone, unlike the obsolete single-connection members below, which are
         /// plain values or a shared dictionary.
         /// </summary>

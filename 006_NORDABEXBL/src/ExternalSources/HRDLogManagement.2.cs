@@ -170,7 +170,7 @@ namespace NORDABEX.BL.ExternalSources
                         XmlDocument xmlDocument = new XmlDocument();
                         xmlDocument.Load(memoryStream);
                         XmlNamespaceManager xmlNamespaceManager = new XmlNamespaceManager(xmlDocument.NameTable);
-                        xmlNamespaceManager.AddNamespace("i", ProgramStorage.RunningConfig.HRDLOGUploadStationWSPage);
+                        xmlNamespaceManager.AddNamespace("i", Constants.HRDLOGUploadStationWSPage);
                         XmlElement xmlElement = xmlDocument.DocumentElement;
                         long num = 0L;
                         // A "con" value of "0" is the only case that reads an id. With "1"
@@ -252,7 +252,7 @@ namespace NORDABEX.BL.ExternalSources
                         XmlDocument xmlDocument = new XmlDocument();
                         xmlDocument.Load(memoryStream);
                         XmlNamespaceManager namespaceManager = new XmlNamespaceManager(xmlDocument.NameTable);
-                        namespaceManager.AddNamespace("i", ProgramStorage.RunningConfig.HRDLOGUploadStationWSPage);
+                        namespaceManager.AddNamespace("i", Constants.HRDLOGUploadStationWSPage);
                         XmlElement xmlElement = xmlDocument.DocumentElement;
                         long hrdlogId = 0L;
                         switch (FwXML.GetXmlKey(xmlElement, "con", namespaceManager))

@@ -1,16 +1,11 @@
 using NORDABEX.Controls;
 using NORDABEX.BL;
 using NORDABEX.BL.AWARDS;
-using NORDABEX.AW.HardCoded;
-using NORDABEX.Controls.Models;
 using NORDABEX.BE;
-using NORDABEX.BE.AWARDS;
-using NORDABEX.BE.REPORTS;
 using System;
 using System.Windows.Forms;
 using System.Threading.Tasks;
 using NORDABEX.Framework;
-using NORDABEX.Interfaces;
 using NORDABEX.Logger;
 
 

@@ -68,7 +68,7 @@ namespace NORDABEX.AW
                 // Setting index 0 throws if the combo is empty. The catch logs it and leaves the
                 // remaining fields as they were.
                 viewKindCombo.SelectedIndex = 0;
-                queryBox.Text = string.Empty;
+                viewColumnsBox.Text = string.Empty;
                 // -1 leaves the group-by combo with no selection, unlike the other combos, which
                 // reset to their first item.
                 groupByCombo.SelectedIndex = -1;
@@ -93,11 +93,11 @@ namespace NORDABEX.AW
                     exportFieldList.CheckedListBox.SetItemChecked(i, false);
 
                 // The scope check is turned on so the scope combo can apply to a new chapter.
-                exportScopeCheck.Checked = true;
+                allScopesCheck.Checked = true;
 
                 exportScopeCombo.SelectedIndex = 0;
 
-                exportFilterBox.Text = string.Empty;
+                filterValueBox.Text = string.Empty;
             }
             catch (Exception err)
             {
@@ -244,7 +244,7 @@ namespace NORDABEX.AW
             enabledCheck.Enabled = !readOnly;
             referenceScopeCombo.Enabled = !readOnly;
 
-            periodTypeCombo.Enabled = !readOnly;
+            periodCombo.Enabled = !readOnly;
 
             yearPicker.Enabled = !readOnly;
             startPicker.Enabled = !readOnly;
@@ -306,7 +306,7 @@ namespace NORDABEX.AW
             viewIdInput.Enabled = !readOnly;
             viewTitleBox.Enabled = !readOnly;
             viewKindCombo.Enabled = !readOnly;
-            queryBox.Enabled = !readOnly;
+            viewColumnsBox.Enabled = !readOnly;
             groupByCombo.Enabled = !readOnly;
             topNUpDown.Enabled = !readOnly;
             metricIdsCombo.Enabled = !readOnly;
@@ -318,11 +318,11 @@ namespace NORDABEX.AW
         private void SetOptionControlsEnabled(bool readOnly)
         {
             exportFieldList.Enabled = !readOnly;
-            exportScopeCheck.Enabled = !readOnly;
+            allScopesCheck.Enabled = !readOnly;
             // The scope combo is usable only while the scope checkbox is checked, even when the
             // panel is editable.
-            exportScopeCombo.Enabled = !readOnly && exportScopeCheck.Checked;
-            exportFilterBox.Enabled = !readOnly;
+            exportScopeCombo.Enabled = !readOnly && allScopesCheck.Checked;
+            filterValueBox.Enabled = !readOnly;
             filterAddButton.Enabled = !readOnly;
             filterRemoveButton.Enabled = !readOnly;
         }
@@ -363,7 +363,7 @@ namespace NORDABEX.AW
         {
             try
             {
-                SetModified(false);                
+                SetDirty(false);                
                 RefreshReportList();
             }
             catch (Exception ex)
@@ -414,7 +414,7 @@ namespace NORDABEX.AW
 
                     // The modified flag is cleared before saving and refreshing, so the refresh is
                     // not treated as discarding unsaved changes.
-                    SetModified(false);
+                    SetDirty(false);
                     // The whole list is written back, not just the removed entry.
                     AwardsDatabase.SaveCustomReports(customReports);
                     RefreshReportList();
@@ -440,7 +440,7 @@ namespace NORDABEX.AW
                                   , MessageBoxButtons.OKCancel, MessageBoxIcon.Information) != DialogResult.OK)
                     return;
 
-                SetModified(false);
+                SetDirty(false);
 
                 // The new report starts as an empty definition and is not added to customReports
                 // here.
@@ -489,7 +489,7 @@ namespace NORDABEX.AW
                 if (string.IsNullOrWhiteSpace(id))
                     return;
 
-                SetModified(false);
+                SetDirty(false);
 
                 // Edits go to a clone, so the definition held by the list stays unchanged until it
                 // is saved. The new id is applied to the clone only.

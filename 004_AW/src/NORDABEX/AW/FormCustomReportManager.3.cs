@@ -140,7 +140,7 @@ namespace NORDABEX.AW
                 // Runs on failure as well, so a view that fails to build is lost from the detail
                 // fields.
                 ClearDetailFields();
-                ApplyViewPanelMode(LoadState.Idle);
+                ApplySecondaryPanelMode(LoadState.Idle);
             }
         }
 
@@ -154,7 +154,7 @@ namespace NORDABEX.AW
                 {
                     viewList.Items.RemoveAt(viewList.SelectedIndex);
                     ClearDetailFields();
-                    ApplyViewPanelMode(LoadState.Idle);
+                    ApplySecondaryPanelMode(LoadState.Idle);
                 }
             }
             catch (Exception ex)
@@ -173,7 +173,7 @@ namespace NORDABEX.AW
             try
             {
                 ClearDetailFields();
-                ApplyViewPanelMode(LoadState.Editing);
+                ApplySecondaryPanelMode(LoadState.Editing);
             }
             catch (Exception ex)
             {
@@ -186,7 +186,7 @@ namespace NORDABEX.AW
             try
             {
                 ClearDetailFields();
-                ApplyViewPanelMode(LoadState.Idle);
+                ApplySecondaryPanelMode(LoadState.Idle);
             }
             catch (Exception ex)
             {
@@ -235,7 +235,7 @@ namespace NORDABEX.AW
             {
                 // The scope combo is usable only while references are both ticked and the checkbox
                 // itself is enabled, so disabling the checkbox also locks the scope.
-                exportScopeCombo.Enabled = (includeReferencesCheck.Checked && includeReferencesCheck.Enabled);
+                exportScopeCombo.Enabled = (allScopesCheck.Checked && allScopesCheck.Enabled);
             }
             catch (Exception ex)
             {
@@ -329,7 +329,7 @@ namespace NORDABEX.AW
                 }
                 ReportViewDefinition v = (ReportViewDefinition)viewList.SelectedItem;
                 PopulateViewFields(v);
-                ApplyViewPanelMode(LoadState.Editing);
+                ApplySecondaryPanelMode(LoadState.Editing);
             }
             catch (Exception ex)
             {
@@ -338,7 +338,7 @@ namespace NORDABEX.AW
                 // On a failed load the view panel is reset so half-filled fields cannot be saved
                 // as a view.
                 ClearDetailFields();
-                ApplyViewPanelMode(LoadState.Idle);
+                ApplySecondaryPanelMode(LoadState.Idle);
             }
         }
 
@@ -376,7 +376,7 @@ namespace NORDABEX.AW
             // picker showing whatever it had before.
             if (report.TimeWindow != null)
             {
-                timeWindowCombo.SelectedItem = report.TimeWindow.Kind;
+                periodCombo.SelectedItem = report.TimeWindow.Kind;
                 if (report.TimeWindow.Year.HasValue)
                 {
                     yearPicker.Value = report.TimeWindow.Year.Value;
@@ -449,7 +449,7 @@ namespace NORDABEX.AW
             viewIdInput.Text = view.Id;
             viewTitleBox.Text = view.Title;
             viewKindCombo.SelectedItem = view.Kind;
-            viewMetricIdBox.Text = view.MetricId;
+            metricIdsCombo.Text = view.MetricId;
             // A view without GroupBy clears the combo so the previous view's grouping is not
             // shown.
             if (view.GroupBy.HasValue)
@@ -481,10 +481,10 @@ namespace NORDABEX.AW
                         exportFieldList.CheckedListBox.SetItemChecked(i, selected.Contains(field));
                     }
                 }
-                includeReferencesCheck.Checked = export.IncludeAwardReferences;
+                allScopesCheck.Checked = export.IncludeAwardReferences;
                 exportScopeCombo.SelectedItem = export.ExportReferenceScope;
                 // A null sheet name shows as an empty box.
-                sheetNameBox.Text = export.SheetName ?? string.Empty;
+                filterValueBox.Text = export.SheetName ?? string.Empty;
             }
             catch (Exception ex)
             {
@@ -512,9 +512,9 @@ namespace NORDABEX.AW
             // and the From/To pair only for CustomRange; values left in the hidden pickers are
             // dropped rather than carried over.
             currentReport.TimeWindow = new TimeWindowDefinition();
-            if (timeWindowCombo.SelectedItem != null)
+            if (periodCombo.SelectedItem != null)
             {
-                currentReport.TimeWindow.Kind = (TimeWindowKind)timeWindowCombo.SelectedItem;
+                currentReport.TimeWindow.Kind = (TimeWindowKind)periodCombo.SelectedItem;
             }
             // When no kind is selected the window keeps the default Kind of a new
             // TimeWindowDefinition.

@@ -84,7 +84,7 @@ namespace NORDABEX.AW
                 view.Kind = (ReportViewKind)viewKindCombo.SelectedItem;
             }
 
-            view.MetricId = metricIdBox.Text.Trim();
+            view.MetricId = metricIdsCombo.Text.Trim();
 
             // GroupBy is set to null when no dimension is picked, so leaving the combo empty
             // clears any earlier grouping.
@@ -120,14 +120,14 @@ namespace NORDABEX.AW
                     export.SelectedFields.Add(field.ToString());
                 }
 
-                export.IncludeAwardReferences = includeReferencesCheckBox.Checked;
+                export.IncludeAwardReferences = allScopesCheck.Checked;
 
                 if (exportScopeCombo.SelectedItem != null)
                 {
                     export.ExportReferenceScope = (ReferenceScope)exportScopeCombo.SelectedItem;
                 }
 
-                export.SheetName = sheetNameBox.Text.Trim();
+                export.SheetName = filterValueBox.Text.Trim();
             }
             catch (Exception ex)
             {
@@ -220,12 +220,12 @@ namespace NORDABEX.AW
                 // throw here and skip the rest of the setup.
                 referenceScopeCombo.SelectedIndex = 0;
 
-                timeWindowCombo.Items.Clear();
+                periodCombo.Items.Clear();
                 foreach (TimeWindowKind window in Enum.GetValues(typeof(TimeWindowKind)))
                 {
-                    timeWindowCombo.Items.Add(window);
+                    periodCombo.Items.Add(window);
                 }
-                timeWindowCombo.SelectedIndex = 0;
+                periodCombo.SelectedIndex = 0;
 
                 aggregationCombo.Items.Clear();
                 foreach (AggregationKind aggregation in Enum.GetValues(typeof(AggregationKind)))

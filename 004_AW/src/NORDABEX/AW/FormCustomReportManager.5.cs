@@ -211,7 +211,7 @@ namespace NORDABEX.AW
             exportToolButton.Name = ResourceText.Get(1306081283);
             exportToolButton.Size = new Size(32, 32);
             exportToolButton.ToolTipText = ResourceText.Get(1306081519);
-            exportToolButton.Click += OnExportToolClicked;
+            exportToolButton.Click += ExportReport;
             // helpButton
             helpButton.DisplayStyle = ToolStripItemDisplayStyle.Text;
             helpButton.ImageTransparentColor = Color.Magenta;
@@ -491,7 +491,7 @@ namespace NORDABEX.AW
             removeMetricButton.TabIndex = 1;
             removeMetricButton.Text = ResourceText.Get(1306082197);
             removeMetricButton.UseVisualStyleBackColor = true;
-            removeMetricButton.Click += OnRemoveMetricClicked;
+            removeMetricButton.Click += RemoveMetric;
             // moveUpButton
             moveUpButton.Enabled = false;
             moveUpButton.Location = new Point(74, 153);

@@ -30,8 +30,8 @@ namespace NORDABEX.AW
             // is bound at a time.
             this.UnSetReportEditor(false);
             // The editor works on a clone, so edits leave the list's own instance untouched.
-            this.dje_zWM9EAZKS6YZHC6A_ejd = (CustomReportDefinition)report.Clone();
-            this.LoadReport(this.dje_zWM9EAZKS6YZHC6A_ejd);
+            this.editingReport = (CustomReportDefinition)report.Clone();
+            this.LoadReport(this.editingReport);
         }
 
         private void OnUploadReport(object? sender, ListBoxItemActionEventArgs e)
@@ -99,7 +99,7 @@ namespace NORDABEX.AW
             get => base.Site;
             set {
                 base.Site = value;
-                value.DesignMode();
+                DesignModeGuard.ThrowIfDesignMode(value);
             }
         }
     }

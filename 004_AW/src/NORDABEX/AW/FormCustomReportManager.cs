@@ -33,7 +33,7 @@ namespace NORDABEX.AW
             }
             catch (Exception exception)
             {
-                LogWriter.Write(exceptionException: exception, target: LogWriter.LogTarget.Both, description: ResourceStrings.GetText(key: 1306071858), sender: ResourceStrings.GetText(key: 1306070937), sourceLine: 77);
+                LogWriter.Write(exception, LogWriter.LogTarget.Both, ResourceStrings.GetText(key: 1306071858), ResourceStrings.GetText(key: 1306070937), 77);
             }
         }
         private void OnFormLoad(object sender, EventArgs e)
@@ -43,11 +43,11 @@ namespace NORDABEX.AW
                 // The stored definitions replace the empty collection from the field initializer;
                 // if loading throws, that empty collection stays in place.
                 customReports = AwardsDatabase.LoadCustomReports();
-                PopulateReportList();
+                RefreshReportList();
             }
             catch (Exception exception)
             {
-                LogWriter.Write(exceptionException: exception, target: LogWriter.LogTarget.Both, description: ResourceStrings.GetText(key: 1306067039), sender: ResourceStrings.GetText(key: 1306070937), sourceLine: 95);
+                LogWriter.Write(exception, LogWriter.LogTarget.Both, ResourceStrings.GetText(key: 1306067039), ResourceStrings.GetText(key: 1306070937), 95);
             }
             finally
             {
@@ -85,7 +85,7 @@ namespace NORDABEX.AW
             }
             catch (Exception exception)
             {
-                LogWriter.Write(exceptionException: exception, target: LogWriter.LogTarget.Both, description: ResourceStrings.GetText(key: 1306066993), sender: ResourceStrings.GetText(key: 1306070937), sourceLine: 192);
+                LogWriter.Write(exception, LogWriter.LogTarget.Both, ResourceStrings.GetText(key: 1306066993), ResourceStrings.GetText(key: 1306070937), 192);
             }
         }
         public event EventHandler<ListBoxItemActionEventArgs>? CustomReportMenuActionEdit;
@@ -134,7 +134,7 @@ namespace NORDABEX.AW
             }
             catch (Exception exception)
             {
-                LogWriter.Write(exceptionException: exception, target: LogWriter.LogTarget.Both, description: ResourceStrings.GetText(key: 1306066950), sender: ResourceStrings.GetText(key: 1306070937), sourceLine: 223);
+                LogWriter.Write(exception, LogWriter.LogTarget.Both, ResourceStrings.GetText(key: 1306066950), ResourceStrings.GetText(key: 1306070937), 223);
             }
         }
         private void EditMenuClick(object sender, EventArgs e)
@@ -151,7 +151,7 @@ namespace NORDABEX.AW
             }
             catch (Exception exception)
             {
-                LogWriter.Write(exceptionException: exception, target: LogWriter.LogTarget.Both, description: ResourceStrings.GetText(key: 1306067174), sender: ResourceStrings.GetText(key: 1306070937), sourceLine: 246);
+                LogWriter.Write(exception, LogWriter.LogTarget.Both, ResourceStrings.GetText(key: 1306067174), ResourceStrings.GetText(key: 1306070937), 246);
             }
         }
         private void ExportMenuClick(object sender, EventArgs e)
@@ -167,7 +167,7 @@ namespace NORDABEX.AW
             }
             catch (Exception exception)
             {
-                LogWriter.Write(exceptionException: exception, target: LogWriter.LogTarget.Both, description: ResourceStrings.GetText(key: 1306067141), sender: ResourceStrings.GetText(key: 1306070937), sourceLine: 269);
+                LogWriter.Write(exception, LogWriter.LogTarget.Both, ResourceStrings.GetText(key: 1306067141), ResourceStrings.GetText(key: 1306070937), 269);
             }
         }
         private void UploadMenuClick(object sender, EventArgs e)
@@ -183,7 +183,7 @@ namespace NORDABEX.AW
             }
             catch (Exception exception)
             {
-                LogWriter.Write(exceptionException: exception, target: LogWriter.LogTarget.Both, description: ResourceStrings.GetText(key: 1306067102), sender: ResourceStrings.GetText(key: 1306070937), sourceLine: 292);
+                LogWriter.Write(exception, LogWriter.LogTarget.Both, ResourceStrings.GetText(key: 1306067102), ResourceStrings.GetText(key: 1306070937), 292);
             }
         }
         /// <summary>
@@ -229,7 +229,7 @@ namespace NORDABEX.AW
             }
             catch (Exception exception)
             {
-                LogWriter.Write(exceptionException: exception, target: LogWriter.LogTarget.Both, description: ResourceStrings.GetText(key: 1306067323), sender: ResourceStrings.GetText(key: 1306070937), sourceLine: 348);
+                LogWriter.Write(exception, LogWriter.LogTarget.Both, ResourceStrings.GetText(key: 1306067323), ResourceStrings.GetText(key: 1306070937), 348);
             }
         }
 

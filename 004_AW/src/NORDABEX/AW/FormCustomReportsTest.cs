@@ -107,7 +107,7 @@ namespace NORDABEX.AW
             get => base.Site;
             set {
                 base.Site = value;
-                value.DesignMode();
+                DesignModeGuard.ThrowIfDesignMode(value);
             }
         }
     }

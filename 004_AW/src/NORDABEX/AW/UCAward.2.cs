@@ -10,7 +10,6 @@ using NORDABEX.BE.AW;
 using NORDABEX.BE.Database;
 using NORDABEX.BL;
 using NORDABEX.BL.AWARDS;
-using NORDABEX.BL.Common;
 using NORDABEX.Common;
 using NORDABEX.Controls;
 using NORDABEX.DAL;

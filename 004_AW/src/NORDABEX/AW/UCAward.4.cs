@@ -11,7 +11,6 @@ namespace NORDABEX.AW
     using NORDABEX.BE;
     using NORDABEX.BE.AW;
     using NORDABEX.BE.Contact;
-    using NORDABEX.BE.Setting;
     using NORDABEX.Common;
     using NORDABEX.Controls;
     using NORDABEX.DAL.AWARDS;

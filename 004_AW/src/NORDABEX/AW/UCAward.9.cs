@@ -6,7 +6,6 @@ namespace NORDABEX.AW
     using NORDABEX.Common;
     using NORDABEX.Controls;
     using NORDABEX.Controls.QsoControl;
-    using NORDABEX.DAL.Database;
     using NORDABEX.Logger;
     using NORDABEX.Storage;
     using System;

@@ -11,7 +11,6 @@ using NORDABEX.DAL.AWARDS;
 using NORDABEX.BE.AW;
 using NORDABEX.BE.Contact;
 using NORDABEX.BE.Database;
-using NORDABEX.BE.Tools;
 
 namespace NORDABEX.AW
 {

@@ -11,7 +11,6 @@ using NORDABEX.BE.AW;
 using NORDABEX.BE.Contact;
 using NORDABEX.BE.Database;
 using NORDABEX.BL.AW;
-using NORDABEX.Common.Localization;
 using NORDABEX.Framework;
 using NORDABEX.Logger;
 using NORDABEX.Controls;
@@ -871,7 +870,7 @@ namespace NORDABEX.AW
             set
             {
                 base.Site = value;
-                AWLocalization.SafeSetSite(value);
+                DesignModeGuard.ThrowIfDesignMode(value);
             }
         }
 

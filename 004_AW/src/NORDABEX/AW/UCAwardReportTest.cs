@@ -1,7 +1,6 @@
 using NORDABEX.BE.AW;
 using NORDABEX.BE.Database;
-using NORDABEX.BE.Logger;
-using NORDABEX.BL.Log;
+using NORDABEX.Common;
 using NORDABEX.Framework;
 using NORDABEX.Logger;
 using System;

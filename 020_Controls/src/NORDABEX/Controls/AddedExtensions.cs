@@ -29,6 +29,10 @@ namespace NORDABEX.Controls
             box.ContextMenuStrip = menu;
         }
 
+        /// <summary>A copy of the position (LatLong itself has no Clone).</summary>
+        internal static object Clone(this NORDABEX.Common.LatLong position) =>
+            new NORDABEX.Common.LatLong(position.Latitude, position.Longitude);
+
         /// <summary>Logs the exception to the log file under the module's name.</summary>
         internal static void Write(this Exception exception, string module) =>
             LogWriter.Write(module, exception, LogWriter.LogTarget.File);

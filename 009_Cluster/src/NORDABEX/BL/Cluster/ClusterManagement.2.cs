@@ -89,7 +89,7 @@ namespace NORDABEX.BL.Cluster
 
                     // Only taken when no earlier spot exists. The QSO lookup gives the country,
                     // LoTW, state and grid, and SearchCallsign gives the pure callsign and prefix.
-                    QSO qsoData = await DataEnrichManagement.EnrichQsoDataAsync(item.Callsign, null, callsignCqFix: ProgramStorage.ProgramConfig.CallsignCQFix, getOnlyValid: true);
+                    QSO qsoData = await DataEnrichManagement.EnrichQsoDataAsync(item.Callsign, null);
 
                     ProgramStorage.TheCountries.SearchCallsign(item.Callsign, out pureCallsign, out theCqFix, out thePfx);
 

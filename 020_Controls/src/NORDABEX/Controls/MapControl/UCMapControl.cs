@@ -221,7 +221,7 @@ namespace NORDABEX.Controls.MapControl
                 ShowBeamDistance(true);
                 // The locator length follows GridsquarePrecision, which is always kept within 0 to
                 // 3.
-                gridSquare.Text = NORDABEX.Common.GridSquare.LatLongToLocator(stationCoordinates, gsSquarePreccion);
+                gridSquare.Text = NORDABEX.Common.GridSquare.LatLongToLocator(stationCoordinates.Latitude, stationCoordinates.Longitude, 4 + 2 * gsSquarePreccion); // the locator is 4 + 2 x precision long
               }
             }
           }
@@ -606,7 +606,7 @@ namespace NORDABEX.Controls.MapControl
         // A right-click moves the map to the clicked point, since GMap re-centres on it, and the
         // beam and locator are then taken from the map centre. This matches the hint text shown to
         // the user.
-        gridSquare.Text = NORDABEX.Common.GridSquare.LatLongToLocator(Coordinates, this.gsSquarePreccion);
+        gridSquare.Text = NORDABEX.Common.GridSquare.LatLongToLocator(Coordinates.Latitude, Coordinates.Longitude, 4 + 2 * this.gsSquarePreccion);
       }
     } // End mapControl_OnMouseUp
     

@@ -380,8 +380,8 @@ namespace NORDABEX.Controls.MapControl
                 qsoDrawn = isClusterSpot;
                 homeStation = (LatLong)myStation.Clone();
                 fullRoute = new List<LatLong>(FwMap.GetGreatCircleRoute(theirStation, myStation, 100));
-                qsoDistance = GridSquare.Distance(myStation, theirStation);
-                myBearing = GridSquare.Azimuth(myStation, theirStation);
+                qsoDistance = GridSquare.Distance(GridSquare.LatLongToLocator(myStation.Latitude, myStation.Longitude, 10), GridSquare.LatLongToLocator(theirStation.Latitude, theirStation.Longitude, 10)); // GridSquare measures between locators
+                myBearing = GridSquare.Azimuth(GridSquare.LatLongToLocator(myStation.Latitude, myStation.Longitude, 10), GridSquare.LatLongToLocator(theirStation.Latitude, theirStation.Longitude, 10));
                 theirBearing = GridSquare.ReverseAzimuth(myBearing);
                 FitZoomToPoints(myStation, theirStation);
                 Invalidate();

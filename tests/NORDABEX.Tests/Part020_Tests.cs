@@ -1,0 +1,161 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using NORDABEX.BE;
+using NORDABEX.BE.Configuration;
+using NORDABEX.BE.Contact;
+using NORDABEX.BE.Database;
+using NORDABEX.Common;
+using NORDABEX.Controls.DatabaseControl;
+using NORDABEX.Controls.DataGridControl;
+using NORDABEX.Controls.QsoControl;
+using NORDABEX.DAL;
+using NORDABEX.Storage;
+using Xunit;
+
+namespace NORDABEX.Tests
+{
+    /// <summary>
+    /// 020 NORDABEX.Controls: the shared controls, created as the windows create them (under Xvfb).
+    /// The logbook tests use the one current database, so they run one at a time.
+    /// </summary>
+    [Collection("NORDABEX.DAL.CurrentDatabase")]
+    public class Part020_Tests
+    {
+        private static readonly DateTime Start = new DateTime(2024, 3, 5, 14, 7, 0, DateTimeKind.Utc);
+
+        /// <summary>A new SQLite logbook, connected as the current database, holding these QSOs.</summary>
+        private static void SqliteLogbookWith(params QSO[] qsos)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "nordabex-020-" + Guid.NewGuid().ToString("N"));
+            DatabaseConfiguration config = new DatabaseConfiguration { DatabaseType = DatabaseTypeEnum.SQLite, Path = Path.Combine(folder, "log.SQLite") };
+            Assert.True(DatabaseManagement.DeployDatabase(config));
+            ProgramStorage.RunningConfig = new UserConfiguration { DbConfiguration = config };
+            Assert.True(DatabaseManagement.Connect());
+            foreach (QSO qso in qsos)
+                Assert.True(DatabaseManagement.CurrentDatabase.SaveQso(qso));
+        }
+
+        private static QSO Qso(string callsign, int minutes, string band) =>
+            new QSO { Callsign = callsign, QsoDate = Start.AddMinutes(minutes), Band = band, Mode = new Mode("SSB"), RstSent = "59" };
+
+        /// <summary>
+        /// The UI thread of these tests: a form with its message loop, as the program shows its
+        /// windows. WinForms under Mono keeps to the first thread that uses it, so every control
+        /// here is made on this one thread.
+        /// </summary>
+        private static readonly Lazy<Form> Ui = new Lazy<Form>(() =>
+        {
+            Form host = null;
+            using (ManualResetEventSlim shown = new ManualResetEventSlim())
+            {
+                Thread ui = new Thread(() =>
+                {
+                    host = new Form { ShowInTaskbar = false };
+                    host.Shown += (s, e) => shown.Set();
+                    Application.Run(host);
+                }) { IsBackground = true };
+                ui.SetApartmentState(ApartmentState.STA);
+                ui.Start();
+                Assert.True(shown.Wait(TimeSpan.FromMinutes(1)), "the UI thread did not start");
+            }
+            return host;
+        });
+
+        /// <summary>Runs the body on the UI thread with a new form shown, then closes the form.</summary>
+        private static void OnForm(Func<Form, Task> body)
+        {
+            TaskCompletionSource<bool> done = new TaskCompletionSource<bool>();
+            Ui.Value.BeginInvoke(new Action(async () =>
+            {
+                Form form = new Form();
+                try
+                {
+                    form.Show(Ui.Value);
+                    await body(form);
+                    done.SetResult(true);
+                }
+                catch (Exception ex) { done.SetException(ex); }
+                finally { form.Close(); }
+            }));
+            Assert.True(done.Task.Wait(TimeSpan.FromMinutes(2)), "the form's work did not finish");
+        }
+
+        private static UCDataGrid RowsOf(Control grid) => grid.Controls.OfType<UCDataGrid>().Single();
+
+        private static string[] Callsigns(UCDataGrid rows) =>
+            rows.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Callsign"].Value.ToString()).OrderBy(c => c).ToArray();
+
+        [Fact]
+        public void QsoGridOnAFormShowsOneRowPerQsoUpToTheRowLimit()
+        {
+            SqliteLogbookWith(Qso("IK2ABC", 0, "20m"), Qso("K1XYZ", 5, "40m"), Qso("DL1AA", 9, "40m"));
+            ProgramConfiguration previous = ProgramStorage.ProgramConfig;
+            try
+            {
+                OnForm(async form =>
+                {
+                    UCQsoGrid grid = new UCQsoGrid { Dock = DockStyle.Fill };
+                    form.Controls.Add(grid);
+                    grid.InitQsoGrid("dataGridQsoList");
+                    await grid.SearchAsync(new QueryParameters(), new SortParameters());
+                    Assert.Equal(new[] { "DL1AA", "IK2ABC", "K1XYZ" }, Callsigns(RowsOf(grid)));
+
+                    ProgramStorage.ProgramConfig = new ProgramConfiguration { DefaultRowLimit = 2 };
+                    UCQsoGrid limited = new UCQsoGrid { Dock = DockStyle.Bottom };
+                    form.Controls.Add(limited);
+                    limited.InitQsoGrid("dataGridQsoList");
+                    await limited.SearchAsync(new QueryParameters(), new SortParameters());
+                    Assert.Equal(2, RowsOf(limited).RowCount);
+                });
+            }
+            finally
+            {
+                ProgramStorage.ProgramConfig = previous;
+            }
+        }
+
+        [Fact]
+        public void WorkedBeforeWindowShowsOnlyTheQsosOfTheCallsign()
+        {
+            SqliteLogbookWith(Qso("IK2ABC", 0, "20m"), Qso("K1XYZ", 5, "40m"), Qso("IK2ABC", 9, "40m"));
+
+            OnForm(async form =>
+            {
+                FormWorkedBefore workedBefore = new FormWorkedBefore("FormWorkedBeforeTest");
+                workedBefore.Show(form);
+                try
+                {
+                    await workedBefore.SetCallsignAsync("ik2abc");
+
+                    Assert.Equal(new[] { "IK2ABC", "IK2ABC" }, Callsigns(RowsOf(workedBefore.Controls.OfType<UCQsoGrid>().Single())));
+                }
+                finally
+                {
+                    workedBefore.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void SqliteConnectionControlGivesBackThePathItWasSetWith()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "nordabex-020-" + Guid.NewGuid().ToString("N"), "log.SQLite");
+            OnForm(form =>
+            {
+                SQLiteConnectionControl control = new SQLiteConnectionControl();
+                form.Controls.Add(control);
+                control.SetConfig(new DatabaseConfiguration { DatabaseType = DatabaseTypeEnum.SQLite, Path = path });
+
+                DatabaseConfiguration config = control.GetConfig();
+
+                Assert.Equal(path, config.Path);
+                Assert.Equal(DatabaseTypeEnum.SQLITE, config.DatabaseType);
+                return Task.CompletedTask;
+            });
+        }
+    }
+}
