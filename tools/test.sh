@@ -6,15 +6,22 @@ cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build tests/NORDABEX.Tests/NORDABEX.Tests.csproj -nologo -v q -clp:NoSummary
 runner="$(find ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472 -name xunit.console.exe | head -1)"
-result="$(mktemp -d)/result.xml"
+results="$(mktemp -d)"
 status=0
-# The serial-keyer tests key through socat pseudo-terminals: stubs/ptymodem holds their DTR/RTS lines.
-(cd out && xvfb-run -a env LD_PRELOAD="$PWD/libptymodem.so" mono "$runner" NORDABEX.Tests.dll -xml "$result" -parallel none -noshadow) || status=$?
-python3 - "$result" <<'PY'
+# Mono's WinForms serves one UI thread per process: the tests that keep their own UI thread (020)
+# run in a process of their own.
+cd out
+run() { xvfb-run -a env LD_PRELOAD="$PWD/libptymodem.so" mono "$runner" NORDABEX.Tests.dll -parallel none -noshadow "$@" || status=$?; }
+run -xml "$results/main.xml" -noclass NORDABEX.Tests.Part020_Tests
+run -xml "$results/ui.xml" -class NORDABEX.Tests.Part020_Tests
+cd ..
+python3 - "$results"/main.xml "$results"/ui.xml <<'PY'
 import sys, xml.etree.ElementTree as ET
+t = f = s = 0
 try:
-    a = ET.parse(sys.argv[1]).getroot().find('assembly')
-    t, f, s = int(a.get('total')), int(a.get('failed')) + int(a.get('errors', 0)), int(a.get('skipped'))
+    for path in sys.argv[1:]:
+        a = ET.parse(path).getroot().find('assembly')
+        t += int(a.get('total')); f += int(a.get('failed')) + int(a.get('errors', 0)); s += int(a.get('skipped'))
     print(f"tests: {t - f - s} passed, {f} failed, {s} skipped")
 except Exception as e:
     print(f"tests: 0 passed, 1 failed ({e})")

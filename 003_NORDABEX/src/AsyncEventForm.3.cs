@@ -3,7 +3,6 @@ using NORDABEX.BE.Contact;
 using NORDABEX.BL.DATASEARCH;
 using NORDABEX.Common;
 using NORDABEX.Controls;
-using NORDABEX.Controls.ToolTipHelpers;
 using NORDABEX.Framework;
 using NORDABEX.Logger;
 using System;

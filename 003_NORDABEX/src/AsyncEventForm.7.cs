@@ -1,16 +1,10 @@
 using NORDABEX.AW;
 using NORDABEX.BL;
-using NORDABEX.BL.LOG;
-using NORDABEX.BL.QSO;
-using NORDABEX.BL.REF;
-using NORDABEX.BL.SPOTS;
-using NORDABEX.BL.USERSETTINGS;
 using NORDABEX.Common;
 using NORDABEX.Controls;
 using NORDABEX.DAL;
 using NORDABEX.Framework;
 using NORDABEX.Logger;
-using NORDABEX.Schema;
 using NORDABEX.Storage;
 using System;
 using System.Collections.Generic;

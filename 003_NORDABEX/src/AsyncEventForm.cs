@@ -5,7 +5,6 @@ using NORDABEX.Controls;
 using NORDABEX.DAL;
 using NORDABEX.Framework;
 using NORDABEX.Logger;
-using NORDABEX.Resources;
 using NORDABEX.Storage;
 using System;
 using System.Drawing;

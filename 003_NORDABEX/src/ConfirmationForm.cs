@@ -1,5 +1,4 @@
 using NORDABEX;
-using NORDABEX.BE.Catalog;
 using NORDABEX.BE.Contact;
 using NORDABEX.BE.Database;
 using NORDABEX.Common;

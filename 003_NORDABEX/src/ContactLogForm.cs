@@ -2,7 +2,6 @@ using NORDABEX.BE;
 using NORDABEX.BE.Contact;
 using NORDABEX.Controls;
 using NORDABEX.Common;
-using NORDABEX.Common.Resources;
 using NORDABEX.Cluster;
 using NORDABEX.DAL;
 using NORDABEX.Framework;

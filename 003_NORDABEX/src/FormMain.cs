@@ -1,14 +1,7 @@
-using NORDABEX.BL.AWARDS.SpecificAwards;
-using NORDABEX.BL.Base;
-using NORDABEX.BL.Base.HelpersSpace.DatabaseRelatedHelper;
-using NORDABEX.BL.Cat;
-using NORDABEX.BL.CLUSTER;
 using NORDABEX.BL.ExternalSources;
 using NORDABEX.BL.INIT;
 using NORDABEX.BL.KeyerEngine;
-using NORDABEX.BL.Scheduler;
 using NORDABEX.BL.VOACAP;
-using NORDABEX.BL.WEATHER;
 using NORDABEX.CAT;
 using NORDABEX.Common;
 using NORDABEX.Controls;

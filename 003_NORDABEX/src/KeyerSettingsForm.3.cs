@@ -1,13 +1,9 @@
 using NORDABEX.BL;
 using NORDABEX.BL.KeyerEngine;
-using NORDABEX.BL.KeyerEngine.Xml.OUT;
-using NORDABEX.BL.LocalSearch;
 using NORDABEX.Common;
 using NORDABEX.Controls;
 using NORDABEX.Controls.MapControl;
 using NORDABEX.Framework;
-using NORDABEX.INTERFACES.Models;
-using NORDABEX.INTERFACES.Models.BandPlan;
 using NORDABEX.Logger;
 using NORDABEX.Storage;
 using System;

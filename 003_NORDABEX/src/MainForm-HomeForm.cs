@@ -206,7 +206,7 @@ public sealed partial class MainForm : NORDABEXFormBase {
             mainToolStrip.Items.Insert(0, catHost);
             mainToolStrip.Items.Insert(1, rotHost);
 
-            RunStartupAsync();
+            LoadConfigAsync();
         } catch (Exception ex) {
             LogWriter.Write(ex);
             throw;
@@ -243,11 +243,11 @@ public sealed partial class MainForm : NORDABEXFormBase {
             ProgramStorage.SuperClusterConnectionStatusEvent += ApplyConnectionStatusColors;
             ProgramStorage.ClusterSrvConnectionStatusEvent += SetConnectionStatus;
             ProgramStorage.UserInitEvent += SetBusyState;
-            ProgramStorage.GeomagUpdatedEvent += ShowStatusMessage;
+            ProgramStorage.GeomagUpdatedEvent += ShowGeomagStatus;
             ProgramStorage.DataChangedEvent += OnDataChanged;
             ProgramStorage.CatRunningEvent += SetRigStatus;
             ProgramStorage.OpenFormEvent += OpenFormByTypeName;
-            ProgramStorage.ContestConfigChangedEvent += SetCatStateAsync;
+            ProgramStorage.ContestConfigChangedEvent += ApplyContestFilter;
             ProgramStorage.QsoEditEvent += OpenFormWithFrequency;
             ProgramStorage.VersionCheckEvent += CheckVersionNotifications;
             ProgramStorage.FLDigiConnectionStatusEvent += SetStatusIndicator;
@@ -363,7 +363,7 @@ public sealed partial class MainForm : NORDABEXFormBase {
 
             try {
                 if (Functions.GetStatusKey("windows", "ControlVoacapOnTop") == true.ToString()) {
-                    NetControlForm netControlForm = new NetControlForm();
+                    QsoLogForm netControlForm = new QsoLogForm();
                     netControlForm.Show();
                 }
             } catch (Exception ex) {
@@ -441,11 +441,11 @@ public sealed partial class MainForm : NORDABEXFormBase {
         ProgramStorage.SuperClusterConnectionStatusEvent -= ApplyConnectionStatusColors;
         ProgramStorage.ClusterSrvConnectionStatusEvent -= SetConnectionStatus;
         ProgramStorage.UserInitEvent -= SetBusyState;
-        ProgramStorage.GeomagUpdatedEvent -= ShowStatusMessage;
+        ProgramStorage.GeomagUpdatedEvent -= ShowGeomagStatus;
         ProgramStorage.DataChangedEvent -= OnDataChanged;
         ProgramStorage.CatRunningEvent -= SetRigStatus;
         ProgramStorage.OpenFormEvent -= OpenFormByTypeName;
-        ProgramStorage.ContestConfigChangedEvent -= SetCatStateAsync;
+        ProgramStorage.ContestConfigChangedEvent -= ApplyContestFilter;
         ProgramStorage.VersionCheckEvent -= CheckVersionNotifications;
         ProgramStorage.FLDigiConnectionStatusEvent -= SetStatusIndicator;
         ProgramStorage.ChatClientConnectionEvent -= ApplyNetworkStatusColors;

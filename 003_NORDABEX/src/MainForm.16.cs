@@ -857,7 +857,7 @@ public sealed partial class MainForm : NORDABEXFormBase
         this.catLogMenuItem.Name = "catLogMenuItem";
         this.catLogMenuItem.Size = new System.Drawing.Size(198, 22);
         this.catLogMenuItem.Text = "Refresh";
-        this.catLogMenuItem.Click += new System.EventHandler(RefreshAsync_Click);
+        this.catLogMenuItem.Click += new System.EventHandler(RefreshApplication);
         // 
         // voacapRunMenuItem
         // 
@@ -1855,7 +1855,7 @@ public sealed partial class MainForm : NORDABEXFormBase
         this.MinimumSize = new System.Drawing.Size(800, 500);
         this.Name = "MainWindow";
         this.Text = "NORDABEX";
-        this.FormClosing += new FormClosingEventHandler(OnFormClosing);
+        this.FormClosing += new FormClosingEventHandler(MainForm_FormClosing);
         this.Load += new System.EventHandler((object sender, EventArgs a) =>
         {
 
@@ -1891,7 +1891,7 @@ public sealed partial class MainForm : NORDABEXFormBase
                 else
                 {
                     var openDefault = new Initialization();
-                    openDefault.OpenUserProfile(true);
+                    openDefault.OpenUserProfileAsync(true);
                 }
             }
             catch (Exception exc)

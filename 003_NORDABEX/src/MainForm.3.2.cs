@@ -1,7 +1,6 @@
 using NORDABEX.BE;
 using NORDABEX.BE.Stats;
 using NORDABEX.BL;
-using NORDABEX.BL.AWARDS.SpecificAwards;
 using NORDABEX.BL.CAT;
 using NORDABEX.BL.Cluster;
 using NORDABEX.BL.ExternalSources;
@@ -10,7 +9,7 @@ using NORDABEX.Cluster;
 using NORDABEX.Common;
 using NORDABEX.Controls;
 using NORDABEX.Framework;
-using NORDABEX.Framework.FwNet;
+using static NORDABEX.Framework.FwNet;
 using NORDABEX.Logger;
 using NORDABEX.OUTPUT;
 using NORDABEX.Storage;
@@ -79,7 +78,7 @@ public sealed partial class MainForm : NORDABEXFormBase
             // and the method returns before any new form is built.
             foreach (Form frm in Application.OpenForms)
             {
-                if (frm.GetType() == typeof(NetControlForm))
+                if (frm.GetType() == typeof(QsoLogForm))
                 {
                     frm.Show();
                     frm.Activate();
@@ -88,7 +87,7 @@ public sealed partial class MainForm : NORDABEXFormBase
                 }
             }
 
-            var f = new NetControlForm();
+            var f = new QsoLogForm();
             f.Show();
 
         }
@@ -451,7 +450,7 @@ public sealed partial class MainForm : NORDABEXFormBase
     {
         try
         {
-            await this.RunProfileLoad(StringTable.ii(-1561001279), true);
+            await OpenDocumentAsync(StringTable.ii(-1561001279), true);
         }
         catch (Exception ex)
         {
@@ -776,20 +775,20 @@ public sealed partial class MainForm : NORDABEXFormBase
             {
                 case DialogResult.OK:
                     ProgramStorage.RunningConfig = ProgramStorage.ProgramConfig.RunningConfiguration;
-                    sd.OpenUserProfile(false);
+                    sd.OpenUserProfileAsync(false);
                     break;
                 case DialogResult.Ignore:
                     if (ProgramStorage.RunningConfig == null)
                     {
                         ProgramStorage.RunningConfig = ProgramStorage.ProgramConfig.RunningConfiguration;
-                        sd.OpenUserProfile(true);
+                        sd.OpenUserProfileAsync(true);
                     }
                     break;
                 default:
                     if (ProgramStorage.RunningConfig == null && ProgramStorage.ProgramConfig.RunningConfiguration != null)
                     {
                         ProgramStorage.RunningConfig = ProgramStorage.ProgramConfig.RunningConfiguration;
-                        sd.OpenUserProfile(true);
+                        sd.OpenUserProfileAsync(true);
                     }
                     break;
             }

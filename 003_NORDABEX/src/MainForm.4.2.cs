@@ -42,8 +42,8 @@ public sealed partial class MainForm : NORDABEX.Controls.NORDABEXFormBase
             {
                 LogWriter.Write(StringTable.Get(-1561001382), LogWriter.Level.INFO);
             }
-            NORDABEX.Storage.ProgramStorage.ProgramConfig.LastBand = StationData.WorkingBand;
-            NORDABEX.Storage.ProgramStorage.ProgramConfig.LastMode = StationData.WorkingMode;
+            NORDABEX.Storage.ProgramStorage.ProgramConfig.LastBand = StationData.GetBand();
+            NORDABEX.Storage.ProgramStorage.ProgramConfig.LastMode = StationData.GetMode();
             // RunningConfig can be null if startup failed before a profile was chosen.
             if (NORDABEX.Storage.ProgramStorage.RunningConfig != null)
             {

@@ -128,7 +128,7 @@ public sealed partial class MainForm : NORDABEXFormBase
                                     true.ToString()); //A closeable form remains opened - FormWorkedBefore
                             }
 
-                            if (Application.OpenForms[i].GetType() == typeof(NetControlForm))
+                            if (Application.OpenForms[i].GetType() == typeof(QsoLogForm))
                             {
                                 Functions.SetStatusKey(StringTable.ii(-1560986587), StringTable.ii(-1560986520),
                                     true.ToString()); //A closeable form remains opened - NetControlForm
@@ -553,8 +553,8 @@ public sealed partial class MainForm : NORDABEXFormBase
                     {
                         // Logs with the key and the two station values read from the context's
                         // owner form. The null last argument is passed as it stands.
-                        awaiter = Owner.LogQsoAsync(parent.Key, parent.Owner.StationData.bhm(),
-                            parent.Owner.StationData.bhf(), null).GetAwaiter();
+                        awaiter = Owner.LogQsoAsync(parent.Key, parent.Owner.StationData.GetSecondaryFrequency(),
+                            parent.Owner.StationData.GetCallsign(), null).GetAwaiter();
                         if (!awaiter.IsCompleted)
                         {
                             State = 0;
@@ -996,7 +996,7 @@ public sealed partial class MainForm : NORDABEXFormBase
                 TaskAwaiter<bool> awaiter;
                 if (state != 0)
                 {
-                    awaiter = owner.StationData.biy().GetAwaiter();
+                    awaiter = owner.StationData.ValidateEntryAsync().GetAwaiter();
                     if (!awaiter.IsCompleted)
                     {
                         State = 0;
@@ -1060,7 +1060,7 @@ public sealed partial class MainForm : NORDABEXFormBase
                     if (state != 0)
                     {
                         // Loads the profile with this fixed key and false as the second argument.
-                        awaiter = owner.RunProfileLoad(StringTable.ii(-1561001279), false).GetAwaiter();
+                        awaiter = OpenDocumentAsync(StringTable.ii(-1561001279), false).GetAwaiter();
                         if (!awaiter.IsCompleted)
                         {
                             State = 0;

@@ -4,34 +4,25 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using NORDABEX.BE;
 using NORDABEX.BL;
-using NORDABEX.BL.AWARDS;
+using NORDABEX.BL.AW;
 using NORDABEX.BL.CAT;
-using NORDABEX.BL.CLUSTER;
 using NORDABEX.BL.FLDIGI;
 using NORDABEX.BL.INIT;
-using NORDABEX.BL.KEYERENGINE;
 using NORDABEX.BL.VOACAP;
 using NORDABEX.BL.WORKEDBEFORE;
 using NORDABEX.CAT;
 using NORDABEX.Common;
 using NORDABEX.Controls;
-using NORDABEX.Controls.AlertControl;
-using NORDABEX.Controls.HuntControl;
-using NORDABEX.Controls.Keyboard;
 using NORDABEX.Controls.MapControl;
 using NORDABEX.Controls.Statistics;
 using NORDABEX.Controls.UtilityControl;
 using NORDABEX.Cluster;
-using NORDABEX.CAT.Helpers;
-using NORDABEX.Common.Helpers;
 using NORDABEX.Logger;
-using NORDABEX.OUTPUT.WSJT;
 using NORDABEX.Storage;
 using NORDABEX.VOACAP;
 using File = System.IO.File;
 using NORDABEX.Controls.QSOControl;
 using NORDABEX.Controls.QsoControl;
-using NORDABEX.Interfaces;
 
 public sealed partial class NORDABEXMain : NORDABEXFormBase
 {

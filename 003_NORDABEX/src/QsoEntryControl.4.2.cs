@@ -8,7 +8,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using NORDABEX.BE;
-using NORDABEX.BE.Awards;
+using NORDABEX.BE.AW;
 using NORDABEX.BL;
 using NORDABEX.Common;
 using NORDABEX.Controls;

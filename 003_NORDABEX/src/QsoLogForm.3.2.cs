@@ -1,6 +1,5 @@
 using NORDABEX.BE;
 using NORDABEX.BE.Contact;
-using NORDABEX.BL.Datasearch;
 using NORDABEX.Common;
 using NORDABEX.Controls;
 using NORDABEX.Controls.QsoControl;

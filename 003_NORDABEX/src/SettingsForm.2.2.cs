@@ -1,5 +1,5 @@
 using NORDABEX.BE;
-using NORDABEX.BE.Awards;
+using NORDABEX.BE.AW;
 using NORDABEX.BE.Configuration;
 using NORDABEX.BL;
 using NORDABEX.Common;

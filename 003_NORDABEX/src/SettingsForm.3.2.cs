@@ -7,7 +7,6 @@ using System.IO;
 using System.Media;
 using System.Runtime.InteropServices.ComTypes;
 using System.Windows.Forms;
-using NORDABEX.BE.Scheduler;
 using NORDABEX.INTERFACES;
 using NORDABEX.BE.Database;
 using NORDABEX.BL;

@@ -9,9 +9,6 @@ using System.Windows.Forms;
 
 public sealed partial class SettingsForm : NORDABEXFormBase
 {
-    [DllImport("user32.dll")]
-    private static extern short VkKeyScan(char ch);
-
     private NORDABEX.BE.Configuration.ScheduleItem primarySchedule  = default ;
     private NORDABEX.BE.Configuration.ScheduleItem secondarySchedule  = default ;
     private iDatabaseConnectionControl databaseConnectionControl;

@@ -7,16 +7,11 @@ using System.Windows.Forms;
 using NORDABEX.BE;
 using NORDABEX.BE.Configuration;
 using NORDABEX.BE.Database;
-using NORDABEX.BE.Internet;
-using NORDABEX.CAT.Base;
-using NORDABEX.CAT.Callback;
 using NORDABEX.Common;
 using NORDABEX.Controls;
-using NORDABEX.FL.Slice;
 using NORDABEX.Framework;
 using NORDABEX.Logger;
 using NORDABEX.Storage;
-using NORDABEX.Utilities;
 using System.Timers;
 using NORDABEX.BE.Configuration.CAT;
 

@@ -21,7 +21,7 @@ internal static class ApplicationStartup {
 
 		LogWriter.InitLogger(Constants.Log4OM2LogFolder, StringLookup.Get(-1201767522), Constants.Log4OM2ApplicationName);
 		if (ApplicationState.LegacyDataFound) {
-			LogWriter.Write(StringLookup.Get(-1201767542), LogWriter.Level.WARN, stackTrace: false, string.Empty, LogWriter.LogTarget.LOG_SYSTEM, StringLookup.Get(-1201767506), StringLookup.Get(-1201767469), 33);
+			LogWriter.Write(StringLookup.Get(-1201767542), LogWriter.Level.WARN, false, string.Empty, LogWriter.LogTarget.LOG_SYSTEM, StringLookup.Get(-1201767506), StringLookup.Get(-1201767469), 33);
 		}
 
 		// Visual styles must be enabled before the first form is created.

@@ -1,4 +1,5 @@
 using NORDABEX.Common;
+using NORDABEX.ConfigManager;
 using NORDABEX.Logger;
 using System;
 using System.IO;
@@ -36,6 +37,6 @@ static class Program
 
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
-        Application.Run(new frmMain());
+        Application.Run(new NORDABEX.ConfigManager.FormConfigManager());
     }
 }

@@ -38,6 +38,6 @@ internal static class Startup
 
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
-        Application.Run(new MainForm());
+        Application.Run(new NORDABEX.ConfigManager.FormConfigManager());
     }
 }

@@ -1,8 +1,8 @@
 using System;
 
-internal sealed class EmptyItem
+internal sealed class JTDecodeSeparator
 {
-    public EmptyItem()
+    public JTDecodeSeparator()
     {
     }
 

@@ -31,6 +31,7 @@ namespace NORDABEX.Tests
         private static void SqliteLogbookWith(params QSO[] qsos)
         {
             string folder = Path.Combine(Path.GetTempPath(), "nordabex-020-" + Guid.NewGuid().ToString("N"));
+            Constants.RewritePath(folder);
             DatabaseConfiguration config = new DatabaseConfiguration { DatabaseType = DatabaseTypeEnum.SQLite, Path = Path.Combine(folder, "log.SQLite") };
             Assert.True(DatabaseManagement.DeployDatabase(config));
             ProgramStorage.RunningConfig = new UserConfiguration { DbConfiguration = config };

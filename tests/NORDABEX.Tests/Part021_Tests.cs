@@ -53,6 +53,7 @@ namespace NORDABEX.Tests
         private static DatabaseConfiguration NewSqlite()
         {
             string folder = Path.Combine(Path.GetTempPath(), "nordabex-log-" + Guid.NewGuid().ToString("N"));
+            Constants.RewritePath(folder);
             return new DatabaseConfiguration { DatabaseType = DatabaseTypeEnum.SQLite, Path = Path.Combine(folder, "log.SQLite") };
         }
 

@@ -20,6 +20,7 @@ namespace NORDABEX.Tests
         {
             string folder = Path.Combine(Path.GetTempPath(), "nordabex-web-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
+            Constants.RewritePath(folder);
             var db = new DatabaseConfiguration { DatabaseType = DatabaseTypeEnum.SQLite, Path = Path.Combine(folder, "log.SQLite") };
             Assert.True(DatabaseManagement.DeployDatabase(db));
             var page = new WebpageConfiguration { Enabled = true, OutputFolder = folder, OutputFileName = "log.html", ExportRange = 2, ExportFields = new List<string> { "Callsign", "Band" } };

@@ -14,8 +14,6 @@ using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
 
-namespace NORDABEX
-{
   public sealed partial class ContactLogForm : NORDABEXFormBase
   {
     private void InitializeComponent()
@@ -1337,12 +1335,12 @@ namespace NORDABEX
           OpenFileDialog ofd = new OpenFileDialog
           {
             Filter = "Qui Search files|*.qsearch|All files|*.*",
-            InitialDirectory = Common.Constants.Log4OM2UserFilterFolder
+            InitialDirectory = NORDABEX.Common.Constants.Log4OM2UserFilterFolder
           };
 
           if (ofd.ShowDialog() == DialogResult.OK)
           {
-            sqlTextBox.Text = Framework.FwFile.LoadFile(ofd.FileName, string.Empty);
+            sqlTextBox.Text = NORDABEX.Framework.FwFile.LoadFile(ofd.FileName, string.Empty);
           }
         }
         catch (Exception ex)
@@ -1523,4 +1521,3 @@ namespace NORDABEX
       base.PerformLayout();
     }
   }
-}

@@ -1,64 +1,20 @@
-using NORDABEX.AW.Awards;
-using NORDABEX.AW.Counties;
-using NORDABEX.AW.Grids;
-using NORDABEX.AW.IOTA;
-using NORDABEX.AW.Orientation;
-using NORDABEX.AW.POTA;
-using NORDABEX.AW.SIG;
-using NORDABEX.AW.States;
-using NORDABEX.AW.WAB;
-using NORDABEX.AW.WPX;
 using NORDABEX.BE;
 using NORDABEX.BE.Configuration;
 using NORDABEX.BE.Contact;
-using NORDABEX.BE.DistroMembers;
-using NORDABEX.BE.ExternalData;
-using NORDABEX.BE.KML;
-using NORDABEX.BE.Settings;
 using NORDABEX.BL;
-using NORDABEX.BL.AWARDS;
+using NORDABEX.BL.AW;
 using NORDABEX.BL.CAT;
-using NORDABEX.BL.CLUSTER;
 using NORDABEX.BL.DATASEARCH;
 using NORDABEX.BL.FLDIGI;
-using NORDABEX.BL.KEYERENGINE;
 using NORDABEX.BL.VOACAP;
 using NORDABEX.BL.WORKEDBEFORE;
-using NORDABEX.CAT.RIGCTLD;
-using NORDABEX.CAT.RIG;
-using NORDABEX.Cluster.FLEX;
 using NORDABEX.Common;
 using NORDABEX.Controls;
-using NORDABEX.Controls.Converters;
-using NORDABEX.Controls.EPC;
-using NORDABEX.Controls.Extenders;
-using NORDABEX.Controls.KeyboardTextbox;
-using NORDABEX.Controls.Popups;
 using NORDABEX.DAL;
-using NORDABEX.FL.Clublog;
-using NORDABEX.FL.DX.CALLBOOK;
-using NORDABEX.FL.DXC;
-using NORDABEX.FL.DXEntity;
-using NORDABEX.FL.DXHEAT;
-using NORDABEX.FL.DXTracker;
-using NORDABEX.FL.EQSL;
-using NORDABEX.FL.IOTAData;
-using NORDABEX.FL.LoTW;
-using NORDABEX.FL.POTAData;
-using NORDABEX.FL.POTADIRECTORY;
-using NORDABEX.FL.QRZ;
-using NORDABEX.FL.SOTAData;
-using NORDABEX.FL.SOTAWatch;
 using NORDABEX.Framework;
 using NORDABEX.INTERFACES;
 using NORDABEX.Logger;
 using NORDABEX.Storage;
-using NORDABEX.TALK.Adif;
-using NORDABEX.TALK.IO;
-using NORDABEX.TALK.Kenwood;
-using NORDABEX.VOACAP.FTNUM;
-using NORDABEX.VOACAP.ITS;
-using NORDABEX.VOACAP.P533;
 using NORDABEX.Winkeyer;
 using System;
 using System.Collections.Generic;
@@ -67,14 +23,11 @@ using System.Linq;
 using System.Net.Mail;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using INIFileParser = IniFileParser.IniFileParser;
 
 #pragma warning disable IDE1006 // Styling Rule Violation
 #pragma warning disable IDE0018 // Inline variable declaration
 #pragma warning disable IDE0060 // Remove unused parameter.
 
-namespace NORDABEX
-{
     public sealed partial class SettingsForm : NORDABEXFormBase
     {
         /// <summary>
@@ -939,4 +892,3 @@ namespace NORDABEX
             }
         }
     }
-}

@@ -15,7 +15,12 @@ namespace NORDABEX.Cluster
         /// <summary>
         /// returns the statistic data (confirmation status)
         /// </summary>
-        public static Statistic GetItemStatistics(ClusterItem myclusteritem, List<ConfirmationTypeEnum> confirmationTypeEnum, out bool iscountry)
+        public static Statistic GetItemStatistics(ClusterItem myclusteritem, List<ConfirmationTypeEnum> confirmationTypeEnum, out bool iscountry) => GetItemStatistics(myclusteritem, confirmationTypeEnum, false, out iscountry);
+
+        /// <summary>
+        /// returns the statistic data (confirmation status), from the contest statistics in contest mode
+        /// </summary>
+        public static Statistic GetItemStatistics(ClusterItem myclusteritem, List<ConfirmationTypeEnum> confirmationTypeEnum, bool contestMode, out bool iscountry)
         {
             try
             {
@@ -34,7 +39,7 @@ namespace NORDABEX.Cluster
                     // A single requested type is read directly, so no merge takes place; the
                     // lookup throws if the country or type has no entry, and the catch below turns
                     // that into a null result.
-                    countrystat = ProgramStorage.CountryStats[myclusteritem.Country.Dxcc].CountryStat[confirmationTypeEnum[0]];
+                    countrystat = (contestMode ? ProgramStorage.ContestCountryStatistics : ProgramStorage.CountryStats)[myclusteritem.Country.Dxcc].CountryStat[confirmationTypeEnum[0]];
                     iscountry = confirmationTypeEnum[0] == ConfirmationTypeEnum.Country;
                 }
 
@@ -48,7 +53,7 @@ namespace NORDABEX.Cluster
                     }
                     // With more than one type the stored confirmations are merged; a missing
                     // per-country table gives null instead of throwing.
-                    countrystat = ProgramStorage.CountryStats[myclusteritem.Country.Dxcc].CountryStat?.MergeConfirmations(confirmationTypeEnum);
+                    countrystat = (contestMode ? ProgramStorage.ContestCountryStatistics : ProgramStorage.CountryStats)[myclusteritem.Country.Dxcc].CountryStat?.MergeConfirmations(confirmationTypeEnum);
                 }
 
                 return countrystat;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using NORDABEX.BE.Configuration;
 using NORDABEX.BL.Cluster;
 using NORDABEX.Common;
-using NORDABEX.Common.Config;
 using NORDABEX.Controls;
 using NORDABEX.Logger;
 using NORDABEX.Storage;

@@ -1,6 +1,5 @@
 using NORDABEX.BE.Configuration;
 using NORDABEX.BL.Cluster;
-using NORDABEX.Cluster.My.Resources;
 using NORDABEX.Common;
 using NORDABEX.Controls;
 using NORDABEX.Framework;

@@ -27,7 +27,7 @@ namespace NORDABEX.Cluster
             }
             catch (Exception ex)
             {
-                LogWriter.Write(ex, LogWriter.LogTarget.File, StringTable.Get(2125293432), StringTable.Get(2125293420), 23U);
+                LogWriter.Write(ex, LogWriter.LogTarget.File, StringTable.Get(2125293432), StringTable.Get(2125293420), 23);
             }
         }
 
@@ -46,7 +46,7 @@ namespace NORDABEX.Cluster
             }
             catch (Exception ex)
             {
-                LogWriter.Write(ex, LogWriter.LogTarget.File, StringTable.Get(2125293372), StringTable.Get(2125293420), 40U);
+                LogWriter.Write(ex, LogWriter.LogTarget.File, StringTable.Get(2125293372), StringTable.Get(2125293420), 40);
             }
         }
 
@@ -63,7 +63,7 @@ namespace NORDABEX.Cluster
             }
             catch (Exception ex)
             {
-                LogWriter.Write(ex, LogWriter.LogTarget.File, StringTable.Get(2125293335), StringTable.Get(2125293420), 55U);
+                LogWriter.Write(ex, LogWriter.LogTarget.File, StringTable.Get(2125293335), StringTable.Get(2125293420), 55);
             }
         }
         /// <summary>
@@ -79,7 +79,7 @@ namespace NORDABEX.Cluster
             }
             catch (Exception ex)
             {
-                LogWriter.Write(ex, LogWriter.LogTarget.File, StringTable.Get(2125293323), StringTable.Get(2125293420), 72U);
+                LogWriter.Write(ex, LogWriter.LogTarget.File, StringTable.Get(2125293323), StringTable.Get(2125293420), 72);
             }
         }
     }

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using NORDABEX.BE;
-using NORDABEX.BL.CLUSTER;
+using NORDABEX.BL.Cluster;
 using NORDABEX.BL.CAT;
 using NORDABEX.Controls;
 using NORDABEX.Logger;

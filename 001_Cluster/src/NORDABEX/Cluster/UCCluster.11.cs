@@ -6,7 +6,7 @@ namespace NORDABEX.Cluster
 {
   using NORDABEX.BE;
   using NORDABEX.BL.CAT;
-  using NORDABEX.BL.CLUSTER;
+  using NORDABEX.BL.Cluster;
   using NORDABEX.Common;
   using NORDABEX.Storage;
   using System;

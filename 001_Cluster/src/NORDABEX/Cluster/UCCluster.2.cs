@@ -1,5 +1,5 @@
 using NORDABEX.BL.CAT;
-using NORDABEX.BL.CLUSTER;
+using NORDABEX.BL.Cluster;
 
 using NORDABEX.BE;
 using NORDABEX.Common;

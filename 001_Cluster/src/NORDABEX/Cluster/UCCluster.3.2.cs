@@ -1,6 +1,6 @@
 using NORDABEX.BE;
 using NORDABEX.BL.CAT;
-using NORDABEX.BL.CLUSTER;
+using NORDABEX.BL.Cluster;
 using NORDABEX.BE.Layout;
 using NORDABEX.Common;
 using NORDABEX.Controls;

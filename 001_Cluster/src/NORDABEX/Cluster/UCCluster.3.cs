@@ -1,6 +1,5 @@
 using NORDABEX.BE;
 using NORDABEX.BE.Layout;
-using NORDABEX.CLUSTER;
 using NORDABEX.Common;
 using NORDABEX.Controls;
 using NORDABEX.Framework;

@@ -1,5 +1,5 @@
 using NORDABEX.BE;
-using NORDABEX.BL.CLUSTER;
+using NORDABEX.BL.Cluster;
 using NORDABEX.Common;
 using NORDABEX.Controls;
 using NORDABEX.Framework;

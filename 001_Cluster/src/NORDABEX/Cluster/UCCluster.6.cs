@@ -4,26 +4,16 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using NORDABEX.BL.Cat.Contest;
 using NORDABEX.BL.Cluster;
-using NORDABEX.BM;
 using NORDABEX.BE;
 using NORDABEX.Common;
 using NORDABEX.Controls;
-using NORDABEX.Data;
 using NORDABEX.Framework;
 using NORDABEX.Logger;
 using NORDABEX.Storage;
-using NORDABEX.BE.Cluster.NET;
-using NORDABEX.BL.Cluster.NET;
-using NORDABEX.BL.Cluster.NET.Spotter;
-using NORDABEX.BL.Cluster.NET.Spotter.DX;
 
 using NORDABEX.BE.Stats;
 
-using NORDABEX.BL.Contest;
-using NORDABEX.BL.DXMaps;
-using NORDABEX.BL.Station;
 
 
 namespace NORDABEX.Cluster

@@ -1,5 +1,5 @@
 using NORDABEX.BL.CAT;
-using NORDABEX.BL.CLUSTER;
+using NORDABEX.BL.Cluster;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

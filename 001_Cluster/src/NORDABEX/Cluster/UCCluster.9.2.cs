@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using NORDABEX.BE;
-using NORDABEX.BL.CLUSTER;
+using NORDABEX.BL.Cluster;
 using NORDABEX.Common;
 using NORDABEX.Controls;
 using NORDABEX.Framework;

@@ -1,6 +1,6 @@
 using NORDABEX.BE;
 using NORDABEX.BL.CAT;
-using NORDABEX.BL.CLUSTER;
+using NORDABEX.BL.Cluster;
 using NORDABEX.Common;
 using NORDABEX.Controls;
 using NORDABEX.Logger;

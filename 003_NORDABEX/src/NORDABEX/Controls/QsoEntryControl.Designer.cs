@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using NORDABEX.Common;
+using NORDABEX.Controls;
 using NORDABEX.Controls.ConfirmationControl;
 using NORDABEX.Controls.ContestControl;
 using NORDABEX.Controls.References;
@@ -13,15 +14,8 @@ using NORDABEX.Framework;
 using NORDABEX.Logger;
 using NORDABEX.Storage;
 
-namespace NORDABEX.Controls
-{
     public sealed partial class QsoEntryControl : NORDABEXControlBase
     {
-        /// <summary> 
-        /// Required designer variable.
-        /// </summary>
-        private IContainer components = null;
-
         #region Component Designer generated code
 
         /// <summary> 
@@ -1683,115 +1677,4 @@ namespace NORDABEX.Controls
 
         #endregion
 
-        private TableLayoutPanel mainLayout;
-        private TabControl mainTabs;
-        private TabPage statisticsTab;
-        private TableLayoutPanel statisticsLayout;
-        private PictureBox statisticsPicture;
-        private UCQsoStatistic qsoStatistic;
-        private TabPage detailsTab;
-        private TableLayoutPanel detailsLayout;
-        private TextBox operatorTextBox;
-        private TextBox stationTextBox;
-        private Label operatorLabel;
-        private Label stationLabel;
-        private TextBox ownerTextBox;
-        private Label ownerLabel;
-        private TextBox qthTextBox;
-        private Label qthLabel;
-        private Label rigLabel;
-        private TextBox rigTextBox;
-        private TextBox antennaTextBox;
-        private Label antennaLabel;
-        private UCState stateSelector;
-        private Label stateLabel;
-        private UCLockButton detailsLockButton;
-        private TabPage referencesTab;
-        private UCReferences references;
-        private TabPage contestTab;
-        private TableLayoutPanel contestLayout;
-        private UCComboBox contestComboBox;
-        private Label contestLabel;
-        private Label categoryLabel;
-        private Label powerLabel;
-        private Label exchangeLabel;
-        private Label serialLabel;
-        private Label operatorsLabel;
-        private NumericUpDown powerInput;
-        private NumericUpDown txPowerInput;
-        private UCLockButton categoryLockButton;
-        private UCComboBox bandComboBox;
-        private UCLockButton bandLockButton;
-        private UCComboBox modeComboBox;
-        private UCLockButton modeLockButton;
-        private UCComboBox exchangeComboBox;
-        private UCLockButton exchangeLockButton;
-        private UCLockButton powerLockButton;
-        private UCLockButton serialLockButton;
-        private CheckBox autoAdvanceCheckBox;
-        private UCStationSelection stationSelection;
-        private Label autoAdvanceLabel;
-        private NumericUpDown serialNumberInput;
-        private UCLockButton operatorsLockButton;
-        private TabPage stationTab;
-        private TableLayoutPanel stationLayout;
-        private Label receivedLabel;
-        private TextBox stationNotesTextBox;
-        private Label stationNameLabel;
-        private Label stationCallLabel;
-        private UCAssociations associations;
-        private Label confirmationLabel;
-        private UCDefaultConfirmation confirmation;
-        private TextBox confirmationTextBox;
-        private Label confirmationTitleLabel;
-        private TextBox contestTextBox;
-        private Panel containerPanel;
-        private Label sentLabel;
-        private UCCountryFlag countryFlag;
-        private Label selectionLabel;
-        private UCContest contest;
-        private UCAlertQueue alertQueue;
-        private UCCountry countryInput;
-        private Label localTimeLabel;
-        private UCMode modeSelector;
-        private UCFrequency primaryFrequency;
-        private Label frequencyLabel;
-        private UCIncomingTalkMessage incomingTalkMessage;
-        private Button actionButton;
-        private UCMessageQueue messageQueue;
-        private ComboBox selectionBox;
-        private UCTextDelayed callsignInput;
-        private UCTimedLabel timedLabel;
-        private UCText nameInput;
-        private Label nameLabel;
-        private UCRST receivedReport;
-        private Label receivedReportLabel;
-        private UCRST sentReport;
-        private UCFrequency secondaryFrequency;
-        private Label bandLabel;
-        private UCBand bandSelector;
-        private UCLockButton frequencyLockButton;
-        private Label lockLabel;
-        private Label timeLabel;
-        private Label gridLabel;
-        private UCLockButton gridLockButton;
-        private Label countryLabel;
-        private UCGridSquare gridSquare;
-        private UCClock utcClock;
-        private Label modeLabel;
-        private UCClock localClock;
-        private UCBand secondaryBand;
-        private UCLabelContainer labelContainer;
-        private Label notesLabel;
-        private Label signalLabel;
-        private Label remarksLabel;
-        private PictureBox logoPictureBox;
-        private TextBox notesTextBox;
-        private Label extraLabel;
-        private Label flagLabel;
-        private ToolTip toolTip;
-        private ToolStrip toolStrip;
-        private ToolStripButton addButton;
-        private ToolStripButton clearButton;
     }
-}

@@ -90,7 +90,7 @@ namespace NORDABEX.CHRON
             set
             {
                 base.Site = value;
-                SiteRegistry.InitMovableRelatives(value);
+                DesignTimeGuard.ThrowIfDesignMode(value);
             }
         }
 

@@ -287,7 +287,7 @@ namespace NORDABEX.CHRON
             set
             {
                 base.Site = value;
-                DesignModeGuard.CheckDesignMode(value);
+                DesignTimeGuard.ThrowIfDesignMode(value);
             }
         }
     }

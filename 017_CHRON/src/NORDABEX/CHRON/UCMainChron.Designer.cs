@@ -18,7 +18,7 @@ partial class UCMainChron
     private Panel pnlMap;
     private Label lblMouse;
     private UCChron ucChron;
-    private UCSmallWeatherInfo ucSmallWeatherInfo;
+    private UCWeatherInfo ucSmallWeatherInfo;
     private Label lblIp;
     private StatusStrip statusStrip;
     private ToolStripStatusLabel lblGeoTitle;
@@ -54,7 +54,7 @@ partial class UCMainChron
         lblTime = new Label();
         ucImg2 = new UCSolarImage();
         ucSolarImage31 = new UCSolarImage();
-        ucSmallWeatherInfo = new UCSmallWeatherInfo();
+        ucSmallWeatherInfo = new UCWeatherInfo();
         statusStrip = new StatusStrip();
         lblGeoTitle = new ToolStripStatusLabel();
         lblGeoValues = new ToolStripStatusLabel();

@@ -26,7 +26,7 @@ public partial class UCMainChron : NORDABEXControlBase
         {
             lblDate.BackColor = Color.Black;
             ucChron.MouseMoveEvent += UCChron_MouseMoveEvent;
-            ProgramStorage.GeomagUpdatedEvent += ProgramStorage_GeomagUpdatedEvent;
+            ProgramStorage.GeomagUpdatedEvent += ProgramStorage_GeomagUpdated;
 
             timer.Interval = 1000;
             timer.Tick += Timer_Tick;
@@ -97,7 +97,7 @@ public partial class UCMainChron : NORDABEXControlBase
             // ProgramStorage outlives this control; without unsubscribing, its event would keep
             // calling into a control whose handle is gone.
             ucChron.MouseMoveEvent -= UCChron_MouseMoveEvent;
-            ProgramStorage.GeomagUpdatedEvent -= ProgramStorage_GeomagUpdatedEvent;
+            ProgramStorage.GeomagUpdatedEvent -= ProgramStorage_GeomagUpdated;
         }
         catch (Exception ex)
         {

@@ -9,8 +9,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace NORDABEX.ConfigManager
-{
     /// <summary>
     /// Edits country callsign prefix groups built from the ClubLog exceptions list.
     /// </summary>
@@ -613,4 +611,3 @@ namespace NORDABEX.ConfigManager
         }
         #endregion UI methods
     }
-}

@@ -1,10 +1,13 @@
 using NORDABEX.BE;
-using NORDABEX.BE.Awards;
+using NORDABEX.BE.AW;
 using NORDABEX.BE.External;
 using NORDABEX.BL;
 using NORDABEX.BL.ExternalSources;
 using NORDABEX.Common;
 using NORDABEX.ConfigManager.V1;
+using Country = NORDABEX.BE.Country;
+using Countries = NORDABEX.BE.Countries;
+using LocalStorage = NORDABEX.ConfigManager.Globals;
 using NORDABEX.Controls;
 using NORDABEX.DAL.AWARDS;
 using NORDABEX.Framework;
@@ -1634,6 +1637,9 @@ namespace NORDABEX.ConfigManager
                         workingCountries.Remove(country.Dxcc, country.CountryName);
                     }
                     workingCountries.Add(country, true);
+                    // The longest rule length bounds the callsign test; a longer rule just saved
+                    // would otherwise be skipped until the file is loaded again.
+                    workingCountries.RefreshCountry();
                     ClearCountryField();
                 }
             }

@@ -16,9 +16,11 @@ namespace NORDABEX.ConfigManager
         /// The reference lists are created once, when the class is first touched, and are shared by
         /// every form.
         /// </summary>
-        public static Countries Countries = new Countries();
-        public static Bands Bands = new Bands();
-        public static Modes Modes = new Modes();
-        public static ModeConversions ModeConversions = new ModeConversions();
+        public static Countries TheCountries = new Countries();
+        public static Bands TheBands = new Bands();
+        public static Modes TheModes = new Modes();
+        public static ModeConversions TheModeConversions = new ModeConversions();
+        public static IniParser.Model.IniData iniDataFile = new IniParser.Model.IniData();
+        public static bool RewritePathCompleted = false;
     }
 }

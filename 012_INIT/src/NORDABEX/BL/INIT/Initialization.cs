@@ -422,7 +422,7 @@ namespace NORDABEX.BL.INIT
             {
                 LogWriter.Write(MessageType.ApplicationInitialization, true);
 
-                var configFile = Framework.FwFile.ComposeFilename(NewConfigFilename, ActionEnum.Read, true);
+                var configFile = Framework.FwFile.ComposeFilename(Log4OMIniFile, ActionEnum.Read, true);
                 if (File.Exists(configFile))
                 {
                     // Load Ini-File

@@ -1,0 +1,66 @@
+using System;
+using System.IO;
+using NORDABEX.BE;
+using NORDABEX.BE.Configuration;
+using NORDABEX.BE.Database;
+using NORDABEX.BL.INIT;
+using NORDABEX.Common;
+using NORDABEX.DAL;
+using NORDABEX.Storage;
+using Xunit;
+
+namespace NORDABEX.Tests
+{
+    [Collection("NORDABEX.Common.Constants")]
+    public class Part012_Tests
+    {
+        private static void NewRoot()
+        {
+            Constants.RewritePath(Path.Combine(Path.GetTempPath(), "nordabex-init-" + Guid.NewGuid().ToString("N")));
+            ProgramStorage.IsPortable = true;
+        }
+
+        [Fact]
+        public void MissingConfigGivesADefaultThatIsSavedAndReadBack()
+        {
+            NewRoot();
+            var init = new Initialization();
+
+            ProgramConfiguration config = init.LoadConfig("missing.json");
+            Assert.Equal(Constants.Log4OM2ProgramVersionId, config.ConfigurationVersion);
+            Assert.Empty(config.UserConfigs);
+
+            config.EmailSmtp = "smtp.example.org";
+            var profile = new UserConfiguration { StationCallsign = "IK2ABC" };
+            profile.PreferredModes.Clear();
+            config.UserConfigs.Add(profile);
+            init.SaveConfig(config);
+
+            ProgramConfiguration read = init.LoadConfig(Constants.NewConfigFilename);
+            Assert.Equal("smtp.example.org", read.EmailSmtp);
+            var readProfile = Assert.Single(read.UserConfigs);
+            Assert.Equal("IK2ABC", readProfile.StationCallsign);
+            // A profile saved without preferred modes is given the default ones on load.
+            Assert.Contains(readProfile.PreferredModes, m => m.RadioModeName == "CW");
+            Assert.Equal(Constants.Log4OM2ProgramVersionId, readProfile.ConfigurationVersion);
+        }
+
+        [Fact]
+        public void OpeningASqliteProfileConnectsItsLogbook()
+        {
+            NewRoot();
+            var db = new DatabaseConfiguration { DatabaseType = DatabaseTypeEnum.SQLite, Path = Path.Combine(Constants.Log4OM2Folder, "log.SQLite") };
+            Assert.True(DatabaseManagement.DeployDatabase(db));
+            DatabaseManagement.Disconnect();
+
+            ProgramStorage.ProgramConfig = new ProgramConfiguration();
+            ProgramStorage.RunningConfig = new UserConfiguration { StationCallsign = "IK2ABC", StationLocator = "JN45", StationCountry = new Country { Dxcc = 248 }, DbConfiguration = db };
+
+            new Initialization().OpenUserProfileAsync(false);
+
+            Assert.True(ProgramStorage.DbConnected);
+            Assert.NotNull(DatabaseManagement.CurrentDatabase);
+            Assert.Equal(0, DatabaseManagement.CurrentDatabase.GetLog().Count);
+        }
+    }
+}
