@@ -17,7 +17,7 @@ namespace NORDABEX.Tests
         public async Task ClubListSavedFromFileIsSearchedByCallsign()
         {
             string folder = Path.Combine(Path.GetTempPath(), "nordabex-club-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
+            Constants.RewritePath(folder);
             ExternalDataDatabase.DatabaseFile = Path.Combine(folder, "ExternalData.SQLite");
             string list = Path.Combine(folder, "members.txt");
             File.WriteAllLines(list, new[] { "Id;Call", "1001;IK2ABC", "1002;K1XYZ", "broken" });

@@ -25,7 +25,9 @@ namespace NORDABEX.Tests
         [Fact]
         public async Task CallsignLoggedOnOneBandAndModeIsWorkedThereAndNewOnAnother()
         {
-            var config = new DatabaseConfiguration { DatabaseType = DatabaseTypeEnum.SQLite, Path = Path.Combine(Path.GetTempPath(), "nordabex-wb-" + Guid.NewGuid().ToString("N"), "log.SQLite") };
+            string folder = Path.Combine(Path.GetTempPath(), "nordabex-wb-" + Guid.NewGuid().ToString("N"));
+            Constants.RewritePath(folder);
+            var config = new DatabaseConfiguration { DatabaseType = DatabaseTypeEnum.SQLite, Path = Path.Combine(folder, "log.SQLite") };
             Assert.True(DatabaseManagement.DeployDatabase(config));
             ProgramStorage.RunningConfig = new UserConfiguration { DbConfiguration = config };
             Assert.True(DatabaseManagement.Connect());

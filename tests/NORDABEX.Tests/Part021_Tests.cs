@@ -156,6 +156,7 @@ namespace NORDABEX.Tests
         [Fact]
         public async Task AwardIsSavedLoadedFilteredByDxccAndDeleted()
         {
+            Constants.RewritePath(Path.Combine(Path.GetTempPath(), "nordabex-aw-" + Guid.NewGuid().ToString("N")));
             string code = "T" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
             Award award = new Award { AwardCode = code, AwardName = "Test award", Valid = true };
             award.AwardItems.Add(new AwardItem { AwardCode = code, ReferenceCode = "R1", ReferenceDescription = "Anywhere" });
