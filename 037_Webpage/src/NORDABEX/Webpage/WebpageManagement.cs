@@ -43,7 +43,8 @@ namespace NORDABEX.Webpage
 
         private static List<QSO> LastContacts(int count)
         {
-            return DatabaseManagement.CurrentDatabase.GetLog().OrderByDescending(q => q.QsoDate).Take(count).ToList();
+            // GetLog(limit) reads the newest QSOs first, with the limit in the query.
+            return count > 0 ? DatabaseManagement.CurrentDatabase.GetLog(count).ToList() : new List<QSO>();
         }
 
         private static string BuildPage(WebpageConfiguration page, List<QSO> contacts)
