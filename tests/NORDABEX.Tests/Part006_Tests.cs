@@ -121,5 +121,65 @@ namespace NORDABEX.Tests
                 scheduler.StopScheduler();
             }
         }
+
+        /// <summary>
+        /// One SuperCluster cycle against a feed on this machine (the ini's [Cluster] Url): the
+        /// 20m spot matches the 20m alert rule and is queued once, the 40m spot is not, and the
+        /// next cycle does not alert the same call again before the rule's expiration.
+        /// </summary>
+        [Fact]
+        public async Task SuperClusterSpotsThatMatchAnAlertRuleAreQueuedOnce()
+        {
+            Constants.RewritePath(NewRoot());
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            var listener = new System.Net.HttpListener();
+            listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+            listener.Start();
+            _ = Task.Run(() =>
+            {
+                while (listener.IsListening)
+                {
+                    System.Net.HttpListenerContext context;
+                    try { context = listener.GetContext(); } catch { return; }
+                    byte[] body = System.Text.Encoding.ASCII.GetBytes("<DATA><ROWS>"
+                        + "<ROW><dx_station>K1ABC</dx_station><received_age>30</received_age><freq>14025</freq></ROW>"
+                        + "<ROW><dx_station>DL1XYZ</dx_station><received_age>30</received_age><freq>7025</freq></ROW></ROWS></DATA>");
+                    context.Response.OutputStream.Write(body, 0, body.Length);
+                    context.Response.Close();
+                }
+            });
+            Constants.IniDataFile = new IniParser.Model.IniData();
+            Constants.IniDataFile.Sections.AddSection(Constants.Cluster_Ini_Section);
+            Constants.IniDataFile[Constants.Cluster_Ini_Section][Constants.Cluster_Url] = $"http://127.0.0.1:{port}/?a=1";
+            Constants.InternetConnected = true;
+            var plan = new BandPlan { Region = new UserConfiguration().IaruRegion };
+            plan.Range.Add(new BandPlanRange { Band = "40m", Start = 7.0m, End = 7.3m, EmissionType = EmissionTypeEnum.CW });
+            plan.Range.Add(new BandPlanRange { Band = "20m", Start = 14.0m, End = 14.35m, EmissionType = EmissionTypeEnum.CW });
+            ProgramStorage.TheBandPlan = new BandPlanList { plan };
+            ProgramStorage.TheCluster = new ClusterItems();
+            var config = new UserConfiguration { UserBandPlan = plan };
+            config.Alerts.Add(new ClusterAlert { Name = "twenty", Enabled = true, IgnoreStatistics = true, ExpirationInMin = 10, BandList = new Bands { "20m" } });
+            ProgramStorage.RunningConfig = config;
+            ProgramStorage.ClearClusterAlert();
+            try
+            {
+                await SuperClusterManagement.StartSuperCluster();
+                for (int i = 0; i < 50 && ProgramStorage.AlertQueue.Count == 0; i++) await Task.Delay(100);
+                SuperClusterManagement.StopSuperCluster();
+                await SuperClusterManagement.StartSuperCluster();
+                await Task.Delay(1000);
+
+                var alert = Assert.Single(ProgramStorage.AlertQueue);
+                Assert.Equal("K1ABC", ((ClusterItem)alert.Payload).Callsign);
+            }
+            finally
+            {
+                SuperClusterManagement.StopSuperCluster();
+                listener.Stop();
+            }
+        }
     }
 }

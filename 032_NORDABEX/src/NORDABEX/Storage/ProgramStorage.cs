@@ -258,6 +258,13 @@ namespace NORDABEX.Storage
             if (warning) WarningMessageEvent?.Invoke(true);
         }
 
+        /// <summary>Queues a cluster alert (payload: the spot) and tells the alert panels.</summary>
+        public static void SendAlert(ProgramNotification alert)
+        {
+            lock (notificationLock) AlertQueue.Enqueue(alert);
+            AlertMessageEvent?.Invoke(false);
+        }
+
         /// <summary>Empties the message queue and tells the message panels.</summary>
         public static void CleanNotification()
         {
