@@ -50,7 +50,7 @@ public partial class AdifManagement
             try
             {
                 this.startTime = DateTime.UtcNow;
-                qso = await ProcessAdifSpecificationAsync(stDataEntity, check, System.Threading.CancellationToken.None);
+                qso = await ConvertAdifToQso(stDataEntity, check, validate);
             }
             catch (Exception ex)
             {
@@ -77,5 +77,14 @@ public partial class AdifManagement
             Logger.LogWriter.Write("exInsertEntityFromAdif():", ex, Logger.LogWriter.LogTarget.FILE);
             return new QSO { HasErrors = true };
         }
+    }
+
+    /// <summary>
+    /// Converts one record whose "&lt;CALL" was cut off by InsertEntityFromAdif (":5&gt;EA1AB ...")
+    /// through the record parser; the validation flag has no counterpart there.
+    /// </summary>
+    private Task<QSO> ConvertAdifToQso(string data, Common.CheckEnum check, bool validate)
+    {
+        return ProcessAdifSpecificationAsync("<CALL" + data, check, System.Threading.CancellationToken.None);
     }
 }

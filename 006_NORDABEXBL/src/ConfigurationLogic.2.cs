@@ -358,6 +358,36 @@ namespace NORDABEX.BL
 
         #region Files Read/Write
 
+        /// <summary>
+        /// Downloads Clublog's list of callsigns of deleted entities (CSV: callsign, DXCC, …) from the
+        /// ini's [Clublog] DeletedCallsignsUrl and logs each line; reports false when the download or
+        /// the list fails.
+        /// </summary>
+        public async Task<(bool PrefixesProcessed, int CountriesLogged, int PrefixesLogged)> GetFlCountryDeletedCallSignsCSVFromClublog()
+        {
+            try
+            {
+                string csv = await FWWeb.GetStringFromUrlAsync(Functions.GetConfigKey(Constants.ClublogLogger, "DeletedCallsignsUrl"));
+                var countries = new HashSet<string>();
+                int prefixes = 0;
+                foreach (string line in (csv ?? string.Empty).Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    string[] fields = line.Split(',', ';');
+                    if (fields.Length < 2 || !int.TryParse(fields[1].Trim(), out int dxcc))
+                        continue;
+                    countries.Add(fields[1].Trim());
+                    prefixes++;
+                    LogWriter.Write("Deleted entity " + dxcc + ": " + fields[0].Trim());
+                }
+                return (prefixes > 0, countries.Count, prefixes);
+            }
+            catch (Exception ex)
+            {
+                LogWriter.Write(ex, LogWriter.LogTarget.File);
+                return (false, 0, 0);
+            }
+        }
+
         #region Countries
 
         /// <summary>

@@ -181,7 +181,7 @@ namespace NORDABEX.Common
         public const string CLUBLOG_CALLSIGN = "callsign";
         public const string CLUBLOGDATABASE = "cty.xml";
         public const string CLASS_NAME_STATIONCONFIGURATION_CS = "StationConfiguration.cs";
-        public const string ApiKey = "api";
+        public const string ApiKey = "apikey"; // not "api": the Clublog requests already send an "api" field beside it
         public const string ADIF = "adif";
         public const string fileNameConfigXmlV2_0_Bck = "config.xml.bck";
         public const string clusterLayoutFileOriginal = "ClusterLayout.original.xml";

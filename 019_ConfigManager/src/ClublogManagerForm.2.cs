@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using AppData = NORDABEX.ConfigManager.Globals;
 
 public sealed partial class ClublogManagerForm : NORDABEXFormBase
 {
@@ -50,10 +51,10 @@ public sealed partial class ClublogManagerForm : NORDABEXFormBase
 
             var CfgConfMngr = new ConfigurationLogic();
 
-            AppData.Bands = CfgConfMngr.LoadBands();
+            AppData.TheBands = CfgConfMngr.LoadBands();
 
             // Sub-modes are filled through the out parameter in the same call.
-            AppData.Modes = CfgConfMngr.LoadModes(out AppData.SubModes);
+            AppData.TheModes = CfgConfMngr.LoadModes(out AppData.TheModeConversions);
 
             // The Clublog download runs on a worker thread so the form opens without waiting. A
             // failure is only logged or reported, and loading is not undone.

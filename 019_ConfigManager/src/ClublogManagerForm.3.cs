@@ -191,7 +191,7 @@ public sealed partial class ClublogManagerForm : NORDABEX.Controls.NORDABEXFormB
     this.saveMenuItem.Name = StringLookup.GetString(-1201772416);
     this.saveMenuItem.Size = new System.Drawing.Size(152, 22);
     this.saveMenuItem.Text = StringLookup.GetString(-1201772380);
-    this.saveMenuItem.Click += new System.EventHandler(this.SaveCountries);
+    this.saveMenuItem.Click += new System.EventHandler(this.SaveCountriesClick);
     // 
     // applyMenuItem
     // 
@@ -199,7 +199,7 @@ public sealed partial class ClublogManagerForm : NORDABEX.Controls.NORDABEXFormB
     this.applyMenuItem.Name = StringLookup.GetString(-1201772376);
     this.applyMenuItem.Size = new System.Drawing.Size(152, 22);
     this.applyMenuItem.Text = StringLookup.GetString(-1201772342);
-    this.applyMenuItem.Click += new System.EventHandler(this.ApplyCountries);
+    this.applyMenuItem.Click += new System.EventHandler(this.SaveCountriesAsClick);
     // 
     // languageMenuItem
     // 
@@ -222,7 +222,7 @@ public sealed partial class ClublogManagerForm : NORDABEX.Controls.NORDABEXFormB
     this.loadConfigMenuItem.Name = StringLookup.GetString(-1201772476);
     this.loadConfigMenuItem.Size = new System.Drawing.Size(199, 22);
     this.loadConfigMenuItem.Text = StringLookup.GetString(-1201772435);
-    this.loadConfigMenuItem.Click += new System.EventHandler(this.LoadConfigurationAsync);
+    this.loadConfigMenuItem.Click += new System.EventHandler(this.DownloadStateMachine);
     // 
     // mainTabs
     // 
@@ -354,9 +354,9 @@ public sealed partial class ClublogManagerForm : NORDABEX.Controls.NORDABEXFormB
     this.countryTree.Name = StringLookup.GetString(-1201772570);
     this.countryTree.Size = new System.Drawing.Size(233, 354);
     this.countryTree.TabIndex = 0;
-    this.countryTree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.CountryTreeAfterSelect);
-    this.countryTree.DoubleClick += new System.EventHandler(this.CountryTreeDoubleClick);
-    this.countryTree.MouseDown += new System.Windows.Forms.MouseEventHandler(this.CountryTreeMouseDown);
+    this.countryTree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tvCountryList_AfterSelect);
+    this.countryTree.DoubleClick += new System.EventHandler(this.tvCountryList_DoubleClick);
+    this.countryTree.MouseDown += new System.Windows.Forms.MouseEventHandler(this.tvCountryList_MouseDown);
     // 
     // pasteButton
     // 
@@ -367,7 +367,7 @@ public sealed partial class ClublogManagerForm : NORDABEX.Controls.NORDABEXFormB
     this.pasteButton.TabIndex = 47;
     this.pasteButton.Text = StringLookup.GetString(-1201772748);
     this.pasteButton.UseVisualStyleBackColor = true;
-    this.pasteButton.Click += new System.EventHandler(this.PasteCountry);
+    this.pasteButton.Click += new System.EventHandler(this.btnReBinding_Click);
     // 
     // copyButton
     // 
@@ -410,7 +410,7 @@ public sealed partial class ClublogManagerForm : NORDABEX.Controls.NORDABEXFormB
     this.countryListBox.Name = StringLookup.GetString(-1201772903);
     this.countryListBox.Size = new System.Drawing.Size(222, 100);
     this.countryListBox.TabIndex = 43;
-    this.countryListBox.SelectedIndexChanged += new System.EventHandler(this.CountryListSelectionChanged);
+    this.countryListBox.SelectedIndexChanged += new System.EventHandler(this.CountryListBox_SelectedIndexChanged);
     // 
     // browseButton2
     // 
@@ -421,7 +421,7 @@ public sealed partial class ClublogManagerForm : NORDABEX.Controls.NORDABEXFormB
     this.browseButton2.TabIndex = 42;
     this.browseButton2.Text = StringLookup.GetString(-1201772892);
     this.browseButton2.UseVisualStyleBackColor = true;
-    this.browseButton2.Click += new System.EventHandler(this.BrowseClick);
+    this.browseButton2.Click += new System.EventHandler(this.btnDisableCountry_Click);
     // 
     // prefixText
     // 
@@ -498,7 +498,7 @@ public sealed partial class ClublogManagerForm : NORDABEX.Controls.NORDABEXFormB
     this.clearFieldsButton.TabIndex = 36;
     this.clearFieldsButton.Text = StringLookup.GetString(-1201773148);
     this.clearFieldsButton.UseVisualStyleBackColor = true;
-    this.clearFieldsButton.Click += new System.EventHandler(this.ClearFieldsClick);
+    this.clearFieldsButton.Click += new System.EventHandler(this.MoveDown_Click);
     // 
     // exportButton
     // 
@@ -509,7 +509,7 @@ public sealed partial class ClublogManagerForm : NORDABEX.Controls.NORDABEXFormB
     this.exportButton.TabIndex = 35;
     this.exportButton.Text = StringLookup.GetString(-1201773102);
     this.exportButton.UseVisualStyleBackColor = true;
-    this.exportButton.Click += new System.EventHandler(this.ExportClick);
+    this.exportButton.Click += new System.EventHandler(this.MoveUp_Click);
     // 
     // confirmButton
     // 
@@ -520,7 +520,7 @@ public sealed partial class ClublogManagerForm : NORDABEX.Controls.NORDABEXFormB
     this.confirmButton.Size = new System.Drawing.Size(28, 23);
     this.confirmButton.TabIndex = 34;
     this.confirmButton.UseVisualStyleBackColor = true;
-    this.confirmButton.Click += new System.EventHandler(this.ConfirmClick);
+    this.confirmButton.Click += new System.EventHandler(this.ClearPrefixMenuItem_Click);
     // 
     // addPrefixButton
     // 
@@ -531,7 +531,7 @@ public sealed partial class ClublogManagerForm : NORDABEX.Controls.NORDABEXFormB
     this.addPrefixButton.TabIndex = 33;
     this.addPrefixButton.Text = StringLookup.GetString(-1201773058);
     this.addPrefixButton.UseVisualStyleBackColor = true;
-    this.addPrefixButton.Click += new System.EventHandler(this.AddPrefixClick);
+    this.addPrefixButton.Click += new System.EventHandler(this.BtnMakeGrey_Click);
     // 
     // refreshPrefixButton
     // 
@@ -564,7 +564,7 @@ public sealed partial class ClublogManagerForm : NORDABEX.Controls.NORDABEXFormB
     this.clearButton.TabIndex = 29;
     this.clearButton.Text = StringLookup.GetString(-1201773273);
     this.clearButton.UseVisualStyleBackColor = true;
-    this.clearButton.Click += new System.EventHandler(this.ClearClick);
+    this.clearButton.Click += new System.EventHandler(this.toolDeleteCountry_Click);
     // 
     // loadButton
     // 
@@ -574,7 +574,7 @@ public sealed partial class ClublogManagerForm : NORDABEX.Controls.NORDABEXFormB
     this.loadButton.TabIndex = 28;
     this.loadButton.Text = StringLookup.GetString(-1201772715);
     this.loadButton.UseVisualStyleBackColor = true;
-    this.loadButton.Click += new System.EventHandler(this.LoadClick);
+    this.loadButton.Click += new System.EventHandler(this.btnInitializeCountry_Click);
     // 
     // deleteButton
     // 
@@ -586,7 +586,7 @@ public sealed partial class ClublogManagerForm : NORDABEX.Controls.NORDABEXFormB
     this.deleteButton.TabIndex = 27;
     this.deleteButton.Text = StringLookup.GetString(-1201773197);
     this.deleteButton.UseVisualStyleBackColor = true;
-    this.deleteButton.Click += new System.EventHandler(this.DeleteClick);
+    this.deleteButton.Click += new System.EventHandler(this.btnCreateCountry_Click);
     // 
     // countryListBox2
     // 
@@ -597,7 +597,7 @@ public sealed partial class ClublogManagerForm : NORDABEX.Controls.NORDABEXFormB
     this.countryListBox2.Name = StringLookup.GetString(-1201773212);
     this.countryListBox2.Size = new System.Drawing.Size(222, 158);
     this.countryListBox2.TabIndex = 26;
-    this.countryListBox2.SelectedIndexChanged += new System.EventHandler(this.CountryList2SelectionChanged);
+    this.countryListBox2.SelectedIndexChanged += new System.EventHandler(this.CountryListBox2_SelectedIndexChanged);
     // 
     // searchBox
     // 
@@ -996,7 +996,7 @@ public sealed partial class ClublogManagerForm : NORDABEX.Controls.NORDABEXFormB
     this.lastUpdatedPicker.Name = StringLookup.GetString(-1201774232);
     this.lastUpdatedPicker.Size = new System.Drawing.Size(158, 22);
     this.lastUpdatedPicker.TabIndex = 6;
-    this.lastUpdatedPicker.ValueChanged += new System.EventHandler(this.LastUpdatedChanged);
+    this.lastUpdatedPicker.ValueChanged += new System.EventHandler(this.toolAddCountry_Click);
     // 
     // startDateBox
     // 
@@ -1021,7 +1021,7 @@ public sealed partial class ClublogManagerForm : NORDABEX.Controls.NORDABEXFormB
     this.notesBox.Name = StringLookup.GetString(-1201774401);
     this.notesBox.Size = new System.Drawing.Size(158, 22);
     this.notesBox.TabIndex = 3;
-    this.notesBox.TextChanged += new System.EventHandler(this.NotesTextChanged);
+    this.notesBox.TextChanged += new System.EventHandler(this.btnAddNewCountry_Click);
     // 
     // nameLabel
     // 
@@ -1088,7 +1088,7 @@ public sealed partial class ClublogManagerForm : NORDABEX.Controls.NORDABEXFormB
     this.addEntityButton.Size = new System.Drawing.Size(32, 32);
     this.addEntityButton.TabIndex = 49;
     this.addEntityButton.UseVisualStyleBackColor = true;
-    this.addEntityButton.Click += new System.EventHandler(this.AddEntityClick);
+    this.addEntityButton.Click += new System.EventHandler(this.ApplyPrefixGroup_Click);
     // 
     // moveDownButton
     // 
@@ -1099,7 +1099,7 @@ public sealed partial class ClublogManagerForm : NORDABEX.Controls.NORDABEXFormB
     this.moveDownButton.Size = new System.Drawing.Size(32, 32);
     this.moveDownButton.TabIndex = 48;
     this.moveDownButton.UseVisualStyleBackColor = true;
-    this.moveDownButton.Click += new System.EventHandler(this.MoveDownClick);
+    this.moveDownButton.Click += new System.EventHandler(this.RemovePrefixMenuItem_Click);
     // 
     // resetButton
     // 
@@ -1110,7 +1110,7 @@ public sealed partial class ClublogManagerForm : NORDABEX.Controls.NORDABEXFormB
     this.resetButton.Size = new System.Drawing.Size(32, 32);
     this.resetButton.TabIndex = 47;
     this.resetButton.UseVisualStyleBackColor = true;
-    this.resetButton.Click += new System.EventHandler(this.ResetClick);
+    this.resetButton.Click += new System.EventHandler(this.AppendPrefix_Click);
     // 
     // callsignInput
     // 
@@ -1131,7 +1131,7 @@ public sealed partial class ClublogManagerForm : NORDABEX.Controls.NORDABEXFormB
     this.prefixEntriesBox.Name = StringLookup.GetString(-1201766498);
     this.prefixEntriesBox.Size = new System.Drawing.Size(222, 196);
     this.prefixEntriesBox.TabIndex = 45;
-    this.prefixEntriesBox.SelectedIndexChanged += new System.EventHandler(this.PrefixEntriesSelectionChanged);
+    this.prefixEntriesBox.SelectedIndexChanged += new System.EventHandler(this.PrefixEntriesBox_SelectedIndexChanged);
     // 
     // entityListBox
     // 

@@ -35,7 +35,7 @@ public sealed partial class ClublogManagerForm : NORDABEXFormBase
         }
         catch (Exception ex)
         {
-            _ = LogWriter.Write(ex, LogWriter.LogTarget.Default, StringLookup.dje_zXNDHLRG2_ejd(-1201770822), StringLookup.dje_zXNDHLRG2_ejd(-1201770801));
+            LogWriter.Write(ex, LogWriter.LogTarget.Default, StringLookup.dje_zXNDHLRG2_ejd(-1201770822), StringLookup.dje_zXNDHLRG2_ejd(-1201770801));
         }
         finally
         {
@@ -64,7 +64,7 @@ public sealed partial class ClublogManagerForm : NORDABEXFormBase
         }
         catch (Exception ex)
         {
-            _ = LogWriter.Write(ex, LogWriter.LogTarget.Default, StringLookup.dje_zXNDHLRG2_ejd(-1201767292), StringLookup.dje_zXNDHLRG2_ejd(-1201770801));
+            LogWriter.Write(ex, LogWriter.LogTarget.Default, StringLookup.dje_zXNDHLRG2_ejd(-1201767292), StringLookup.dje_zXNDHLRG2_ejd(-1201770801));
         }
         finally
         {
@@ -86,7 +86,7 @@ public sealed partial class ClublogManagerForm : NORDABEXFormBase
         }
         catch (Exception ex)
         {
-            _ = LogWriter.Write(ex, LogWriter.LogTarget.Default, StringLookup.dje_zXNDHLRG2_ejd(-1201767178), StringLookup.dje_zXNDHLRG2_ejd(-1201770801));
+            LogWriter.Write(ex, LogWriter.LogTarget.Default, StringLookup.dje_zXNDHLRG2_ejd(-1201767178), StringLookup.dje_zXNDHLRG2_ejd(-1201770801));
         }
     }
 
@@ -107,7 +107,7 @@ public sealed partial class ClublogManagerForm : NORDABEXFormBase
         }
         catch (Exception ex)
         {
-            _ = LogWriter.Write(ex, LogWriter.LogTarget.Default, StringLookup.dje_zXNDHLRG2_ejd(-1201767422), StringLookup.dje_zXNDHLRG2_ejd(-1201770801));
+            LogWriter.Write(ex, LogWriter.LogTarget.Default, StringLookup.dje_zXNDHLRG2_ejd(-1201767422), StringLookup.dje_zXNDHLRG2_ejd(-1201770801));
         }
     }
 
@@ -124,7 +124,7 @@ public sealed partial class ClublogManagerForm : NORDABEXFormBase
         }
         catch (Exception ex)
         {
-            _ = LogWriter.Write(ex, LogWriter.LogTarget.Default, StringLookup.dje_zXNDHLRG2_ejd(-1201767382), StringLookup.dje_zXNDHLRG2_ejd(-1201770801));
+            LogWriter.Write(ex, LogWriter.LogTarget.Default, StringLookup.dje_zXNDHLRG2_ejd(-1201767382), StringLookup.dje_zXNDHLRG2_ejd(-1201770801));
         }
     }
 
@@ -174,7 +174,7 @@ public sealed partial class ClublogManagerForm : NORDABEXFormBase
         }
         catch (Exception ex)
         {
-            _ = LogWriter.Write(ex, LogWriter.LogTarget.Default, StringLookup.dje_zXNDHLRG2_ejd(-1201770747), StringLookup.dje_zXNDHLRG2_ejd(-1201770712));
+            LogWriter.Write(ex, LogWriter.LogTarget.Default, StringLookup.dje_zXNDHLRG2_ejd(-1201770747), StringLookup.dje_zXNDHLRG2_ejd(-1201770712));
         }
         finally
         {

@@ -99,7 +99,7 @@ public sealed partial class ClublogManagerForm : NORDABEX.Controls.NORDABEXFormB
     private Button moveUpButton;
     private NumericUpDown dxccUpDown;
     private ListBox prefixEntriesBox;
-    private ListBox prefixListBox;
+    private ListBox prefixListBox => entityListBox;
     private Button removePrefixButton;
     private Button moveDownButton;
     private Button resetButton;
@@ -113,6 +113,30 @@ public sealed partial class ClublogManagerForm : NORDABEX.Controls.NORDABEXFormB
     private CountryPrefix loadedPrefix;
     private Clublog clublogData = new Clublog();
     private Countries countries = new Countries();
+    // Controls that the layout (ClublogManagerForm.3.cs) creates and that no file declared.
+    private ToolStripMenuItem dataMenuItem;
+    private ToolStripMenuItem applyMenuItem;
+    private ToolStripMenuItem loadConfigMenuItem;
+    private Button refreshPrefixButton;
+    private ListBox entityListBox;
+    private Button confirmButton;
+    private Button addEntityButton;
+    private Label startLabel;
+    private TextBox startDateBox;
+    private ImageList imageList;
+    // The handler pieces (.2, .4, .5, NORDABEX/ConfigManager/ClublogManagerForm.cs) come from
+    // another version that named the same controls otherwise; these names point at the layout's.
+    private TreeView tvCountryList => countryTree;
+    private ImageList tvCountryImageList => imageList;
+    private TextBox txtCallsign => startDateBox;
+    private NumericUpDown txtCQZone => lonUpDown;
+    private NumericUpDown txtARRL_ZONE => yearUpDown;
+    private ComboBox cboContinent => continentCombo;
+    private ListBox dje_z8AKLMTE8K8REXG8BP5GR4_ejd => entityListBox;
+    private Button dje_zQRBT27ERCBJAKD2_ejd => refreshPrefixButton;
+    private Button dje_zAYBLEV5CUF3HDKQ_ejd => confirmButton;
+    private ToolStripMenuItem dje_zMV2PKTBNBH73BR4GGEAM3_ejd => applyMenuItem;
+    private void dje_zJ3K6JKUUPZBAXWQ_ejd() => Binding();
 
     public ClublogManagerForm()
     {

@@ -35,3 +35,12 @@ internal static class CommonStrings
     internal static string ConfirmRemoveing => nameof(ConfirmRemoveing);
     internal static string SureToRemoveFromList => nameof(SureToRemoveFromList);
 }
+
+// A hidden helper that ClublogManagerForm's Site setter hands the new site to. Nothing in the tree
+// says what it did with it and no job reads it back: the smallest class the caller needs.
+internal static class dje_q578LWUWNLBAB3A4P8E8SLRU8K2W5UT2EF2LFGB3ZGVJAULSV8FHQ_ejd
+{
+    internal static void dje_zFNBJACQA_ejd(System.ComponentModel.ISite site)
+    {
+    }
+}

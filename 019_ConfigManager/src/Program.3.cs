@@ -7,6 +7,10 @@ using System.Windows.Forms;
 
 static class Program
 {
+    // The named strings that ClublogManagerForm shows. No .resx ships: a blank placeholder is
+    // embedded under this name (see the project), so every lookup gives null.
+    internal static readonly System.Resources.ResourceManager ResourceManager = new System.Resources.ResourceManager("Program", typeof(Program).Assembly);
+
     /// <summary>
     /// L'application main entry point.
     /// </summary>

@@ -1,5 +1,14 @@
 using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using NORDABEX.BE;
+using NORDABEX.BE.External;
+using NORDABEX.BL.ExternalSources;
+using NORDABEX.Common;
+using NORDABEX.ConfigManager;
+using NORDABEX.Framework;
 using Xunit;
 
 namespace NORDABEX.Tests
@@ -58,6 +67,49 @@ namespace NORDABEX.Tests
         public void CallThatNoRuleMatchesGivesNoCountry()
         {
             Assert.False(TestCall(RuleSet(), "DL1ABC", new DateTime(2005, 6, 1)).country.Valid);
+        }
+
+        private static DateTime Utc(int year, int month, int day) => new DateTime(year, month, day, 0, 0, 0, DateTimeKind.Utc);
+
+        private static object Field(object form, string name) =>
+            form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+
+        /// <summary>
+        /// Job 3 as FormConfigManager runs it: the Clublog database, written by the code's own
+        /// serializer into the configuration folder, is read back by ClublogManagement (what "Load
+        /// Clublog" calls; its message box is left out), then "Search" derives the periods of one
+        /// DXCC. Used as a country's rules, the dated prefix matches only inside its dates.
+        /// </summary>
+        [Fact]
+        public void ClublogSearchDerivesDatedRulesThatMatchOnlyInsideTheirDates()
+        {
+            Constants.RewritePath(Path.Combine(Path.GetTempPath(), "nordabex-019-" + Guid.NewGuid().ToString("N")));
+            var undated = new ExceptionRecord { Adif = 1, Callsign = "VE", IsPrefix = true };
+            var clublog = new Clublog { LastUpdate = "2024-01-01" };
+            clublog.ClublogExceptions.Add(undated);
+            clublog.ClublogExceptions.Add(new ExceptionRecord { Adif = 1, Callsign = "CY0", IsPrefix = true, Start = Utc(2000, 1, 1), End = Utc(2005, 1, 1) });
+            clublog.ClublogExceptions.Add(new ExceptionRecord { Adif = 2, Callsign = "A1", IsPrefix = true });
+            clublog.ActualExceptions.Add(undated);
+            Assert.True(FwFile.SerializeObject(clublog, FwFile.ComposeFilename(Constants.ClublogDatabaseFilename, ActionEnum.Save)));
+
+            using (var form = new FormConfigManager())
+            {
+                form.GetType().GetField("clublogDatabase", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .SetValue(form, new ClublogManagement().LoadClublogDatabase());
+                ((NumericUpDown)Field(form, "nudClublogDxcc")).Value = 1;
+                form.GetType().GetMethod("BtClublogSearch_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+
+                var periods = ((ListBox)Field(form, "lbClublogPeriods")).Items.Cast<CountryPrefix>().ToList();
+                Assert.Equal(new[] { "^VE.*", "^CY0.*|^VE.*", "^VE.*" }, periods.Select(p => p.PrefixList));
+
+                var canada = new Country { Dxcc = 1, CountryName = "Canada" };
+                periods.ForEach(p => canada.CountryPrefixList.Add(p));
+                var countries = new Countries();
+                countries.Add(canada);
+                countries.RefreshCountry();
+                Assert.Equal(1, countries.SearchCallsign("CY0AA", Utc(2003, 6, 1), true, false).Dxcc);
+                Assert.False(countries.SearchCallsign("CY0AA", Utc(2006, 6, 1), true, false).Valid);
+            }
         }
     }
 }

@@ -22,7 +22,7 @@ using System.Windows.Forms;
         /// <param name="adifCode">ADIF entity code of the exceptions</param>
         /// <param name="showInList">Also add each matching exception to the advanced list</param>
         /// <returns>Prefix groups; empty on error</returns>
-        CountryPrefixes BuildPrefixGroups(int adifCode, bool showInList)
+        CountryPrefixes GetPrefixes(int adifCode, bool showInList)
         {
             try
             {

@@ -7,15 +7,6 @@ namespace NORDABEX.Controls
     /// <summary>The small helpers the controls call as extension methods.</summary>
     internal static class AddedExtensions
     {
-        /// <summary>Runs the action on the control's UI thread.</summary>
-        internal static void InvokeIfRequired<T>(this T control, Action<T> action) where T : Control
-        {
-            if (control.InvokeRequired)
-                control.Invoke(new Action(() => action(control)));
-            else
-                action(control);
-        }
-
         /// <summary>Gives a text box the usual copy / select-all menu (and cut / paste when it can be edited).</summary>
         internal static void AddContextMenu(this TextBoxBase box)
         {
