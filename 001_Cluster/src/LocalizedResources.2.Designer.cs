@@ -10,7 +10,7 @@ using System;
 // with the /str option, or rebuild your VS project.
 [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-internal sealed class LocalizedResources {
+internal sealed partial class LocalizedResources {
     
     private static global::System.Resources.ResourceManager resourceMan;
     

@@ -182,6 +182,8 @@ internal static class IconsStuff
     internal static System.Drawing.Bitmap Refresh => Get(nameof(Refresh));
     internal static System.Drawing.Bitmap SelectAll => Get(nameof(SelectAll));
     internal static System.Drawing.Bitmap UnLocked => Get(nameof(UnLocked));
+    internal static System.Drawing.Bitmap Locked16x16 => Get(nameof(Locked16x16));
+    internal static System.Drawing.Bitmap UnLocked16x16 => Get(nameof(UnLocked16x16));
 }
 
 /// <summary>The label designer's hidden strings, which go by name: each key's text is its name.</summary>

@@ -7,6 +7,25 @@ internal static class ResourceIds
     internal static string dje_zEH7WQMNA_ejd(int key) => key.ToString();
 }
 
+internal static class EmbeddedStringLoader
+{
+    internal static string GetString(int key) => key.ToString();
+}
+
+/// <summary>
+/// The images LabelPrintForm's designer asks for. Blank placeholder: no images ship with the part,
+/// so each lookup finds nothing and gives null (the buttons show their text).
+/// </summary>
+internal static class ImageTable
+{
+    internal static System.Drawing.Image GetPrintImage() => null;
+    internal static System.Drawing.Image GetPreviewImage() => null;
+    internal static System.Drawing.Image GetArrowImage() => null;
+    internal static System.Drawing.Image GetOkImage() => null;
+    internal static System.Drawing.Image GetResetImage() => null;
+    internal static System.Drawing.Image GetBrowseImage() => null;
+}
+
 internal static class ResourceNames
 {
     internal static string dje_zFAU3JSGN_ejd(int key) => key.ToString();

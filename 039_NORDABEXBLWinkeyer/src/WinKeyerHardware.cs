@@ -30,7 +30,15 @@ namespace NORDABEX.BL.Winkeyer
 
 			KEYDOWN = 4,
 
-			WAIT = 5
+			WAIT = 5,
+
+			// Names that callers use (038's WinkeyerInterface).
+			IDLE = Idle,
+			SENDING = BUSY,
+			WAITING = WAIT,
+			SAVED = 6,
+			ABORTED = 7,
+			COMPLETED = 8
 		}
 
 		[Serializable]

@@ -104,6 +104,8 @@ namespace NORDABEX.Tests
                     grid.InitQsoGrid("dataGridQsoList");
                     await grid.SearchAsync(new QueryParameters(), new SortParameters());
                     Assert.Equal(new[] { "DL1AA", "IK2ABC", "K1XYZ" }, Callsigns(RowsOf(grid)));
+                    RowsOf(grid).SelectAll();
+                    Assert.Equal(new[] { "DL1AA", "IK2ABC", "K1XYZ" }, grid.GetSelectedQso().Select(q => q.Callsign).OrderBy(c => c).ToArray());
 
                     ProgramStorage.ProgramConfig = new ProgramConfiguration { DefaultRowLimit = 2 };
                     UCQsoGrid limited = new UCQsoGrid { Dock = DockStyle.Bottom };
@@ -155,6 +157,92 @@ namespace NORDABEX.Tests
 
                 Assert.Equal(path, config.Path);
                 Assert.Equal(DatabaseTypeEnum.SQLITE, config.DatabaseType);
+                return Task.CompletedTask;
+            });
+        }
+
+        private static Control[] AllControls(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c))).ToArray();
+
+        [Fact]
+        public void AlertQueueFormShowsTheAlertQueuedInProgramStorage()
+        {
+            ProgramStorage.AlertQueue.Clear();
+            ProgramStorage.AlertQueue.Enqueue(new ProgramNotification
+            {
+                Text = "k1xyz on 20m",
+                MessageSeverity = MessageSeverityEnum.Warning,
+                Payload = new ClusterItem { Callsign = "K1XYZ", Band = "20m", EmissionType = EmissionTypeEnum.CW }
+            });
+
+            OnForm(form =>
+            {
+                NORDABEX.Controls.AlertQueueForm alerts = new NORDABEX.Controls.AlertQueueForm();
+                alerts.Show(form);
+                try
+                {
+                    Control label = AllControls(alerts).Single(c => c.Text.Contains("K1XYZ ON 20M"));
+                    Assert.Equal("K1XYZ|20m|CW", label.Tag);
+                    Assert.Empty(ProgramStorage.AlertQueue);
+                }
+                finally
+                {
+                    alerts.Close();
+                }
+                return Task.CompletedTask;
+            });
+        }
+
+        [Fact]
+        public void SimplifiedQsoEditorGivesBackTheLoadedQsoWithTheValuesItShows()
+        {
+            QSO qso = Qso("IK2ABC", 0, "20m");
+            qso.Name = "Mario"; qso.Comment = "first QSO"; qso.Notes = "via bureau"; qso.QslVia = "I2XYZ"; qso.QslMsg = "TNX";
+            qso.Sig = "POTA"; qso.SigInfo = "I-0001"; qso.STxString = "001"; qso.SRxString = "042"; qso.Freq = 14.2m;
+            ProgramStorage.RunningConfig = new UserConfiguration();
+
+            OnForm(async form =>
+            {
+                NORDABEX.Controls.QSOControl.UCSimplifiedUserEditQSO editor = new NORDABEX.Controls.QSOControl.UCSimplifiedUserEditQSO();
+                form.Controls.Add(editor);
+                await editor.LoadQSO(qso);
+
+                QSO edited = editor.GetQSO();
+
+                Assert.Same(qso, edited);
+                Assert.Equal(new[] { "IK2ABC", "Mario", "first QSO", "via bureau", "I2XYZ", "TNX", "POTA", "I-0001", "001", "042" },
+                    new[] { edited.Callsign, edited.Name, edited.Comment, edited.Notes, edited.QslVia, edited.QslMsg, edited.Sig, edited.SigInfo, edited.STxString, edited.SRxString });
+                Assert.Equal(14.2m, edited.Freq);
+                Assert.Equal("59", edited.RstSent);
+                Assert.True(edited.Dirty);
+            });
+        }
+
+        [Fact]
+        public void QslCardDesignerAddsAFieldAndSavesTheCardWithItsMargins()
+        {
+            OnForm(form =>
+            {
+                NORDABEX.Controls.UCQslCardDesigner designer = new NORDABEX.Controls.UCQslCardDesigner { Dock = DockStyle.Fill };
+                form.Controls.Add(designer);
+                designer.Initialize();
+                NORDABEX.BE.Labels.QslCardTemplate card = new NORDABEX.BE.Labels.QslCardTemplate { TemplateName = "card" };
+                card.Fields.Add(new NORDABEX.BE.Labels.QslCardField { FieldType = QslCardFieldType.Callsign });
+                designer.Template = card;
+                NORDABEX.BE.Labels.QslCardTemplate saved = null;
+                designer.SaveRequested += (s, t) => saved = t;
+                ToolStripItem[] items = AllControls(designer).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).ToArray();
+
+                items.Single(i => i.Text == "Add").PerformClick();
+                AllControls(designer).OfType<NumericUpDown>().First(n => n.DecimalPlaces == 1 && n.Maximum == 100).Value = 4.5m;
+                items.Single(i => i.Text == "Save").PerformClick();
+
+                Assert.Equal(2, designer.Template.Fields.Count);
+                Assert.True(designer.IsDirty);
+                Assert.Single(card.Fields);
+                Assert.Equal(2, saved.Fields.Count);
+                Assert.Equal(4.5m, saved.MarginTopMm);
+                Assert.NotSame(designer.Template, saved);
                 return Task.CompletedTask;
             });
         }

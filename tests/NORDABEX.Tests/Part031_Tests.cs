@@ -4,15 +4,23 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using NORDABEX.BE;
+using NORDABEX.BE.Configuration;
 using NORDABEX.BE.Contact;
+using NORDABEX.BE.Database;
 using NORDABEX.BE.Labels;
 using NORDABEX.Common;
+using NORDABEX.Controls;
+using NORDABEX.DAL;
+using NORDABEX.Framework;
 using NORDABEX.OUTPUT;
+using NORDABEX.Storage;
 using Xunit;
 
 namespace NORDABEX.Tests
 {
-    /// <summary>Label printing (LabelPrintManagement): the layout of a label format and its PDF through the iText replacement.</summary>
+    /// <summary>Label printing (LabelPrintManagement): the layout of a label format and its PDF through the iText replacement;
+    /// the label print window marks the printed QSOs sent in the logbook.</summary>
+    [Collection("NORDABEX.DAL.CurrentDatabase")]
     public class Part031_Tests
     {
         // A4 (cm), two columns and two rows of labels of 95 x 138.5 mm, two QSOs a label.
@@ -77,6 +85,43 @@ namespace NORDABEX.Tests
 
             var fifth = placed.Single(p => p.Text == "K4AA" && p.Field.FieldType == LabelFieldType.Callsign);
             Assert.Equal((2, 10m + 2m + 5m, 10m + 3m + 30m), (fifth.Page, fifth.XMm, fifth.YMm));
+        }
+
+        private static T Field<T>(LabelPrintForm form, string name) =>
+            (T)typeof(LabelPrintForm).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+
+        [Fact]
+        public void TheLabelWindowMarksTheCheckedPrintedQsosSentInTheLogbook()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "nordabex-031-" + Guid.NewGuid().ToString("N"));
+            Constants.RewritePath(folder);
+            var config = new DatabaseConfiguration { DatabaseType = DatabaseTypeEnum.SQLite, Path = Path.Combine(folder, "log.SQLite") };
+            Assert.True(DatabaseManagement.DeployDatabase(config));
+            ProgramStorage.RunningConfig = new UserConfiguration { DbConfiguration = config };
+            Assert.True(DatabaseManagement.Connect());
+            Assert.True(DatabaseManagement.CurrentDatabase.SaveQso(Qso("DL1AAA", "20m", 1)));
+            Assert.True(DatabaseManagement.CurrentDatabase.SaveQso(Qso("F5BBB", "15m", 3)));
+            var labels = new QsoLabelList(DatabaseManagement.CurrentDatabase.GetLog());
+
+            using (var form = new LabelPrintForm())
+            {
+                form.CreateControl();
+                // As after a print: the printed contacts stand in the window's list, the user leaves F5BBB unchecked,
+                // chooses the status and presses the OK button (SaveAndPrintLabels).
+                var printed = Field<UCSelectionCheckbox>(form, "alignSelectionCheckbox");
+                foreach (LabelData contact in labels.SelectMany(l => l.Contacts))
+                    printed.CheckedListBox.Items.Add(contact, contact.Qso.Callsign == "DL1AAA");
+                var status = Field<System.Windows.Forms.ComboBox>(form, "sentStatusCombo");
+                status.Items.AddRange(FwHam.EnumerationToArray(typeof(SentStatusEnum)));
+                status.SelectedItem = nameof(SentStatusEnum.Yes);
+                typeof(LabelPrintForm).GetMethod("SaveAndPrintLabels", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Empty(printed.CheckedListBox.Items);
+            }
+
+            Log log = DatabaseManagement.CurrentDatabase.GetLog();
+            Assert.Equal(SentStatusEnum.Yes, log.Single(q => q.Callsign == "DL1AAA").QsoConfirmations[ConfirmationTypeEnum.PreferredCard]?.Sent);
+            Assert.NotEqual(SentStatusEnum.Yes, log.Single(q => q.Callsign == "F5BBB").QsoConfirmations[ConfirmationTypeEnum.PreferredCard]?.Sent);
         }
 
         [Fact]

@@ -190,6 +190,9 @@ namespace NORDABEX.BE.Configuration
   [DataMember]
   public string EmailPassword { get; set; } = string.Empty;
 
+  /// <summary>The program's log file (a name callers use; not saved).</summary>
+  public string ApplicationLogFilePath => NORDABEX.Logger.LogWriter.CurrentLogFile;
+
   #region ICloneable Members
 
   /// <summary>

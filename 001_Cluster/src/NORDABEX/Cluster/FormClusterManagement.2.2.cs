@@ -248,7 +248,7 @@ namespace NORDABEX.Cluster
             finally
             {
                 // The running list is redrawn even if the change failed.
-                RefreshRunningClusters();
+                UpdateConnectedClusterList();
             }
         }
 
@@ -268,7 +268,7 @@ namespace NORDABEX.Cluster
             }
             finally
             {
-                RefreshRunningClusters();
+                UpdateConnectedClusterList();
             }
         }
 

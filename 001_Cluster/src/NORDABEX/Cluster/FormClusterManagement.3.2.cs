@@ -255,7 +255,7 @@ namespace NORDABEX.Cluster
             this.clearLogButton.TabIndex = 12;
             this.clearLogButton.Text = StringTable.Get(-19419669);
             this.clearLogButton.UseVisualStyleBackColor = true;
-            this.clearLogButton.Click += new EventHandler(this.OnClearLogClick);
+            this.clearLogButton.Click += new EventHandler(this.OnSendQueryClick);
             // reservedButton
             this.reservedButton.Enabled = false;
             this.reservedButton.ImeMode = ImeMode.NoControl;
@@ -401,7 +401,7 @@ namespace NORDABEX.Cluster
             this.runButton.TabIndex = 5;
             this.runButton.Text = StringTable.Get(-19419318);
             this.runButton.UseVisualStyleBackColor = false;
-            this.runButton.Click += new EventHandler(this.OnRunAsyncClick);
+            this.runButton.Click += new EventHandler(this.ButtonSendSimulatedSpot_Click);
             // tabPageLog
             this.tabPageLog.Controls.Add(this.telnetLog);
             this.tabPageLog.Location = new Point(4, 23);
@@ -479,7 +479,7 @@ namespace NORDABEX.Cluster
             this.startButton.TabIndex = 2;
             this.toolTip.SetToolTip(this.startButton, StringTable.Get(-19419419));
             this.startButton.UseVisualStyleBackColor = true;
-            this.startButton.Click += new EventHandler(this.OnStartClick);
+            this.startButton.Click += new EventHandler(this.OnNewClick);
             // refreshListButton
             this.refreshListButton.AccessibleDescription = StringTable.Get(-19419487);
             this.refreshListButton.AccessibleName = StringTable.Get(-19419584);
@@ -504,7 +504,7 @@ namespace NORDABEX.Cluster
             this.stopServerButton.TabIndex = 6;
             this.toolTip.SetToolTip(this.stopServerButton, StringTable.Get(-19419595));
             this.stopServerButton.UseVisualStyleBackColor = true;
-            this.stopServerButton.Click += new EventHandler(this.OnStopServerClick);
+            this.stopServerButton.Click += new EventHandler(this.OnMakePrimaryClick);
             // startServerButton
             this.startServerButton.AccessibleDescription = StringTable.Get(-19422723);
             this.startServerButton.BackgroundImage = Resources2.GetStartServerImage();
@@ -593,7 +593,7 @@ namespace NORDABEX.Cluster
             this.disconnectButton.TabIndex = 18;
             this.toolTip.SetToolTip(this.disconnectButton, StringTable.Get(-19423101));
             this.disconnectButton.UseVisualStyleBackColor = true;
-            this.disconnectButton.Click += new EventHandler(this.OnDisconnectClick);
+            this.disconnectButton.Click += new EventHandler(this.OnCancelClick);
             // searchCombo
             this.searchCombo.AccessibleDescription = StringTable.Get(-19423063);
             this.searchCombo.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -933,7 +933,7 @@ namespace NORDABEX.Cluster
             this.settingsMenuItem.Name = StringTable.Get(-19416506);
             this.settingsMenuItem.Size = new Size(168, 22);
             this.settingsMenuItem.Text = StringTable.Get(-19416547);
-            this.settingsMenuItem.Click += new EventHandler(this.OnSettingsClick);
+            this.settingsMenuItem.Click += new EventHandler(this.RegisterContactButton_Click);
             // FormClusterManagement
             this.AutoScaleDimensions = new SizeF(7f, 14f);
             this.AutoScaleMode = AutoScaleMode.Font;
@@ -953,7 +953,7 @@ namespace NORDABEX.Cluster
             this.Text = StringTable.Get(-19416537);
             this.FormClosing += new FormClosingEventHandler(this.HandleFormClosing);
             this.Load += new EventHandler(this.LoadClusterForm);
-            this.Shown += new EventHandler(this.LoadClusterFormAsync);
+            this.Shown += new EventHandler(this.FormClusterManagement_Load);
             this.mainTabs.ResumeLayout(false);
             this.tabPageClusterList.ResumeLayout(false);
             this.layoutPanel.ResumeLayout(false);

@@ -274,7 +274,7 @@ namespace NORDABEX.Cluster
             {
                 // This runs off the UI thread, so any status it produces reaches the form through
                 // the Invoke-based handlers.
-                ClusterStorage.ClusterInstance.StartTelnetServer(ProgramStorage.RunningConfig.ClusterConfig.ClusterServerPort);
+                ClusterStorage.ClusterInstance.Connect();
             }
             catch (Exception ex)
             {
@@ -609,7 +609,7 @@ namespace NORDABEX.Cluster
                 lstClusters.SuspendLayout();
                 // Only clusters not already running are offered, ordered by description; Contains
                 // relies on the equality that SingleCluster defines.
-                lstClusters.ListBoxItems = ProgramStorage.AvailableClusters.Where(cluster => !ProgramStorage.RunningConfig.ClusterConfig.Clusters.Contains(cluster)).OrderBy(cluster => cluster.Description);
+                lstClusters.ListBoxItems = ProgramStorage.AvailableClusters.Where(cluster => !ProgramStorage.RunningConfig.ClusterConfig.Clusters.Contains(cluster)).OrderBy(cluster => cluster.ClusterName);
             }
             catch (Exception ex)
             {

@@ -44,7 +44,7 @@ namespace NORDABEX.Cluster
         mapImage.MapClickEvent -= OnMapClick;
 
         clusterGrid.CellMouseClick -= OnGridCellMouseClick;
-        clusterGrid.CellMouseDoubleClick -= OnGridCellDoubleClickAsync;
+        clusterGrid.CellMouseDoubleClick -= OnClusterGridCellMouseClick;
 
         CatManagementHub.BandChangedEvent -= SetStatusText;
         modeListBox.ListBox.SelectedIndexChanged -= OnResizeAsync;
@@ -98,7 +98,7 @@ namespace NORDABEX.Cluster
 
         //create menu for all spots in viewing distance
         var contextMenuQsos = new ContextMenuStrip();
-        contextMenuQsos.ItemClicked += OnContextMenuItemClickedAsync;
+        contextMenuQsos.ItemClicked += OnContextMenuItemClicked;
 
         var miHeader = new ToolStripMenuItem();
         miHeader.Enabled = false;

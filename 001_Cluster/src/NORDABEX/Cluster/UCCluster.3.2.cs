@@ -200,7 +200,7 @@ namespace NORDABEX.Cluster
         {
             var closure = new SetControlsEnabledClosure();
             closure.Owner = this;
-            closure.Enabled = enabled;
+            closure.Value = enabled;
             // Invoke throws when the control has no window handle or has been disposed. The check
             // skips updates during creation and teardown. The try/catch covers a handle that is
             // destroyed between the check and the call.
@@ -228,7 +228,7 @@ namespace NORDABEX.Cluster
             }
             try
             {
-                Invoke(new EventHandler(OnBandListReloadAsync));
+                Invoke(new EventHandler(OnBandListReload));
             }
             catch (Exception ex)
             {
@@ -244,7 +244,7 @@ namespace NORDABEX.Cluster
             }
             try
             {
-                Invoke(new EventHandler(OnRefreshAsync2));
+                Invoke(new EventHandler(OnRefresh));
             }
             catch (Exception ex)
             {
@@ -270,7 +270,7 @@ namespace NORDABEX.Cluster
             var closure = new ActivityClosure();
             closure.Activity = activity;
             closure.Owner = this;
-            closure.Enabled = enabled;
+            closure.Value = enabled;
             if (IsDisposed || !IsHandleCreated)
             {
                 return;
@@ -293,7 +293,7 @@ namespace NORDABEX.Cluster
             }
             try
             {
-                Invoke(new EventHandler(OnStatusTextChangedAsync));
+                Invoke(new EventHandler(OnStatusTextChanged));
             }
             catch (Exception ex)
             {
@@ -418,7 +418,7 @@ namespace NORDABEX.Cluster
             }
             try
             {
-                Invoke(new EventHandler(OnEmissionTypeChangedAsync));
+                Invoke(new EventHandler(OnEmissionTypeChanged));
             }
             catch (Exception ex)
             {

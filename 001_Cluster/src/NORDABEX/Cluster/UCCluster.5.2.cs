@@ -19,7 +19,7 @@ namespace NORDABEX.Cluster
         {
             try
             {
-                clusterGrid.DoubleBufferedGrid();
+                clusterGrid.DoubleBufferedGrid(true);
 
                 contentTabs.Awake();
 
@@ -78,7 +78,7 @@ namespace NORDABEX.Cluster
                 bandListBox.ListBox.SelectedIndexChanged += OnLoadAsync;
                 mapImage.MapClickEvent += OnMapClick;
                 clusterGrid.CellMouseClick += OnGridCellMouseClick;
-                clusterGrid.CellMouseDoubleClick += OnGridCellDoubleClickAsync;
+                clusterGrid.CellMouseDoubleClick += OnClusterGridCellMouseClick;
                 modeListBox.ListBox.SelectedIndexChanged += OnResizeAsync;
             }
         }

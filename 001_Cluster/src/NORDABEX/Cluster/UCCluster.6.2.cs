@@ -98,7 +98,7 @@ namespace NORDABEX.Cluster
 
 					BGWORKs.Filtered = new ClusterItems();
 
-					await System.Threading.Tasks.Task.Run(BGWORKs.RunMethod);
+					await System.Threading.Tasks.Task.Run(BGWORKs.RefreshClusterItems);
 				}
 				catch (Exception ex)
 				{

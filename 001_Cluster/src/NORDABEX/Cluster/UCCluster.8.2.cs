@@ -20,7 +20,7 @@ namespace NORDABEX.Cluster
 	{
 		internal bool MatchesCallsign(ClusterItem item)
 		{
-			return item.Callsign.Contains(dje_z7QC4UH2QWAB2LNN53NYWD_ejd);
+			return item.Callsign.Contains(SearchText);
 		}
 
 		internal bool MatchesDistance(ClusterItem item)

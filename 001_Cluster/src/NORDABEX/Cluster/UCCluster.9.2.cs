@@ -24,7 +24,7 @@ namespace NORDABEX.Cluster
                 // current picture.
                 if (Activity == ActivityEnum.Down)
                 {
-                    Owner.picListening.Image = (Image)(dje_zDJQUPEA4_ejd ? LocalizedResources.GetActivityActiveImage() : LocalizedResources.GetActivityInactiveImage());
+                    Owner.picListening.Image = (Image)(Value ? LocalizedResources.GetActivityActiveImage() : LocalizedResources.GetActivityInactiveImage());
                 }
             }
         }
@@ -100,6 +100,11 @@ namespace NORDABEX.Cluster
             public bool ApplyFilter;
 
             public string FilterText;
+
+            // The refresh reads the contest filter and writes its stage under these names.
+            public bool IsContestMode => ApplyFilter;
+
+            public string StatusMessage { set => FilterText = value; }
 
             public UCCluster Owner;
 

@@ -1,5 +1,6 @@
 using NORDABEX.BE;
 using NORDABEX.BL.DATASEARCH;
+using NORDABEX.Cluster;
 using NORDABEX.Common;
 using NORDABEX.DAL.AWARDS;
 using NORDABEX.Logger;

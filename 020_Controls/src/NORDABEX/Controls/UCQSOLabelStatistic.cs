@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using NORDABEX.BE;
 using System.Windows.Forms;
 using NORDABEX.DAL;
 using NORDABEX.Logger;
@@ -16,6 +19,15 @@ namespace NORDABEX.Controls
             Name = "UCQSOLabelStatistic";
             Size = new System.Drawing.Size(307, 47);
             Load += (s, e) => RefreshCount();
+        }
+
+        /// <summary>Shows, for the label's DXCC entity, the bands, modes and grids of the label's QSOs.</summary>
+        public void SetValue(int dxcc, List<string> bands, Modes modes, List<string> grids, bool flag)
+        {
+            countLabel.Text = "DXCC " + dxcc
+                + " | " + string.Join(" ", bands ?? new List<string>())
+                + " | " + string.Join(" ", (modes ?? new Modes()).Select(m => m.ToString()))
+                + " | " + string.Join(" ", grids ?? new List<string>());
         }
 
         /// <summary>Reads the QSO count of the current logbook again.</summary>

@@ -13,7 +13,7 @@ namespace NORDABEX.Controls
 {
     public partial class UCQslCardDesigner : NORDABEXControlBase
     {
-        private void dje_zYPPNGB3H8ML54NH2EKWK5_ejd(object sender, EventArgs e)
+        private void OpenTemplate_Click(object sender, EventArgs e)
         {
             try
             {
@@ -31,7 +31,7 @@ namespace NORDABEX.Controls
                         // stays loaded.
                         if (template != null)
                         {
-                            dje_zGAHMYTTBTESSG8YJMAKBQ_ejd(template);
+                            LoadTemplate(template);
                             LogWriter.Write(dje_zYNYF5K9ZDJ3V95W9Z526JSWT45G5ZN8UKX_ejd.dje_zWXAZMLYH_ejd(-1104080749) + dialog.FileName);
                         }
                     }
@@ -46,19 +46,19 @@ namespace NORDABEX.Controls
             }
         }
 
-        private void dje_z2B3PP2FJH4S2YG72VGURV_ejd(object sender, EventArgs e)
+        private void SaveTemplate_Click(object sender, EventArgs e)
         {
             try
             {
-                if (string.IsNullOrWhiteSpace(dje_zGQ2QMT2BXDYNHMQ_ejd.TemplateName))
+                if (string.IsNullOrWhiteSpace(template.TemplateName))
                 {
-                    using (var nameDialog = new dje_zQK5ASZVEULNCJ52_ejd(dje_zYNYF5K9ZDJ3V95W9Z526JSWT45G5ZN8UKX_ejd.dje_zWXAZMLYH_ejd(-1104072720), dje_zYNYF5K9ZDJ3V95W9Z526JSWT45G5ZN8UKX_ejd.dje_zWXAZMLYH_ejd(-1104072756)))
+                    using (var nameDialog = new InputDialog(dje_zYNYF5K9ZDJ3V95W9Z526JSWT45G5ZN8UKX_ejd.dje_zWXAZMLYH_ejd(-1104072720), dje_zYNYF5K9ZDJ3V95W9Z526JSWT45G5ZN8UKX_ejd.dje_zWXAZMLYH_ejd(-1104072756)))
                     {
                         // A cancelled dialog or a blank name aborts the whole save, so a template
                         // is never written without a name. The name is trimmed before use.
-                        if (nameDialog.ShowDialog() == DialogResult.OK && !string.IsNullOrWhiteSpace(nameDialog.dje_zUJT9U3YVS58XRG2_ejd()))
+                        if (nameDialog.ShowDialog() == DialogResult.OK && !string.IsNullOrWhiteSpace(nameDialog.GetValue()))
                         {
-                            dje_zGQ2QMT2BXDYNHMQ_ejd.TemplateName = nameDialog.dje_zUJT9U3YVS58XRG2_ejd().Trim();
+                            template.TemplateName = nameDialog.GetValue().Trim();
                         }
                         else
                         {
@@ -72,7 +72,7 @@ namespace NORDABEX.Controls
                     Filter = dje_zYNYF5K9ZDJ3V95W9Z526JSWT45G5ZN8UKX_ejd.dje_zWXAZMLYH_ejd(-1104072791),
                     Title = dje_zYNYF5K9ZDJ3V95W9Z526JSWT45G5ZN8UKX_ejd.dje_zWXAZMLYH_ejd(-1104073113),
                     InitialDirectory = Constants.Log4OM2LabelsFolder,
-                    FileName = dje_zGQ2QMT2BXDYNHMQ_ejd.TemplateName + dje_zYNYF5K9ZDJ3V95W9Z526JSWT45G5ZN8UKX_ejd.dje_zWXAZMLYH_ejd(-1104073148)
+                    FileName = template.TemplateName + dje_zYNYF5K9ZDJ3V95W9Z526JSWT45G5ZN8UKX_ejd.dje_zWXAZMLYH_ejd(-1104073148)
                 })
                 {
                     if (dialog.ShowDialog() == DialogResult.OK)
@@ -80,14 +80,14 @@ namespace NORDABEX.Controls
                         // The control values are copied into the template again here, so the saved
                         // file holds what is on screen even if a change handler skipped them. This
                         // must run before validation, which checks these values.
-                        dje_zGQ2QMT2BXDYNHMQ_ejd.PrintBackground = dje_zQWH4G6YRR7EQV6A_ejd.Checked;
-                        dje_zGQ2QMT2BXDYNHMQ_ejd.MarginTopMm = dje_zQYJ82GS68Z8CGX2_ejd.Value;
-                        dje_zGQ2QMT2BXDYNHMQ_ejd.MarginBottomMm = dje_zHWGWSYC3ZHHYB2Z_ejd.Value;
-                        dje_zGQ2QMT2BXDYNHMQ_ejd.MarginLeftMm = dje_zFM728PSQ9Y24G72_ejd.Value;
-                        dje_zGQ2QMT2BXDYNHMQ_ejd.MarginRightMm = dje_zLE4KWAVZQQXKNGZ_ejd.Value;
-                        dje_zGQ2QMT2BXDYNHMQ_ejd.MaxQsoPerCard = (int)dje_zM2HNZQPRVN7KV9RW6N3U6NDETTFQ_ejd.Value;
+                        template.PrintBackground = printBackgroundCheckBox.Checked;
+                        template.MarginTopMm = marginTopNumericUpDown.Value;
+                        template.MarginBottomMm = marginBottomNumericUpDown.Value;
+                        template.MarginLeftMm = marginLeftNumericUpDown.Value;
+                        template.MarginRightMm = marginRightNumericUpDown.Value;
+                        template.MaxQsoPerCard = (int)maxQsoPerCardNumericUpDown.Value;
 
-                        var warnings = ValidateTemplate(dje_zGQ2QMT2BXDYNHMQ_ejd);
+                        var warnings = ValidateTemplate(template);
                         // Validation warnings do not block saving by themselves. Saving continues
                         // only when the user explicitly answers Yes; any other answer leaves the
                         // file untouched.
@@ -96,10 +96,10 @@ namespace NORDABEX.Controls
                             return;
                         }
 
-                        FwFile.SerializeObject(dje_zGQ2QMT2BXDYNHMQ_ejd, dialog.FileName);
+                        FwFile.SerializeObject(template, dialog.FileName);
                         // This is cleared only after the file was written; every edit handler sets
                         // it with true.
-                        dje_z2X8HKZAEDW2NXWQ_ejd(false);
+                        SetDirty(false);
                         LogWriter.Write(dje_zYNYF5K9ZDJ3V95W9Z526JSWT45G5ZN8UKX_ejd.dje_zWXAZMLYH_ejd(-1104073191) + dialog.FileName);
                     }
                 }
@@ -111,7 +111,7 @@ namespace NORDABEX.Controls
             }
         }
 
-        private void dje_zTJGV3VH9XS4Z3CUUFL8TQ_ejd(object sender, EventArgs e)
+        private void LoadBackground_Click(object sender, EventArgs e)
         {
             try
             {
@@ -119,12 +119,12 @@ namespace NORDABEX.Controls
                 {
                     if (dialog.ShowDialog() == DialogResult.OK)
                     {
-                        dje_zGQ2QMT2BXDYNHMQ_ejd.BackgroundImageData = File.ReadAllBytes(dialog.FileName);
+                        template.BackgroundImageData = File.ReadAllBytes(dialog.FileName);
                         // The cached background is rebuilt from the new bytes before the canvas is
                         // invalidated, so the repaint uses the new image.
-                        dje_zV32N6KNCG48FV8Z_ejd();
-                        dje_zCECMFYK983YWE2Z_ejd.Invalidate();
-                        dje_z2X8HKZAEDW2NXWQ_ejd(true);
+                        LoadBackgroundImage();
+                        previewPanel.Invalidate();
+                        SetDirty(true);
                     }
                 }
             }
@@ -134,22 +134,22 @@ namespace NORDABEX.Controls
             }
         }
 
-        private void dje_zVR4ALCGCNT2G2RVMWGZPC_ejd(object sender, EventArgs e)
+        private void RemoveBackground_Click(object sender, EventArgs e)
         {
             try
             {
-                dje_zGQ2QMT2BXDYNHMQ_ejd.BackgroundImageData = null;
+                template.BackgroundImageData = null;
 
                 // The cached background image is disposed along with the cleared data, so the
                 // preview no longer draws it and its GDI+ resources are released.
-                if (dje_zSYE4QQSXXR937Y2_ejd != null)
+                if (backgroundImage != null)
                 {
-                    dje_zSYE4QQSXXR937Y2_ejd.Dispose();
-                    dje_zSYE4QQSXXR937Y2_ejd = null;
+                    backgroundImage.Dispose();
+                    backgroundImage = null;
                 }
 
-                dje_zCECMFYK983YWE2Z_ejd.Invalidate();
-                dje_z2X8HKZAEDW2NXWQ_ejd(true);
+                previewPanel.Invalidate();
+                SetDirty(true);
             }
             catch (Exception ex)
             {
@@ -157,7 +157,7 @@ namespace NORDABEX.Controls
             }
         }
 
-        private void dje_z33VU2XYMYAW3X2EPPPRWQ_ejd(object sender, EventArgs e)
+        private void LoadFrontImage_Click(object sender, EventArgs e)
         {
             try
             {
@@ -165,11 +165,11 @@ namespace NORDABEX.Controls
                 {
                     if (dialog.ShowDialog() == DialogResult.OK)
                     {
-                        dje_zGQ2QMT2BXDYNHMQ_ejd.FrontImageData = File.ReadAllBytes(dialog.FileName);
+                        template.FrontImageData = File.ReadAllBytes(dialog.FileName);
                         // The status label and the clear button follow the template's front image
                         // state. They are refreshed after every set or clear.
-                        dje_z8DYWLYN4MDSQCL2_ejd();
-                        dje_z2X8HKZAEDW2NXWQ_ejd(true);
+                        UpdateFrontImageStatus();
+                        SetDirty(true);
                         LogWriter.Write(dje_zYNYF5K9ZDJ3V95W9Z526JSWT45G5ZN8UKX_ejd.dje_zWXAZMLYH_ejd(-1104073636) + dialog.FileName);
                     }
                 }
@@ -180,13 +180,13 @@ namespace NORDABEX.Controls
             }
         }
 
-        private void dje_zSMLHUBYRM5CMERBBVXNGS_ejd(object sender, EventArgs e)
+        private void RemoveFrontImage_Click(object sender, EventArgs e)
         {
             try
             {
-                dje_zGQ2QMT2BXDYNHMQ_ejd.FrontImageData = null;
-                dje_z8DYWLYN4MDSQCL2_ejd();
-                dje_z2X8HKZAEDW2NXWQ_ejd(true);
+                template.FrontImageData = null;
+                UpdateFrontImageStatus();
+                SetDirty(true);
             }
             catch (Exception ex)
             {
@@ -194,69 +194,69 @@ namespace NORDABEX.Controls
             }
         }
 
-        private void dje_z8DYWLYN4MDSQCL2_ejd()
+        private void UpdateFrontImageStatus()
         {
             // The clear button is enabled only while a front image exists.
-            if (dje_zGQ2QMT2BXDYNHMQ_ejd.HasFrontImage)
+            if (template.HasFrontImage)
             {
-                dje_z3V9LX6X5MSVD9B2_ejd.Text = dje_zYNYF5K9ZDJ3V95W9Z526JSWT45G5ZN8UKX_ejd.dje_zWXAZMLYH_ejd(-1104073881);
-                dje_z3V9LX6X5MSVD9B2_ejd.ForeColor = System.Drawing.Color.Green;
-                dje_zCMM3XEMDCQDHK6Z_ejd.Enabled = true;
+                label3.Text = dje_zYNYF5K9ZDJ3V95W9Z526JSWT45G5ZN8UKX_ejd.dje_zWXAZMLYH_ejd(-1104073881);
+                label3.ForeColor = System.Drawing.Color.Green;
+                button2.Enabled = true;
             }
             else
             {
-                dje_z3V9LX6X5MSVD9B2_ejd.Text = dje_zYNYF5K9ZDJ3V95W9Z526JSWT45G5ZN8UKX_ejd.dje_zWXAZMLYH_ejd(-1104073858);
-                dje_z3V9LX6X5MSVD9B2_ejd.ForeColor = System.Drawing.SystemColors.GrayText;
-                dje_zCMM3XEMDCQDHK6Z_ejd.Enabled = false;
+                label3.Text = dje_zYNYF5K9ZDJ3V95W9Z526JSWT45G5ZN8UKX_ejd.dje_zWXAZMLYH_ejd(-1104073858);
+                label3.ForeColor = System.Drawing.SystemColors.GrayText;
+                button2.Enabled = false;
             }
         }
 
-        private void dje_zAZ3SC9SRSW2FJ62TD88KE_ejd(object sender, EventArgs e)
+        private void CardSize_Leave(object sender, EventArgs e)
         {
-            dje_zTLBJAGTCNS8Z6MZ_ejd();
+            ApplyCardSize();
         }
 
-        private void dje_zZB39EAP45A765JYQDAXFZ_ejd(object sender, KeyEventArgs e)
+        private void CardSize_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                dje_zTLBJAGTCNS8Z6MZ_ejd();
+                ApplyCardSize();
                 // Suppressing the key stops the Return press from also reaching the text box after
                 // the size has been applied.
                 e.SuppressKeyPress = true;
             }
         }
 
-        private void dje_zTLBJAGTCNS8Z6MZ_ejd()
+        private void ApplyCardSize()
         {
             try
             {
                 // Only values that parse and are greater than zero are accepted. Anything else
                 // restores the text box to the stored size, which keeps the width and height
                 // positive for the zoom and fit divisions.
-                if (decimal.TryParse(dje_zWLT9EVJTBHELU4A_ejd.Text, out var width) && width > 0)
+                if (decimal.TryParse(cardWidthTextBox.Text, out var width) && width > 0)
                 {
-                    dje_zGQ2QMT2BXDYNHMQ_ejd.CardWidthMm = width;
+                    template.CardWidthMm = width;
                 }
                 else
                 {
-                    dje_zWLT9EVJTBHELU4A_ejd.Text = dje_zGQ2QMT2BXDYNHMQ_ejd.CardWidthMm.ToString(dje_zYNYF5K9ZDJ3V95W9Z526JSWT45G5ZN8UKX_ejd.dje_zWXAZMLYH_ejd(-1104038343));
+                    cardWidthTextBox.Text = template.CardWidthMm.ToString(dje_zYNYF5K9ZDJ3V95W9Z526JSWT45G5ZN8UKX_ejd.dje_zWXAZMLYH_ejd(-1104038343));
                 }
 
-                if (decimal.TryParse(dje_zF8LSM8AZ6QT8GJQ_ejd.Text, out var height) && height > 0)
+                if (decimal.TryParse(cardHeightTextBox.Text, out var height) && height > 0)
                 {
-                    dje_zGQ2QMT2BXDYNHMQ_ejd.CardHeightMm = height;
+                    template.CardHeightMm = height;
                 }
                 else
                 {
-                    dje_zF8LSM8AZ6QT8GJQ_ejd.Text = dje_zGQ2QMT2BXDYNHMQ_ejd.CardHeightMm.ToString(dje_zYNYF5K9ZDJ3V95W9Z526JSWT45G5ZN8UKX_ejd.dje_zWXAZMLYH_ejd(-1104038343));
+                    cardHeightTextBox.Text = template.CardHeightMm.ToString(dje_zYNYF5K9ZDJ3V95W9Z526JSWT45G5ZN8UKX_ejd.dje_zWXAZMLYH_ejd(-1104038343));
                 }
 
                 // The canvas is resized before repainting so the new card size is drawn at the
                 // current zoom.
-                dje_zF5CF2CUMLXF5SV2_ejd();
-                dje_zCECMFYK983YWE2Z_ejd.Invalidate();
-                dje_z2X8HKZAEDW2NXWQ_ejd(true);
+                UpdatePreviewSize();
+                previewPanel.Invalidate();
+                SetDirty(true);
             }
             catch (Exception ex)
             {
@@ -264,24 +264,24 @@ namespace NORDABEX.Controls
             }
         }
 
-        private void dje_z4QHRKAUAEVUMALAPFE8KC_ejd(object sender, EventArgs e)
+        private void ZoomIn_Click(object sender, EventArgs e)
         {
-            dje_zBJNZ9RSD_ejd(dje_zDQMWJF5A7AQ6TV3NW4P45_ejd + 0.5f);
+            SetZoom(zoom + 0.5f);
         }
 
-        private void dje_zB5C7B5AS68KW4J8SR9BU4_ejd(object sender, EventArgs e)
+        private void ZoomOut_Click(object sender, EventArgs e)
         {
-            dje_zBJNZ9RSD_ejd(dje_zDQMWJF5A7AQ6TV3NW4P45_ejd - 0.5f);
+            SetZoom(zoom - 0.5f);
         }
 
-        private void dje_zSRY9A6BSDRH943747HTTQ_ejd(object sender, EventArgs e)
+        private void ZoomFit_Click(object sender, EventArgs e)
         {
             try
             {
                 // Remove the same 20 px border the canvas adds, so that a fitted card plus its
                 // border fills the panel without scrollbars.
-                float availableWidth = dje_zSBYYLAY4Y3MGCG2_ejd.Panel1.ClientSize.Width - 20;
-                float availableHeight = dje_zSBYYLAY4Y3MGCG2_ejd.Panel1.ClientSize.Height - 20;
+                float availableWidth = previewSplitContainer.Panel1.ClientSize.Width - 20;
+                float availableHeight = previewSplitContainer.Panel1.ClientSize.Height - 20;
 
                 // A panel collapsed to 20 px or less has no room, so the current zoom is kept.
                 if (availableWidth <= 0 || availableHeight <= 0)
@@ -293,10 +293,10 @@ namespace NORDABEX.Controls
                 // visible. For example, a 620×420 panel gives 600×400 available; a 150×100 mm card
                 // then gives min(4, 4) = 4. The card sizes are kept above zero by the size handler
                 // below.
-                var zoomX = availableWidth / (float)dje_zGQ2QMT2BXDYNHMQ_ejd.CardWidthMm;
-                var zoomY = availableHeight / (float)dje_zGQ2QMT2BXDYNHMQ_ejd.CardHeightMm;
+                var zoomX = availableWidth / (float)template.CardWidthMm;
+                var zoomY = availableHeight / (float)template.CardHeightMm;
 
-                dje_zBJNZ9RSD_ejd(Math.Min(zoomX, zoomY));
+                SetZoom(Math.Min(zoomX, zoomY));
             }
             catch (Exception ex)
             {
@@ -304,16 +304,16 @@ namespace NORDABEX.Controls
             }
         }
 
-        private void dje_zBJNZ9RSD_ejd(float zoom)
+        private void SetZoom(float zoom)
         {
             // Zoom is pixels per millimetre and is clamped to the range 1 to 10. Fit and the ±0.5
             // steps can therefore never go below 1 px/mm or above 10 px/mm, whatever they ask for.
-            dje_zDQMWJF5A7AQ6TV3NW4P45_ejd = Math.Max(1f, Math.Min(10f, zoom));
-            dje_zF5CF2CUMLXF5SV2_ejd();
-            dje_zCECMFYK983YWE2Z_ejd.Invalidate();
+            zoom = Math.Max(1f, Math.Min(10f, zoom));
+            UpdatePreviewSize();
+            previewPanel.Invalidate();
         }
 
-        private void dje_zF5CF2CUMLXF5SV2_ejd()
+        private void UpdatePreviewSize()
         {
             try
             {
@@ -321,9 +321,9 @@ namespace NORDABEX.Controls
                 // border on each side. For example, a 140 mm card at zoom 2 gives 140 × 2 + 20 =
                 // 300 px. The card and field rectangles below use the same 10 px offset, so the
                 // two must change together.
-                var width = (int)((float)dje_zGQ2QMT2BXDYNHMQ_ejd.CardWidthMm * dje_zDQMWJF5A7AQ6TV3NW4P45_ejd + 20f);
-                var height = (int)((float)dje_zGQ2QMT2BXDYNHMQ_ejd.CardHeightMm * dje_zDQMWJF5A7AQ6TV3NW4P45_ejd + 20f);
-                dje_zCECMFYK983YWE2Z_ejd.Size = new Size(width, height);
+                var width = (int)((float)template.CardWidthMm * zoom + 20f);
+                var height = (int)((float)template.CardHeightMm * zoom + 20f);
+                previewPanel.Size = new Size(width, height);
             }
             catch (Exception ex)
             {
@@ -331,41 +331,41 @@ namespace NORDABEX.Controls
             }
         }
 
-        private float dje_zRVBVHJDKFZRKDSZ_ejd(decimal millimeters)
+        private float MmToPixels(decimal millimeters)
         {
-            return (float)millimeters * dje_zDQMWJF5A7AQ6TV3NW4P45_ejd;
+            return (float)millimeters * zoom;
         }
 
-        private decimal dje_zKW4KQKDPDLP2QK2_ejd(float pixels)
+        private decimal PixelsToMm(float pixels)
         {
             // This is the inverse of the millimetre-to-pixel conversion. At zoom 2, 100 px maps
             // back to 50 mm.
-            return (decimal)(pixels / dje_zDQMWJF5A7AQ6TV3NW4P45_ejd);
+            return (decimal)(pixels / zoom);
         }
 
-        private RectangleF dje_zVD9K65P2HCKMT42_ejd()
+        private RectangleF GetCardRectangle()
         {
             // The card origin sits at (10, 10), inside the canvas border added when the canvas is
             // sized.
             return new RectangleF(
                 10f,
                 10f,
-                dje_zRVBVHJDKFZRKDSZ_ejd(dje_zGQ2QMT2BXDYNHMQ_ejd.CardWidthMm),
-                dje_zRVBVHJDKFZRKDSZ_ejd(dje_zGQ2QMT2BXDYNHMQ_ejd.CardHeightMm));
+                MmToPixels(template.CardWidthMm),
+                MmToPixels(template.CardHeightMm));
         }
 
-        private RectangleF dje_zVBTWJL9ND8M9YBA_ejd(QslCardField field)
+        private RectangleF GetFieldRectangle(QslCardField field)
         {
             // Field positions are in millimetres relative to the card's top-left corner. They are
             // scaled by the current zoom and shifted by the same 10 px border.
             return new RectangleF(
-                10f + dje_zRVBVHJDKFZRKDSZ_ejd(field.XMm),
-                10f + dje_zRVBVHJDKFZRKDSZ_ejd(field.YMm),
-                dje_zRVBVHJDKFZRKDSZ_ejd(field.WidthMm),
-                dje_zRVBVHJDKFZRKDSZ_ejd(field.HeightMm));
+                10f + MmToPixels(field.XMm),
+                10f + MmToPixels(field.YMm),
+                MmToPixels(field.WidthMm),
+                MmToPixels(field.HeightMm));
         }
 
-        internal string dje_zG328U6UBFLY3BM2_ejd(QslCardField field)
+        internal string GetSampleText(QslCardField field)
         {
             // The label prefix is added only when a label is set. A field without a label shows
             // just its sample value.
@@ -427,7 +427,7 @@ namespace NORDABEX.Controls
 
             // Other field types take their sample text from the lookup table. A type missing from
             // the table falls back to its enum name, so every field always gets some text.
-            if (dje_z4H4BSAJTZLQKWWQ_ejd.TryGetValue(field.FieldType, out var sampleText))
+            if (fieldTypeNames.TryGetValue(field.FieldType, out var sampleText))
             {
                 return label + sampleText;
             }
@@ -435,22 +435,22 @@ namespace NORDABEX.Controls
             return label + field.FieldType;
         }
 
-        private void dje_zV4G6Y6E7RBMFJWA_ejd(object sender, EventArgs e)
+        private void CardSettings_ValueChanged(object sender, EventArgs e)
         {
             // While this flag is true, control value changes are not copied into the template.
-            if (dje_zZW4X98J6F9HJHZZ_ejd)
+            if (isLoading)
             {
                 return;
             }
 
             try
             {
-                dje_zGQ2QMT2BXDYNHMQ_ejd.MarginTopMm = dje_zQYJ82GS68Z8CGX2_ejd.Value;
-                dje_zGQ2QMT2BXDYNHMQ_ejd.MarginBottomMm = dje_zHWGWSYC3ZHHYB2Z_ejd.Value;
-                dje_zGQ2QMT2BXDYNHMQ_ejd.MarginLeftMm = dje_zFM728PSQ9Y24G72_ejd.Value;
-                dje_zGQ2QMT2BXDYNHMQ_ejd.MarginRightMm = dje_zLE4KWAVZQQXKNGZ_ejd.Value;
-                dje_zGQ2QMT2BXDYNHMQ_ejd.MaxQsoPerCard = (int)dje_zM2HNZQPRVN7KV9RW6N3U6NDETTFQ_ejd.Value;
-                dje_z2X8HKZAEDW2NXWQ_ejd(true);
+                template.MarginTopMm = marginTopNumericUpDown.Value;
+                template.MarginBottomMm = marginBottomNumericUpDown.Value;
+                template.MarginLeftMm = marginLeftNumericUpDown.Value;
+                template.MarginRightMm = marginRightNumericUpDown.Value;
+                template.MaxQsoPerCard = (int)maxQsoPerCardNumericUpDown.Value;
+                SetDirty(true);
             }
             catch (Exception ex)
             {

@@ -55,17 +55,17 @@ namespace NORDABEX.Controls
                 var data = template.Fields.Where(f => UCQslCardDesigner.IsIndexedFieldType(f.FieldType));
                 // Groups by the (type, index) pair, so DATE index 1 and DATE index 2 are distinct,
                 // but two DATE index 1 fields give one warning with a count of 2.
-                var dupGroups = data.GroupBy(f => new { f.FieldType, f.Index }).Where(g => g.Count() > 1);
+                var dupGroups = data.GroupBy(f => new { f.FieldType, f.QsoSlot }).Where(g => g.Count() > 1);
 
                 foreach (var dupGroup in dupGroups)
                 {
-                    lstWarnings.Add(String.Format("Field '{0}' (Index {1}) is set {2} times.", dupGroup.Key.FieldType, dupGroup.Key.Index, dupGroup.Count()));
+                    lstWarnings.Add(String.Format("Field '{0}' (Index {1}) is set {2} times.", dupGroup.Key.FieldType, dupGroup.Key.QsoSlot, dupGroup.Count()));
                 }
 
                 
                 // Deferred query: Any() and Max() each re-run the filter over template.Fields.
                 // With no indexed fields maxIndex is 0, which skips the capacity check below.
-                int maxIndex = data.Any() ? data.Max(f => f.Index) : 0;
+                int maxIndex = data.Any() ? data.Max(f => f.QsoSlot) : 0;
 
                 // A template whose indexed fields all have index 0 or lower never gets the
                 // capacity warning. Example: fields indexed 1..3 on a card whose MaxQsoPerCard is
@@ -86,17 +86,17 @@ namespace NORDABEX.Controls
         {
             try
             {
-                dje_zGQ2QMT2BXDYNHMQ_ejd.PrintBackground = dje_zQWH4G6YRR7EQV6A_ejd.Checked;
-                dje_zGQ2QMT2BXDYNHMQ_ejd.MarginTopMm = dje_zQYJ82GS68Z8CGX2_ejd.Value;
-                dje_zGQ2QMT2BXDYNHMQ_ejd.MarginBottomMm = dje_zHWGWSYC3ZHHYB2Z_ejd.Value;
-                dje_zGQ2QMT2BXDYNHMQ_ejd.MarginLeftMm = dje_zFM728PSQ9Y24G72_ejd.Value;
-                dje_zGQ2QMT2BXDYNHMQ_ejd.MarginRightMm = dje_zLE4KWAVZQQXKNGZ_ejd.Value;
+                template.PrintBackground = printBackgroundCheckBox.Checked;
+                template.MarginTopMm = marginTopNumericUpDown.Value;
+                template.MarginBottomMm = marginBottomNumericUpDown.Value;
+                template.MarginLeftMm = marginLeftNumericUpDown.Value;
+                template.MarginRightMm = marginRightNumericUpDown.Value;
                 // The form values are copied into the template before validation, so
                 // ValidateTemplate sees the capacity the user just entered rather than the stored
                 // one.
-                dje_zGQ2QMT2BXDYNHMQ_ejd.MaxQsoPerCard = (int)dje_zM2HNZQPRVN7KV9RW6N3U6NDETTFQ_ejd.Value;
+                template.MaxQsoPerCard = (int)maxQsoPerCardNumericUpDown.Value;
 
-                var lstWarnings = ValidateTemplate(dje_zGQ2QMT2BXDYNHMQ_ejd);
+                var lstWarnings = ValidateTemplate(template);
                 if (lstWarnings.Count > 0)
                 {
                     // string.Join puts the bullet only between items, so the first warning has no
@@ -111,11 +111,11 @@ namespace NORDABEX.Controls
                     }
                 }
 
-                if (dje_zZV3QTM32T7MCNQJS4KGNPCWMAYVQ_ejd != null)
+                if (SaveRequested != null)
 				{
                     // A clone is raised, so later edits in the designer do not change the template
                     // the subscriber received.
-                    dje_zZV3QTM32T7MCNQJS4KGNPCWMAYVQ_ejd(this, (QslCardTemplate)dje_zGQ2QMT2BXDYNHMQ_ejd.Clone());
+                    SaveRequested(this, (QslCardTemplate)template.Clone());
 				}
             }
 			catch(Exception ex)
@@ -142,9 +142,9 @@ namespace NORDABEX.Controls
                     graphics.FillRectangle(shadowBrush, cardRect.X + 3, cardRect.Y + 3, cardRect.Width, cardRect.Height);
 				}
                 graphics.FillRectangle(Brushes.White, cardRect);
-                if (dje_zSYE4QQSXXR937Y2_ejd != null)
+                if (backgroundImage != null)
                 {
-                    graphics.DrawImage(dje_zSYE4QQSXXR937Y2_ejd, cardRect);
+                    graphics.DrawImage(backgroundImage, cardRect);
                 }
                 using (Pen borderPen = new Pen(Color.Gray, 1))
 				{
@@ -157,15 +157,15 @@ namespace NORDABEX.Controls
 				Region oldClip = graphics.Clip;
                 graphics.SetClip(cardRect);
 
-                foreach (QslCardField field in dje_zGQ2QMT2BXDYNHMQ_ejd.Fields)
+                foreach (QslCardField field in template.Fields)
                 {
                     // Fields are drawn in list order, so later fields paint on top. MouseDown
                     // hit-tests in reverse order to match.
-                    DrawField(graphics, field, object.ReferenceEquals(field, dje_zV6MRQB3E_ejd));
+                    DrawField(graphics, field, object.ReferenceEquals(field, selectedField));
                 }
 
                 // Guide lines appear only while a move is in progress, not during a resize.
-                if (dje_zRPC64X5TQJ32XFA_ejd == HandleState.Move  && dje_zV6MRQB3E_ejd != null)
+                if (dragMode == HandleState.Move  && selectedField != null)
                 {
                     DrawGuideLines(graphics, cardRect);
                 }
@@ -199,7 +199,7 @@ namespace NORDABEX.Controls
 					graphics.DrawRectangle(borderPen, fieldRect.X, fieldRect.Y, fieldRect.Width, fieldRect.Height);
 				}
 
-                string displayText = GetFieldDisplayText(field);
+                string displayText = GetSampleText(field);
                 FontStyle fontStyle = FontStyle.Regular;
                 if (field.Bold)
                 {
@@ -213,7 +213,7 @@ namespace NORDABEX.Controls
                 // The scale factor is multiplied by 0.35 to turn the field's point size into a
                 // screen size. Example: 10 pt at a factor of 3 gives 10.5; anything under 5 is
                 // raised to 5 so text stays readable.
-                float fontSize = field.FontSize * dje_zDQMWJF5A7AQ6TV3NW4P45_ejd * 0.35f;
+                float fontSize = field.FontSize * zoom * 0.35f;
                 if (fontSize < 5) fontSize = 5;
 
 				Color foreColor;
@@ -280,18 +280,18 @@ namespace NORDABEX.Controls
         {
             try
             {
-                decimal selLeft = dje_zV6MRQB3E_ejd.XMm;
-                decimal selTop = dje_zV6MRQB3E_ejd.YMm;
-                decimal selRight = dje_zV6MRQB3E_ejd.XMm + dje_zV6MRQB3E_ejd.WidthMm;
-                decimal selBottom = dje_zV6MRQB3E_ejd.YMm + dje_zV6MRQB3E_ejd.HeightMm;
+                decimal selLeft = selectedField.XMm;
+                decimal selTop = selectedField.YMm;
+                decimal selRight = selectedField.XMm + selectedField.WidthMm;
+                decimal selBottom = selectedField.YMm + selectedField.HeightMm;
                 bool alignLeft = false, alignTop = false;
                 bool alignRight = false, alignBottom = false;
 
-                foreach (QslCardField other in dje_zGQ2QMT2BXDYNHMQ_ejd.Fields)
+                foreach (QslCardField other in template.Fields)
                 {
                     // Compared by FieldId rather than reference, so a copy of the selected field
                     // with the same id is also skipped.
-                    if (other.FieldId == dje_zV6MRQB3E_ejd.FieldId)
+                    if (other.FieldId == selectedField.FieldId)
                     {
                         continue;
                     }
@@ -397,11 +397,11 @@ namespace NORDABEX.Controls
             try
             {
                 var point = new PointF(e.X, e.Y);
-                if (dje_zV6MRQB3E_ejd != null)
+                if (selectedField != null)
                 {
                     // Handles of the selected field are tested first, because they sit inside the
                     // field rectangle and would otherwise start a move instead of a resize.
-                    HandleState handle = HitTestHandle(dje_zV6MRQB3E_ejd, point);
+                    HandleState handle = HitTestHandle(selectedField, point);
                     if (handle != HandleState.None)
                     {
                         BeginDrag(handle, point);
@@ -411,11 +411,11 @@ namespace NORDABEX.Controls
 
                 QslCardField hitField = null;
                 // Walks backwards so the topmost drawn field wins when fields overlap.
-                for (int index = dje_zGQ2QMT2BXDYNHMQ_ejd.Fields.Count - 1; index >= 0; index--)
+                for (int index = template.Fields.Count - 1; index >= 0; index--)
                 {
-                    if (GetFieldRectangle(dje_zGQ2QMT2BXDYNHMQ_ejd.Fields[index]).Contains(point))
+                    if (GetFieldRectangle(template.Fields[index]).Contains(point))
                     {
-                        hitField = dje_zGQ2QMT2BXDYNHMQ_ejd.Fields[index];
+                        hitField = template.Fields[index];
                         break;
                     }
                 }
@@ -444,25 +444,25 @@ namespace NORDABEX.Controls
                 var point = new PointF(e.X, e.Y);
                 // The cursor is updated only while no drag is active, so it keeps the drag shape
                 // until the button is released.
-                if (dje_zRPC64X5TQJ32XFA_ejd == HandleState.None && dje_zV6MRQB3E_ejd != null)
+                if (dragMode == HandleState.None && selectedField != null)
                 {
-                    var handle = HitTestHandle(dje_zV6MRQB3E_ejd, point);
+                    var handle = HitTestHandle(selectedField, point);
                     switch (handle)
                     {
-						case HandleState.Resize_Right: dje_zCECMFYK983YWE2Z_ejd.Cursor = Cursors.SizeWE; break;
-                        case HandleState.Resize_Bottom: dje_zCECMFYK983YWE2Z_ejd.Cursor = Cursors.SizeNS; break;
-                        case HandleState.Resize_Corner: dje_zCECMFYK983YWE2Z_ejd.Cursor = Cursors.SizeNWSE; break;
+						case HandleState.Resize_Right: previewPanel.Cursor = Cursors.SizeWE; break;
+                        case HandleState.Resize_Bottom: previewPanel.Cursor = Cursors.SizeNS; break;
+                        case HandleState.Resize_Corner: previewPanel.Cursor = Cursors.SizeNWSE; break;
                         default:
                             {
-                                RectangleF fieldRect = GetFieldRectangle(dje_zV6MRQB3E_ejd);
-                                dje_zCECMFYK983YWE2Z_ejd.Cursor = fieldRect.Contains(point)
+                                RectangleF fieldRect = GetFieldRectangle(selectedField);
+                                previewPanel.Cursor = fieldRect.Contains(point)
                                      ? Cursors.SizeAll : Cursors.Default;
                             }
                             break;
                     }
                 }
 
-                if (dje_zRPC64X5TQJ32XFA_ejd == HandleState.None)
+                if (dragMode == HandleState.None)
                 {
                     return;
                 }
@@ -470,46 +470,46 @@ namespace NORDABEX.Controls
                 // The delta is measured from the point where the drag began and added to the
                 // values saved at drag start. This avoids the rounding drift that adding per-event
                 // steps would cause.
-                float deltaXPixels = point.X - dje_zPGXV3HHMDN5RY8A_ejd.X;
-                float deltaYPixels = point.Y - dje_zPGXV3HHMDN5RY8A_ejd.Y;
+                float deltaXPixels = point.X - dragStartPoint.X;
+                float deltaYPixels = point.Y - dragStartPoint.Y;
 
                 var deltaXMm = PixelsToMm(deltaXPixels);
                 var deltaYMm = PixelsToMm(deltaYPixels);
 
-                switch (dje_zRPC64X5TQJ32XFA_ejd)
+                switch (dragMode)
                 {
                     case HandleState.Move:
                         // The field is clamped so it stays entirely on the card. Example: on a 140
                         // mm card a 30 mm field can have X from 0 to 110. If the field is wider
                         // than the card, Max makes X 0.
-                        decimal newX = Math.Max(0, Math.Min(dje_zGQ2QMT2BXDYNHMQ_ejd.CardWidthMm - dje_zV6MRQB3E_ejd.WidthMm, dje_zQBVFGQWK7AK7CYZ_ejd + deltaXMm));
-                        decimal newY = Math.Max(0, Math.Min(dje_zGQ2QMT2BXDYNHMQ_ejd.CardHeightMm - dje_zV6MRQB3E_ejd.HeightMm, dje_zCKRGQL3EVKLVN9A_ejd + deltaYMm));
+                        decimal newX = Math.Max(0, Math.Min(template.CardWidthMm - selectedField.WidthMm, dragStartX + deltaXMm));
+                        decimal newY = Math.Max(0, Math.Min(template.CardHeightMm - selectedField.HeightMm, dragStartY + deltaYMm));
 						// Snapping runs after clamping, so a snapped position is not re-clamped
 						// and must come from positions already on the card.
-						SnapToFields(ref newX, ref newY, dje_zV6MRQB3E_ejd);
-                        dje_zV6MRQB3E_ejd.XMm = newX;
-                        dje_zV6MRQB3E_ejd.YMm = newY;
+						SnapToFields(ref newX, ref newY, selectedField);
+                        selectedField.XMm = newX;
+                        selectedField.YMm = newY;
                         break;
 
                     case HandleState.Resize_Right:
                         // Width and height never drop below 2 mm, so a field stays visible and
                         // grabbable. Sizes are not clamped to the card edge; the paint clip hides
                         // any overflow.
-                        dje_zV6MRQB3E_ejd.WidthMm = Math.Max(2.0m, dje_zFAR4HF9CQG9NTB2_ejd + deltaXMm);
+                        selectedField.WidthMm = Math.Max(2.0m, dragStartWidth + deltaXMm);
                         break;
 
                     case HandleState.Resize_Bottom:
-                        dje_zV6MRQB3E_ejd.HeightMm = Math.Max(2.0m, dje_zAESQY7GHHLSP9UA_ejd + deltaYMm);
+                        selectedField.HeightMm = Math.Max(2.0m, dragStartHeight + deltaYMm);
                         break;
 
                     case HandleState.Resize_Corner:
-                        dje_zV6MRQB3E_ejd.WidthMm = Math.Max(2.0m, dje_zFAR4HF9CQG9NTB2_ejd + deltaXMm);
-                        dje_zV6MRQB3E_ejd.HeightMm = Math.Max(2.0m, dje_zAESQY7GHHLSP9UA_ejd + deltaYMm);
+                        selectedField.WidthMm = Math.Max(2.0m, dragStartWidth + deltaXMm);
+                        selectedField.HeightMm = Math.Max(2.0m, dragStartHeight + deltaYMm);
                         break;
                 }
 
-                UpdateFieldEditors(dje_zV6MRQB3E_ejd);
-                dje_zCECMFYK983YWE2Z_ejd.Invalidate();
+                LoadSettingsToPanel(selectedField);
+                previewPanel.Invalidate();
             }
             catch (Exception ex)
             {

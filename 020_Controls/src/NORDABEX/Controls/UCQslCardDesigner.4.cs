@@ -10,29 +10,29 @@ namespace NORDABEX.Controls
 {
     public partial class UCQslCardDesigner : NORDABEXControlBase
     {
-        private void dje_zAPWEM6ABGK9A778LLV8FR_ejd(object sender, MouseEventArgs e)
+        private void CardPanel_MouseUp(object sender, MouseEventArgs e)
         {
             try
             {
                 // Only acts when a move or resize was in progress; a plain click release leaves
                 // the field unrounded.
-                if (this.dje_zRPC64X5TQJ32XFA_ejd != 0)
+                if (this.dragMode != 0)
                 {
                     // The mode is reset before rounding so a failure below still ends the drag.
-                    this.dje_zRPC64X5TQJ32XFA_ejd = UCQslCardDesigner.dje_zHYTRQGA9EG78HCQ_ejd.dje_z05JJJPZT_ejd;
-                    this.dje_zCECMFYK983YWE2Z_ejd.Cursor = Cursors.Default;
-                    this.dje_z2X8HKZAEDW2NXWQ_ejd(true);
-                    if (this.dje_zV6MRQB3E_ejd != null)
+                    this.dragMode = UCQslCardDesigner.HandleState.None;
+                    this.previewPanel.Cursor = Cursors.Default;
+                    this.SetDirty(true);
+                    if (this.selectedField != null)
                     {
                         // Rounds to the nearest 0.5 mm: 10.26 * 2 = 20.52, rounds to 21, giving
                         // 10.5. AwayFromZero sends 10.25 to 10.5 rather than banker's 10.0.
-                        this.dje_zV6MRQB3E_ejd.XMm = Math.Round(this.dje_zV6MRQB3E_ejd.XMm * 2M, MidpointRounding.AwayFromZero) / 2M;
-                        this.dje_zV6MRQB3E_ejd.YMm = Math.Round(this.dje_zV6MRQB3E_ejd.YMm * 2M, MidpointRounding.AwayFromZero) / 2M;
-                        this.dje_zV6MRQB3E_ejd.WidthMm = Math.Round(this.dje_zV6MRQB3E_ejd.WidthMm * 2M, MidpointRounding.AwayFromZero) / 2M;
-                        this.dje_zV6MRQB3E_ejd.HeightMm = Math.Round(this.dje_zV6MRQB3E_ejd.HeightMm * 2M, MidpointRounding.AwayFromZero) / 2M;
+                        this.selectedField.XMm = Math.Round(this.selectedField.XMm * 2M, MidpointRounding.AwayFromZero) / 2M;
+                        this.selectedField.YMm = Math.Round(this.selectedField.YMm * 2M, MidpointRounding.AwayFromZero) / 2M;
+                        this.selectedField.WidthMm = Math.Round(this.selectedField.WidthMm * 2M, MidpointRounding.AwayFromZero) / 2M;
+                        this.selectedField.HeightMm = Math.Round(this.selectedField.HeightMm * 2M, MidpointRounding.AwayFromZero) / 2M;
                         // Called after rounding so it receives the final half-millimetre values.
-                        this.dje_zMB2NARV2RNQHT62_ejd(this.dje_zV6MRQB3E_ejd);
-                        this.dje_zCECMFYK983YWE2Z_ejd.Invalidate();
+                        this.LoadSettingsToPanel(this.selectedField);
+                        this.previewPanel.Invalidate();
                     }
                 }
             }
@@ -47,7 +47,7 @@ namespace NORDABEX.Controls
         /// it so the field stays on the card. X and Y snap independently; each takes the closest
         /// candidate edge within 1.5 mm.
         /// </summary>
-        private void dje_z75Y9GXPBV9AUYBA_ejd(ref decimal x, ref decimal y, QslCardField field)
+        private void SnapToFields(ref decimal x, ref decimal y, QslCardField field)
         {
             decimal distance;
             // Starting above 1.5 makes "no snap found" detectable later; any accepted candidate is
@@ -62,7 +62,7 @@ namespace NORDABEX.Controls
             decimal top = y;
             decimal right = x + width;
             decimal bottom = y + height;
-            foreach (QslCardField other in this.dje_zGQ2QMT2BXDYNHMQ_ejd.Fields)
+            foreach (QslCardField other in this.template.Fields)
             {
                 // Compared by FieldId, not reference, so the field itself is never a snap target.
                 if (!(other.FieldId == field.FieldId))
@@ -131,26 +131,26 @@ namespace NORDABEX.Controls
                 y = snappedY;
             // Clamping runs after snapping and can override it. Min before Max means a field wider
             // than the card ends at 0 rather than a negative x.
-            x = Math.Max(0M, Math.Min(this.dje_zGQ2QMT2BXDYNHMQ_ejd.CardWidthMm - width, x));
-            y = Math.Max(0M, Math.Min(this.dje_zGQ2QMT2BXDYNHMQ_ejd.CardHeightMm - height, y));
+            x = Math.Max(0M, Math.Min(this.template.CardWidthMm - width, x));
+            y = Math.Max(0M, Math.Min(this.template.CardHeightMm - height, y));
         }
 
         /// <summary>
         /// Records the drag mode and the mouse start, plus the field's geometry at that moment, so
         /// later mouse moves can be applied as offsets from the start rather than accumulating.
         /// </summary>
-        private void dje_zAEY96PCV_ejd(
-          UCQslCardDesigner.dje_zHYTRQGA9EG78HCQ_ejd mode,
+        private void BeginDrag(
+          UCQslCardDesigner.HandleState mode,
           PointF startPoint)
         {
-            this.dje_zRPC64X5TQJ32XFA_ejd = mode;
-            this.dje_zPGXV3HHMDN5RY8A_ejd = startPoint;
-            if (this.dje_zV6MRQB3E_ejd == null)
+            this.dragMode = mode;
+            this.dragStartPoint = startPoint;
+            if (this.selectedField == null)
                 return;
-            this.dje_zQBVFGQWK7AK7CYZ_ejd = this.dje_zV6MRQB3E_ejd.XMm;
-            this.dje_zCKRGQL3EVKLVN9A_ejd = this.dje_zV6MRQB3E_ejd.YMm;
-            this.dje_zFAR4HF9CQG9NTB2_ejd = this.dje_zV6MRQB3E_ejd.WidthMm;
-            this.dje_zAESQY7GHHLSP9UA_ejd = this.dje_zV6MRQB3E_ejd.HeightMm;
+            this.dragStartX = this.selectedField.XMm;
+            this.dragStartY = this.selectedField.YMm;
+            this.dragStartWidth = this.selectedField.WidthMm;
+            this.dragStartHeight = this.selectedField.HeightMm;
         }
 
         /// <summary>
@@ -158,39 +158,39 @@ namespace NORDABEX.Controls
         /// is tested first, so where it overlaps the side handles on small fields it wins. Returns
         /// the no-drag mode when no handle is hit.
         /// </summary>
-        private UCQslCardDesigner.dje_zHYTRQGA9EG78HCQ_ejd dje_zSMLTY8DPH56RSTA_ejd(
+        private UCQslCardDesigner.HandleState HitTestHandle(
           QslCardField field,
           PointF point)
         {
-            RectangleF bounds = this.dje_zVBTWJL9ND8M9YBA_ejd(field);
+            RectangleF bounds = this.GetFieldRectangle(field);
             int handleSize = 8;
             RectangleF cornerHandle = new RectangleF(bounds.Right - (float)handleSize, bounds.Bottom - (float)handleSize, (float)handleSize, (float)handleSize);
             if (cornerHandle.Contains(point))
-                return UCQslCardDesigner.dje_zHYTRQGA9EG78HCQ_ejd.dje_zHT8MEBSX_ejd;
+                return UCQslCardDesigner.HandleState.Resize_Corner;
             // handleSize / 2 is integer division; with 8 it gives exactly 4, but an odd size would
             // be truncated.
             RectangleF rightHandle = new RectangleF(bounds.Right - (float)handleSize, bounds.Y + bounds.Height / 2f - (float)(handleSize / 2), (float)handleSize, (float)handleSize);
             if (rightHandle.Contains(point))
-                return UCQslCardDesigner.dje_zHYTRQGA9EG78HCQ_ejd.dje_zEXPE78Y1D_ejd;
+                return UCQslCardDesigner.HandleState.Resize_Right;
             RectangleF bottomHandle = new RectangleF(bounds.X + bounds.Width / 2f - (float)(handleSize / 2), bounds.Bottom - (float)handleSize, (float)handleSize, (float)handleSize);
-            return bottomHandle.Contains(point) ? UCQslCardDesigner.dje_zHYTRQGA9EG78HCQ_ejd.dje_zEABL9R7W_ejd : UCQslCardDesigner.dje_zHYTRQGA9EG78HCQ_ejd.dje_z05JJJPZT_ejd;
+            return bottomHandle.Contains(point) ? UCQslCardDesigner.HandleState.Resize_Bottom : UCQslCardDesigner.HandleState.None;
         }
 
         /// <summary>
         /// Makes the field current and mirrors the selection in the tree; null clears both.
         /// </summary>
-        private void dje_zXLMHD5WW_ejd(QslCardField field)
+        private void SelectField(QslCardField field)
         {
-            this.dje_zV6MRQB3E_ejd = field;
+            this.selectedField = field;
             if (field != null)
             {
-                foreach (TreeNode groupNode in this.dje_z938DHNF2LYHUCXZ_ejd.Nodes)
+                foreach (TreeNode groupNode in this.fieldsTreeView.Nodes)
                 {
                     foreach (TreeNode fieldNode in groupNode.Nodes)
                     {
                         if (fieldNode.Tag is QslCardField tag && tag.FieldId == field.FieldId)
                         {
-                            this.dje_z938DHNF2LYHUCXZ_ejd.SelectedNode = fieldNode;
+                            this.fieldsTreeView.SelectedNode = fieldNode;
                             // Leaves only the inner loop; the outer loop still scans the remaining
                             // groups, and a later match would replace the selection.
                             break;
@@ -199,26 +199,26 @@ namespace NORDABEX.Controls
                 }
                 // Runs after the tree selection, whose change handlers may act on the selected
                 // node first.
-                this.dje_zMB2NARV2RNQHT62_ejd(field);
-                this.dje_zEYU4HWAWLKSWNCQ_ejd(true);
+                this.LoadSettingsToPanel(field);
+                this.SetSettingsPanelEnabled(true);
             }
             else
             {
-                this.dje_z938DHNF2LYHUCXZ_ejd.SelectedNode = null;
-                this.dje_zEYU4HWAWLKSWNCQ_ejd(false);
+                this.fieldsTreeView.SelectedNode = null;
+                this.SetSettingsPanelEnabled(false);
             }
-            this.dje_zCECMFYK983YWE2Z_ejd.Invalidate();
+            this.previewPanel.Invalidate();
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && this.dje_zRQ4DLRVN_ejd != null)
-                this.dje_zRQ4DLRVN_ejd.Dispose();
+            if (disposing && this.components != null)
+                this.components.Dispose();
             // Nulled after disposing so a repeat Dispose call does not dispose it twice.
-            if (disposing && this.dje_zSYE4QQSXXR937Y2_ejd != null)
+            if (disposing && this.backgroundImage != null)
             {
-                this.dje_zSYE4QQSXXR937Y2_ejd.Dispose();
-                this.dje_zSYE4QQSXXR937Y2_ejd = null;
+                this.backgroundImage.Dispose();
+                this.backgroundImage = null;
             }
             base.Dispose(disposing);
         }

@@ -15,14 +15,14 @@ namespace NORDABEX.Controls
             try
             {
                 // Clearing and adding nodes raises AfterSelect; the flag keeps those events from
-                // changing _selectedField or the settings panel while the tree is rebuilt.
-                _isUpdatingUi = true;
-                treeFields.Nodes.Clear();
+                // changing selectedField or the settings panel while the tree is rebuilt.
+                isLoading = true;
+                fieldsTreeView.Nodes.Clear();
 
                 // Fields are ordered by type, then by display name, before grouping, so groups
                 // appear in the order their first type is met and fields within a group follow
                 // enum order.
-                var groups = _currentDesign.Fields
+                var groups = template.Fields
                     .OrderBy(cardField => cardField.FieldType)
                     .ThenBy(cardField => NORDABEX.BE.Gadgets.QSLCardDasignListSerializer.GetDisplayName(cardField.FieldType)).GroupBy(cardField =>
                         GetFieldCategory(cardField.FieldType)
@@ -42,10 +42,10 @@ namespace NORDABEX.Controls
                         groupNode.Nodes.Add(fieldNode);
                     }
 
-                    treeFields.Nodes.Add(groupNode);
+                    fieldsTreeView.Nodes.Add(groupNode);
                 }
 
-                treeFields.ExpandAll();
+                fieldsTreeView.ExpandAll();
             }
             catch (Exception ex)
             {
@@ -55,7 +55,7 @@ namespace NORDABEX.Controls
             {
                 // Reset in finally so a failed rebuild does not leave the designer ignoring every
                 // later event.
-                _isUpdatingUi = false;
+                isLoading = false;
             }
         }
 
@@ -74,7 +74,7 @@ namespace NORDABEX.Controls
                 return "Dinamik: " + text;
             }
 
-            if (IsMultiQsoField(field.FieldType))
+            if (IsIndexedFieldType(field.FieldType))
             {
                 // The slot number tells apart several fields of the same type bound to different
                 // contacts, for example "Callsign (#2)".
@@ -130,25 +130,25 @@ namespace NORDABEX.Controls
         {
             // Ignores selection changes raised while the tree or panel is being filled
             // programmatically.
-            if (_isUpdatingUi) { return; }
+            if (isLoading) { return; }
 
             try
             {
                 QslCardField selectedField = e.Node?.Tag as QslCardField;
                 if (selectedField != null)
                 {
-                    _selectedField = selectedField;
+                    selectedField = selectedField;
                     LoadSettingsToPanel(selectedField);
                     SetSettingsPanelEnabled(true);
-                    pnlPreview.Invalidate();
+                    previewPanel.Invalidate();
                 }
                 else
                 {
                     // Selecting a category header clears the current field and disables the panel,
                     // so edits cannot reach the previous field.
-                    _selectedField = null;
+                    selectedField = null;
                     SetSettingsPanelEnabled(false);
-                    pnlPreview.Invalidate();
+                    previewPanel.Invalidate();
                 }
             }
             catch (System.Exception ex)
@@ -161,12 +161,12 @@ namespace NORDABEX.Controls
         {
             try
             {
-                QslCardField currentNodeCardField = treeFields.SelectedNode?.Tag as QslCardField;
+                QslCardField currentNodeCardField = fieldsTreeView.SelectedNode?.Tag as QslCardField;
                 if (currentNodeCardField != null)
                 {
                     // Only the text is updated; the node keeps its place even if sorting would
                     // move it, until the next RefreshTree.
-                    treeFields.SelectedNode.Text = GetNodeText(currentNodeCardField);
+                    fieldsTreeView.SelectedNode.Text = GetNodeText(currentNodeCardField);
                 }
             }
             catch (System.Exception ex)
@@ -181,7 +181,7 @@ namespace NORDABEX.Controls
             {
                 var fieldType = Common.QslCardFieldType.Callsign;
                 // If nothing is chosen in the type list, the new field falls back to Callsign.
-                if (cmbNewFieldType.SelectedItem is Common.QslCardFieldType chosenType)
+                if (newFieldTypeComboBox.SelectedItem is Common.QslCardFieldType chosenType)
                 {
                     fieldType = chosenType;
                 }
@@ -197,13 +197,13 @@ namespace NORDABEX.Controls
                 // UtcDate gets a compact default format; other date types keep the field's own
                 // default here.
                 if (fieldType == Common.QslCardFieldType.UtcDate) { newField.DateFormat = "yyyyMMdd"; }
-                _currentDesign.Fields.Add(newField);
+                template.Fields.Add(newField);
 
                 RefreshTree();
                 // Selecting after RefreshTree is required because the rebuild drops the old nodes
                 // and the selection.
                 SelectField(newField);
-                SetModified(true);
+                SetDirty(true);
             }
             catch (System.Exception ex)
             {
@@ -215,17 +215,17 @@ namespace NORDABEX.Controls
         {
             try
             {
-                if (_selectedField == null) { return; }
+                if (selectedField == null) { return; }
 
                 // Removes by reference, so only this instance goes, even if a copy with equal
                 // values exists.
-                _currentDesign.Fields.Remove(_selectedField);
-                _selectedField = null;
+                template.Fields.Remove(selectedField);
+                selectedField = null;
 
                 RefreshTree();
                 SetSettingsPanelEnabled(false);
-                pnlPreview.Invalidate();
-                SetModified(true);
+                previewPanel.Invalidate();
+                SetDirty(true);
             }
             catch (System.Exception ex)
             {
@@ -237,20 +237,20 @@ namespace NORDABEX.Controls
         {
             try
             {
-                if (_selectedField == null) { return; }
+                if (selectedField == null) { return; }
 
-                var clone = (QslCardField)_selectedField.Clone();
+                var clone = (QslCardField)selectedField.Clone();
                 // The copy gets its own identifier so the two fields can be told apart; the 3 mm
                 // offset keeps it from drawing exactly over the original, so a copy at 5,5 mm
                 // lands at 8,8 mm.
                 clone.FieldId = Guid.NewGuid().ToString();
                 clone.XMm += 3;
                 clone.YMm += 3;
-                _currentDesign.Fields.Add(clone);
+                template.Fields.Add(clone);
 
                 RefreshTree();
                 SelectField(clone);
-                SetModified(true);
+                SetDirty(true);
             }
             catch (System.Exception ex)
             {
@@ -260,22 +260,22 @@ namespace NORDABEX.Controls
 
         private void SetSettingsPanelEnabled(bool enabled)
         {
-            cmbFieldType.Enabled = enabled;
-            cmbFontName.Enabled = enabled;
-            nudFontSize.Enabled = enabled;
-            chkBold.Enabled = enabled;
-            chkItalic.Enabled = enabled;
-            btnForeColor.Enabled = enabled;
-            cmbAlignment.Enabled = enabled;
-            nudX.Enabled = enabled;
-            nudY.Enabled = enabled;
-            nudWidth.Enabled = enabled;
-            nudHeight.Enabled = enabled;
-            txtFieldLabel.Enabled = enabled;
-            txtCustomText.Enabled = enabled;
-            txtDateFormat.Enabled = enabled;
-            txtTimeFormat.Enabled = enabled;
-            nudQsoSlot.Enabled = enabled;
+            fieldTypeComboBox.Enabled = enabled;
+            fontComboBox.Enabled = enabled;
+            fontSizeNumericUpDown.Enabled = enabled;
+            boldCheckBox.Enabled = enabled;
+            italicCheckBox.Enabled = enabled;
+            colorPanel.Enabled = enabled;
+            alignmentComboBox.Enabled = enabled;
+            xNumericUpDown.Enabled = enabled;
+            yNumericUpDown.Enabled = enabled;
+            widthNumericUpDown.Enabled = enabled;
+            heightNumericUpDown.Enabled = enabled;
+            textBox1.Enabled = enabled;
+            textBox2.Enabled = enabled;
+            textBox3.Enabled = enabled;
+            textBox4.Enabled = enabled;
+            numericUpDown1.Enabled = enabled;
         }
 
         private void LoadSettingsToPanel(QslCardField field)
@@ -284,72 +284,72 @@ namespace NORDABEX.Controls
 
             try
             {
-                _isUpdatingUi = true;
+                isLoading = true;
 
-                var fieldTypeIndex = cmbFieldType.Items.IndexOf(field.FieldType);
+                var fieldTypeIndex = fieldTypeComboBox.Items.IndexOf(field.FieldType);
                 // An unknown value falls back to the first item, which raises no change because
-                // _isUpdatingUi is set, but it also leaves the field holding its own value until
+                // isLoading is set, but it also leaves the field holding its own value until
                 // the user edits it.
-                cmbFieldType.SelectedIndex = fieldTypeIndex >= 0 ? fieldTypeIndex : 0;
+                fieldTypeComboBox.SelectedIndex = fieldTypeIndex >= 0 ? fieldTypeIndex : 0;
 
-                var fontIndex = cmbFontName.Items.IndexOf(field.FontName);
+                var fontIndex = fontComboBox.Items.IndexOf(field.FontName);
                 if (fontIndex >= 0)
                 {
-                    cmbFontName.SelectedIndex = fontIndex;
+                    fontComboBox.SelectedIndex = fontIndex;
                 }
-                else if (cmbFontName.Items.Count > 0)
+                else if (fontComboBox.Items.Count > 0)
                 {
-                    cmbFontName.SelectedIndex = 0;
+                    fontComboBox.SelectedIndex = 0;
                 }
 
                 // NumericUpDown throws when Value is outside Minimum..Maximum, so stored values
                 // are clamped before they are shown.
-                nudFontSize.Value = Math.Max(nudFontSize.Minimum, Math.Min(nudFontSize.Maximum, field.FontSize));
-                chkBold.Checked = field.Bold;
-                chkItalic.Checked = field.Italic;
+                fontSizeNumericUpDown.Value = Math.Max(fontSizeNumericUpDown.Minimum, Math.Min(fontSizeNumericUpDown.Maximum, field.FontSize));
+                boldCheckBox.Checked = field.Bold;
+                italicCheckBox.Checked = field.Italic;
                 try
                 {
                     // An unparsable colour string throws; the swatch then shows black, while the
                     // stored colour is left as it is.
-                    btnForeColor.BackColor = ColorTranslator.FromHtml(field.ForeColor);
+                    colorPanel.BackColor = ColorTranslator.FromHtml(field.ForeColor);
                 }
                 catch
                 {
-                    btnForeColor.BackColor = Color.Black;
+                    colorPanel.BackColor = Color.Black;
                 }
 
-                var alignmentIndex = cmbAlignment.Items.IndexOf(field.Alignment);
-                cmbAlignment.SelectedIndex = alignmentIndex >= 0 ? alignmentIndex : 0;
+                var alignmentIndex = alignmentComboBox.Items.IndexOf(field.Alignment);
+                alignmentComboBox.SelectedIndex = alignmentIndex >= 0 ? alignmentIndex : 0;
 
-                nudX.Value = Clamp(field.XMm, nudX.Minimum, nudX.Maximum);
-                nudY.Value = Clamp(field.YMm, nudY.Minimum, nudY.Maximum);
-                nudWidth.Value = Clamp(field.WidthMm, nudWidth.Minimum, nudWidth.Maximum);
-                nudHeight.Value = Clamp(field.HeightMm, nudHeight.Minimum, nudHeight.Maximum);
+                xNumericUpDown.Value = Clamp(field.XMm, xNumericUpDown.Minimum, xNumericUpDown.Maximum);
+                yNumericUpDown.Value = Clamp(field.YMm, yNumericUpDown.Minimum, yNumericUpDown.Maximum);
+                widthNumericUpDown.Value = Clamp(field.WidthMm, widthNumericUpDown.Minimum, widthNumericUpDown.Maximum);
+                heightNumericUpDown.Value = Clamp(field.HeightMm, heightNumericUpDown.Minimum, heightNumericUpDown.Maximum);
 
-                txtFieldLabel.Text = field.FieldLabel;
-                txtCustomText.Text = field.CustomText;
-                txtDateFormat.Text = field.DateFormat;
-                txtTimeFormat.Text = field.TimeFormat;
+                textBox1.Text = field.FieldLabel;
+                textBox2.Text = field.CustomText;
+                textBox3.Text = field.DateFormat;
+                textBox4.Text = field.TimeFormat;
 
-                txtCustomText.Visible = field.FieldType == Common.QslCardFieldType.DynamicText;
-                lblCustomText.Visible = field.FieldType == Common.QslCardFieldType.DynamicText;
+                textBox2.Visible = field.FieldType == Common.QslCardFieldType.DynamicText;
+                textLabel2.Visible = field.FieldType == Common.QslCardFieldType.DynamicText;
 
                 bool isDateField = field.FieldType == Common.QslCardFieldType.Date || field.FieldType == Common.QslCardFieldType.UtcDate;
                 bool isTimeField = field.FieldType == Common.QslCardFieldType.Time;
-                txtDateFormat.Visible = isDateField;
-                lblDateFormat.Visible = isDateField;
-                lblDateFormat.Text = "Tarih Formatı:";
-                txtTimeFormat.Visible = isTimeField;
-                lblTimeFormat.Visible = isTimeField;
+                textBox3.Visible = isDateField;
+                textLabel3.Visible = isDateField;
+                textLabel3.Text = "Tarih Formatı:";
+                textBox4.Visible = isTimeField;
+                textLabel4.Visible = isTimeField;
 
-                bool isMultiQso = IsMultiQsoField(field.FieldType);
-                nudQsoSlot.Visible = isMultiQso;
-                lblQsoSlot.Visible = isMultiQso;
+                bool isMultiQso = IsIndexedFieldType(field.FieldType);
+                numericUpDown1.Visible = isMultiQso;
+                label5.Visible = isMultiQso;
                 if (isMultiQso)
                 {
                     // Clamped like the other spinners so an out-of-range stored slot cannot throw
                     // while the panel loads.
-                    nudQsoSlot.Value = Math.Max(nudQsoSlot.Minimum, Math.Min(nudQsoSlot.Maximum, field.QsoSlot));
+                    numericUpDown1.Value = Math.Max(numericUpDown1.Minimum, Math.Min(numericUpDown1.Maximum, field.QsoSlot));
                 }
             }
             catch (System.Exception ex)
@@ -358,92 +358,92 @@ namespace NORDABEX.Controls
             }
             finally
             {
-                _isUpdatingUi = false;
+                isLoading = false;
             }
         }
 
         private void FieldSettings_Changed(object sender, System.EventArgs e)
         {
-            // Re-entrancy guard: the assignments below (for example setting txtDateFormat.Text or
-            // calling RefreshTree) raise change and select events again; with _isUpdatingUi set,
+            // Re-entrancy guard: the assignments below (for example setting textBox3.Text or
+            // calling RefreshTree) raise change and select events again; with isLoading set,
             // those nested events return at once instead of writing half-loaded panel values back
             // into the field.
-            if (_isUpdatingUi || _selectedField == null) { return; }
+            if (isLoading || selectedField == null) { return; }
 
             try
             {
-                _isUpdatingUi = true;
+                isLoading = true;
 
-                if (cmbFieldType.SelectedItem is Common.QslCardFieldType selectedType)
+                if (fieldTypeComboBox.SelectedItem is Common.QslCardFieldType selectedType)
                 {
-                    bool typeChanged = _selectedField.FieldType != selectedType;
-                    _selectedField.FieldType = selectedType;
+                    bool typeChanged = selectedField.FieldType != selectedType;
+                    selectedField.FieldType = selectedType;
 
                     if (typeChanged)
                     {
-                        txtCustomText.Visible = selectedType == Common.QslCardFieldType.DynamicText;
-                        lblCustomText.Visible = selectedType == Common.QslCardFieldType.DynamicText;
+                        textBox2.Visible = selectedType == Common.QslCardFieldType.DynamicText;
+                        textLabel2.Visible = selectedType == Common.QslCardFieldType.DynamicText;
                         bool isDateField = selectedType == Common.QslCardFieldType.Date || selectedType == Common.QslCardFieldType.UtcDate;
-                        txtDateFormat.Visible = isDateField;
-                        lblDateFormat.Visible = isDateField;
-                        lblDateFormat.Text = "Tarih Formatı:";
-                        txtTimeFormat.Visible = selectedType == Common.QslCardFieldType.Time;
-                        lblTimeFormat.Visible = selectedType == Common.QslCardFieldType.Time;
+                        textBox3.Visible = isDateField;
+                        textLabel3.Visible = isDateField;
+                        textLabel3.Text = "Tarih Formatı:";
+                        textBox4.Visible = selectedType == Common.QslCardFieldType.Time;
+                        textLabel4.Visible = selectedType == Common.QslCardFieldType.Time;
                         
                         // Only an empty format is replaced, so a format the user typed for one
                         // date type is kept when switching between Date and UtcDate.
-                        if (selectedType == Common.QslCardFieldType.UtcDate && string.IsNullOrWhiteSpace(txtDateFormat.Text))
+                        if (selectedType == Common.QslCardFieldType.UtcDate && string.IsNullOrWhiteSpace(textBox3.Text))
                         {
-                            txtDateFormat.Text = "yyyyMMdd";
+                            textBox3.Text = "yyyyMMdd";
                         }
-                        else if (selectedType == Common.QslCardFieldType.Date && string.IsNullOrWhiteSpace(txtDateFormat.Text))
+                        else if (selectedType == Common.QslCardFieldType.Date && string.IsNullOrWhiteSpace(textBox3.Text))
                         {
-                            txtDateFormat.Text = "dd.MM.yyyy";
+                            textBox3.Text = "dd.MM.yyyy";
                         }
 
-                        bool isMultiQso = IsMultiQsoField(selectedType);
-                        nudQsoSlot.Visible = isMultiQso;
-                        lblQsoSlot.Visible = isMultiQso;
+                        bool isMultiQso = IsIndexedFieldType(selectedType);
+                        numericUpDown1.Visible = isMultiQso;
+                        label5.Visible = isMultiQso;
                         
                         // RefreshTree rebuilds every node, so the tree selection is lost here,
-                        // while _selectedField stays the same object; the flag set above stops
+                        // while selectedField stays the same object; the flag set above stops
                         // AfterSelect from clearing it. A type change can also move the field to
                         // another category group.
                         RefreshTree();
                         // Defaults are applied after the panel has already been read for
                         // visibility, so values set here are only seen on the panel once it is
                         // reloaded.
-                        ApplyFieldTypeDefaults(_selectedField);
+                        ApplyFieldTypeDefaults(selectedField);
                     }
                 }
 
-                if (cmbFontName.SelectedItem != null)
+                if (fontComboBox.SelectedItem != null)
                 {
-                    _selectedField.FontName = cmbFontName.SelectedItem.ToString();
+                    selectedField.FontName = fontComboBox.SelectedItem.ToString();
                 }
-                _selectedField.FontSize = (int)nudFontSize.Value;
-                _selectedField.Bold = chkBold.Checked;
-                _selectedField.Italic = chkItalic.Checked;
+                selectedField.FontSize = (int)fontSizeNumericUpDown.Value;
+                selectedField.Bold = boldCheckBox.Checked;
+                selectedField.Italic = italicCheckBox.Checked;
 
-                if (cmbAlignment.SelectedItem is Common.QslCardAlignment selectedAlignment)
+                if (alignmentComboBox.SelectedItem is Common.QslCardAlignment selectedAlignment)
                 {
-                    _selectedField.Alignment = selectedAlignment;
+                    selectedField.Alignment = selectedAlignment;
                 }
 
-                _selectedField.FieldLabel = txtFieldLabel.Text;
-                _selectedField.CustomText = txtCustomText.Text;
-                _selectedField.DateFormat = txtDateFormat.Text;
-                _selectedField.TimeFormat = txtTimeFormat.Text;
+                selectedField.FieldLabel = textBox1.Text;
+                selectedField.CustomText = textBox2.Text;
+                selectedField.DateFormat = textBox3.Text;
+                selectedField.TimeFormat = textBox4.Text;
                 // The slot is written only for multi-QSO types; for other types the hidden spinner
                 // may hold a stale value, and the stored slot keeps whatever it had.
-                if (IsMultiQsoField(_selectedField.FieldType))
+                if (IsIndexedFieldType(selectedField.FieldType))
                 {
-                    _selectedField.QsoSlot = (int)nudQsoSlot.Value;
+                    selectedField.QsoSlot = (int)numericUpDown1.Value;
                 }
 
                 UpdateSelectedNodeLabel();
-                pnlPreview.Invalidate();
-                SetModified(true);
+                previewPanel.Invalidate();
+                SetDirty(true);
             }
             catch (System.Exception ex)
             {
@@ -451,7 +451,7 @@ namespace NORDABEX.Controls
             }
             finally
             {
-                _isUpdatingUi = false;
+                isLoading = false;
             }
         }
 
@@ -459,17 +459,17 @@ namespace NORDABEX.Controls
         {
             // Unlike FieldSettings_Changed, this handler does not set the flag, because writing
             // the model raises no control events.
-            if (_isUpdatingUi || _selectedField == null) { return; }
+            if (isLoading || selectedField == null) { return; }
 
             try
             {
-                _selectedField.XMm = nudX.Value;
-                _selectedField.YMm = nudY.Value;
-                _selectedField.WidthMm = nudWidth.Value;
-                _selectedField.HeightMm = nudHeight.Value;
+                selectedField.XMm = xNumericUpDown.Value;
+                selectedField.YMm = yNumericUpDown.Value;
+                selectedField.WidthMm = widthNumericUpDown.Value;
+                selectedField.HeightMm = heightNumericUpDown.Value;
 
-                pnlPreview.Invalidate();
-                SetModified(true);
+                previewPanel.Invalidate();
+                SetDirty(true);
             }
             catch (System.Exception ex)
             {

@@ -17,7 +17,7 @@ namespace NORDABEX.Controls
         /// </summary>
         private void PickFieldForeColor(object sender, System.EventArgs e)
         {
-            if (dje_zV6MRQB3E_ejd == null)
+            if (selectedField == null)
             {
                 return;
             }
@@ -25,17 +25,17 @@ namespace NORDABEX.Controls
             {
                 using (var dialog = new ColorDialog())
                 {
-                    dialog.Color   = dje_zG27FMZQRPNKW9WQ_ejd.BackColor;
+                    dialog.Color   = colorPanel.BackColor;
                     dialog.FullOpen = true;
 
                     if (dialog.ShowDialog() == DialogResult.OK)
                     {
-                        dje_zG27FMZQRPNKW9WQ_ejd.BackColor = dialog.Color;
+                        colorPanel.BackColor = dialog.Color;
                         // The field keeps its colour as an HTML string, so ColorTranslator.ToHtml
                         // turns e.g. Color.Red into "Red" and ARGB 255,18,52,86 into "#123456".
-                        dje_zV6MRQB3E_ejd.ForeColor            = ColorTranslator.ToHtml(dialog.Color);
-                        dje_zCECMFYK983YWE2Z_ejd.Invalidate();
-                        dje_z2X8HKZAEDW2NXWQ_ejd(true);
+                        selectedField.ForeColor            = ColorTranslator.ToHtml(dialog.Color);
+                        previewPanel.Invalidate();
+                        SetDirty(true);
                     }
                 }
             }
@@ -71,7 +71,7 @@ namespace NORDABEX.Controls
         {
             try
             {
-                foreach (TreeNode rootNode in dje_z938DHNF2LYHUCXZ_ejd.Nodes)
+                foreach (TreeNode rootNode in fieldsTreeView.Nodes)
                 {
                     foreach (TreeNode childNode in rootNode.Nodes)
                     {
@@ -82,9 +82,9 @@ namespace NORDABEX.Controls
                             // The flag is raised only around the selection change and lowered
                             // straight after it, so it is set only while SelectedNode is being
                             // assigned here.
-                            dje_zZW4X98J6F9HJHZZ_ejd = true;
-                            dje_z938DHNF2LYHUCXZ_ejd.SelectedNode = childNode;
-                            dje_zZW4X98J6F9HJHZZ_ejd = false;
+                            isLoading = true;
+                            fieldsTreeView.SelectedNode = childNode;
+                            isLoading = false;
                             return;
                         }
                     }
@@ -98,7 +98,7 @@ namespace NORDABEX.Controls
 
         private string GetFieldDisplayName(QslCardField field)
         {
-            var name = dje_zFFULMJRD3UT7ZYZ_ejd(field.FieldType);
+            var name = NORDABEX.BE.Gadgets.QSLCardDasignListSerializer.GetDisplayName(field.FieldType);
             return name;
         }
         

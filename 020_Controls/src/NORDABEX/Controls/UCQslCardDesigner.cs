@@ -25,7 +25,7 @@ namespace NORDABEX.Controls
 
         private NORDABEX.BE.Labels.QslCardTemplate template = new NORDABEX.BE.Labels.QslCardTemplate();
         private float zoom = 3.0f;
-        private UCQslCardDesigner.dje_zHYTRQGA9EG78HCQ_ejd dragMode;
+        private UCQslCardDesigner.HandleState dragMode;
         private PointF dragStartPoint;
         private decimal dragStartX;
         private decimal dragStartY;
@@ -117,7 +117,7 @@ namespace NORDABEX.Controls
         private NumericUpDown numericUpDown1;
         public UCQslCardDesigner()
         {
-           dje_zGXKN5QB42KXFFNA_ejd();
+           InitializeComponent();
            // Must come after the designer setup call, because previewPanel does not exist before
            // it.
            UCQslCardDesigner.EnableDoubleBuffering(previewPanel);
@@ -258,9 +258,9 @@ namespace NORDABEX.Controls
                 // these boxes again when a template is assigned later.
                 this.cardWidthTextBox.Text = this.template.CardWidthMm.ToString(dje_zYNYF5K9ZDJ3V95W9Z526JSWT45G5ZN8UKX_ejd.dje_zWXAZMLYH_ejd(-1104038343));
                 this.cardHeightTextBox.Text = this.template.CardHeightMm.ToString(dje_zYNYF5K9ZDJ3V95W9Z526JSWT45G5ZN8UKX_ejd.dje_zWXAZMLYH_ejd(-1104038343));
-                dje_z8DYWLYN4MDSQCL2_ejd();
-                dje_zEYU4HWAWLKSWNCQ_ejd(false);
-                dje_zF5CF2CUMLXF5SV2_ejd();
+                UpdateFrontImageStatus();
+                SetSettingsPanelEnabled(false);
+                UpdatePreviewSize();
             }
             catch (Exception ex)
             {
@@ -301,22 +301,22 @@ namespace NORDABEX.Controls
                 // NumericUpDown.Value throws ArgumentOutOfRangeException outside Minimum..Maximum,
                 // so each stored margin is passed along with the control's own bounds instead of
                 // being assigned directly.
-                this.marginTopNumericUpDown.Value = this.dje_zFJ93Z7QU6K6QJ42_ejd(this.template.MarginTopMm, this.marginTopNumericUpDown.Minimum, this.marginTopNumericUpDown.Maximum);
-                this.marginBottomNumericUpDown.Value = this.dje_zFJ93Z7QU6K6QJ42_ejd(this.template.MarginBottomMm, this.marginBottomNumericUpDown.Minimum, this.marginBottomNumericUpDown.Maximum);
-                this.marginLeftNumericUpDown.Value = this.dje_zFJ93Z7QU6K6QJ42_ejd(this.template.MarginLeftMm, this.marginLeftNumericUpDown.Minimum, this.marginLeftNumericUpDown.Maximum);
-                this.marginRightNumericUpDown.Value = this.dje_zFJ93Z7QU6K6QJ42_ejd(this.template.MarginRightMm, this.marginRightNumericUpDown.Minimum, this.marginRightNumericUpDown.Maximum);
+                this.marginTopNumericUpDown.Value = this.Clamp(this.template.MarginTopMm, this.marginTopNumericUpDown.Minimum, this.marginTopNumericUpDown.Maximum);
+                this.marginBottomNumericUpDown.Value = this.Clamp(this.template.MarginBottomMm, this.marginBottomNumericUpDown.Minimum, this.marginBottomNumericUpDown.Maximum);
+                this.marginLeftNumericUpDown.Value = this.Clamp(this.template.MarginLeftMm, this.marginLeftNumericUpDown.Minimum, this.marginLeftNumericUpDown.Maximum);
+                this.marginRightNumericUpDown.Value = this.Clamp(this.template.MarginRightMm, this.marginRightNumericUpDown.Minimum, this.marginRightNumericUpDown.Maximum);
                 // Same clamping done inline, for example with Minimum 1 and Maximum 10 a stored 25
                 // shows as 10 and a stored 0 shows as 1. The template value itself is left
                 // unchanged here.
                 this.maxQsoPerCardNumericUpDown.Value = Math.Max(this.maxQsoPerCardNumericUpDown.Minimum, Math.Min(this.maxQsoPerCardNumericUpDown.Maximum, (decimal)this.template.MaxQsoPerCard));
                 LoadBackgroundImage();
-                dje_z8DYWLYN4MDSQCL2_ejd();
-                dje_z2ZBLVLA3S7R2JUA_ejd();
+                UpdateFrontImageStatus();
+                RefreshTree();
                 // Cleared before the property editors are refreshed, so they never point to a
                 // field from the template that was replaced.
                 this.selectedField = null;
-                dje_zEYU4HWAWLKSWNCQ_ejd(false);
-                dje_zF5CF2CUMLXF5SV2_ejd();
+                SetSettingsPanelEnabled(false);
+                UpdatePreviewSize();
                 // Forces a repaint so the preview shows the new size, margins and background at
                 // once.
                 this.previewPanel.Invalidate();

@@ -163,6 +163,24 @@ namespace NORDABEX.Controls
             }
         }
 
+        /// <summary>
+        /// Creates the handles of every page and of the controls on it, so that the controls on pages
+        /// not shown yet take Invoke and selection calls.
+        /// </summary>
+        public void Awake()
+        {
+            foreach (TabPage page in TabPages)
+                CreateHandles(page);
+        }
+
+        private static void CreateHandles(Control control)
+        {
+            if (!control.IsHandleCreated)
+                _ = control.Handle;
+            foreach (Control child in control.Controls)
+                CreateHandles(child);
+        }
+
         //Site
         public override ISite Site
         {

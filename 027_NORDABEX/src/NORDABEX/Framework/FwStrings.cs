@@ -92,13 +92,16 @@ namespace NORDABEX.Framework
             return Regex.Replace(text, "(?<=[a-z0-9])(?=[A-Z])|(?<=[A-Z])(?=[A-Z][a-z])", " ");
         }
 
-        public static string ListToString(IEnumerable list, string separator)
+        /// <summary>The first element, or null.</summary>
+        public static object FirstOrDefaultInstance(this object[] items) => items != null && items.Length > 0 ? items[0] : null;
+
+        public static string ListToString(this IEnumerable list, string separator)
         {
             if (list == null) return string.Empty;
             return string.Join(separator, list.Cast<object>());
         }
 
-        public static List<string> StringToListOfString(string text, string separator)
+        public static List<string> StringToListOfString(this string text, string separator)
         {
             if (string.IsNullOrEmpty(text)) return new List<string>();
             return text.Split(new[] { separator }, StringSplitOptions.RemoveEmptyEntries).Select(item => item.Trim()).Where(item => item.Length > 0).ToList();

@@ -61,6 +61,8 @@ namespace NORDABEX.Logger
         // The levels' own names: the callers' aliases share their values, so ToString may give any of them.
         private static readonly string[] LevelNames = { "Off", "Fatal", "Error", "Warn", "Info", "Debug", "Trace" };
 
+        public const LogTarget STR_LOGTARGET_FILE = LogTarget.File;
+
         public enum LogTarget
         {
             Generic = 0,

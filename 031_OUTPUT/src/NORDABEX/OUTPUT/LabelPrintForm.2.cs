@@ -378,7 +378,7 @@ namespace NORDABEX.OUTPUT
             printButton.Size = new Size(83, 32);
             printButton.Text = EmbeddedStringLoader.GetString(615671630);
             printButton.TextAlign = ContentAlignment.MiddleLeft;
-            printButton.Click += OnRefreshClickedAsync;
+            printButton.Click += OnRefreshClicked;
             // 
             // previewButton
             // 
@@ -391,7 +391,7 @@ namespace NORDABEX.OUTPUT
             previewButton.Size = new Size(133, 32);
             previewButton.Text = EmbeddedStringLoader.GetString(615671663);
             previewButton.TextAlign = ContentAlignment.MiddleLeft;
-            previewButton.Click += OnPrintClickedAsync;
+            previewButton.Click += btnPrint_ClickAsync;
             // 
             // refreshToolStripButton
             // 
@@ -402,7 +402,7 @@ namespace NORDABEX.OUTPUT
             refreshToolStripButton.Name = EmbeddedStringLoader.GetString(615670919);
             refreshToolStripButton.Size = new Size(163, 32);
             refreshToolStripButton.Text = EmbeddedStringLoader.GetString(615670932);
-            refreshToolStripButton.Click += OnExportClickedAsync;
+            refreshToolStripButton.Click += BtnSearch_Click;
             // 
             // statisticsTab
             // 
@@ -688,7 +688,7 @@ namespace NORDABEX.OUTPUT
             settingsButtonOne.Name = EmbeddedStringLoader.GetString(615670480);
             settingsButtonOne.Size = new Size(60, 22);
             settingsButtonOne.Text = EmbeddedStringLoader.GetString(615670502);
-            settingsButtonOne.Click += OnSettingsLoadClicked;
+            settingsButtonOne.Click += SecondarySourceSync;
             // 
             // settingsButtonTwo
             // 
@@ -701,7 +701,7 @@ namespace NORDABEX.OUTPUT
             settingsButtonTwo.Name = EmbeddedStringLoader.GetString(615670289);
             settingsButtonTwo.Size = new Size(61, 22);
             settingsButtonTwo.Text = EmbeddedStringLoader.GetString(615670311);
-            settingsButtonTwo.Click += OnSettingsSaveClicked;
+            settingsButtonTwo.Click += BtnSaveRecord_Click;
             // 
             // settingsButtonThree
             // 
@@ -714,7 +714,7 @@ namespace NORDABEX.OUTPUT
             settingsButtonThree.Name = EmbeddedStringLoader.GetString(615670350);
             settingsButtonThree.Size = new Size(51, 22);
             settingsButtonThree.Text = EmbeddedStringLoader.GetString(615670373);
-            settingsButtonThree.Click += OnSettingsExportClicked;
+            settingsButtonThree.Click += OnSourceThreeLoadClicked;
             // 
             // settingsButtonFour
             // 
@@ -727,7 +727,7 @@ namespace NORDABEX.OUTPUT
             settingsButtonFour.Name = EmbeddedStringLoader.GetString(615670668);
             settingsButtonFour.Size = new Size(55, 22);
             settingsButtonFour.Text = EmbeddedStringLoader.GetString(615670693);
-            settingsButtonFour.Click += OnSettingsCloseClicked;
+            settingsButtonFour.Click += AlternateSourceSync;
             // 
             // commentTextBox
             // 
@@ -964,7 +964,7 @@ namespace NORDABEX.OUTPUT
             refreshButton.Name = EmbeddedStringLoader.GetString(615670114);
             refreshButton.Size = new Size(62, 19);
             refreshButton.Text = EmbeddedStringLoader.GetString(615670133);
-            refreshButton.Click += HandleSelectAllAsync;
+            refreshButton.Click += HandleSelectAll;
             // 
             // thirdToolStrip
             // 
@@ -1020,7 +1020,7 @@ namespace NORDABEX.OUTPUT
             loadButton.Name = EmbeddedStringLoader.GetString(615677458);
             loadButton.Size = new Size(60, 25);
             loadButton.Text = EmbeddedStringLoader.GetString(615670502);
-            loadButton.Click += OnLoadClicked;
+            loadButton.Click += OnSourceTwoLookupClicked;
             // 
             // saveButton
             // 
@@ -1033,7 +1033,7 @@ namespace NORDABEX.OUTPUT
             saveButton.Name = EmbeddedStringLoader.GetString(615677494);
             saveButton.Size = new Size(61, 25);
             saveButton.Text = EmbeddedStringLoader.GetString(615670311);
-            saveButton.Click += OnSaveClicked;
+            saveButton.Click += btnRefresh_ClickAsync;
             // 
             // exportButton
             // 
@@ -1046,7 +1046,7 @@ namespace NORDABEX.OUTPUT
             exportButton.Name = EmbeddedStringLoader.GetString(615677531);
             exportButton.Size = new Size(51, 25);
             exportButton.Text = EmbeddedStringLoader.GetString(615670373);
-            exportButton.Click += OnExportLayoutClicked;
+            exportButton.Click += OnSourceThreeLookupClicked;
             // 
             // closeButton
             // 
@@ -1297,7 +1297,7 @@ namespace NORDABEX.OUTPUT
             resetButton.Size = new Size(59, 63);
             resetButton.TabIndex = 19;
             resetButton.UseVisualStyleBackColor = true;
-            resetButton.Click += OnResetClicked;
+            resetButton.Click += ResetPrintedLabels;
             // 
             // marginLabel
             // 
@@ -1336,7 +1336,7 @@ namespace NORDABEX.OUTPUT
             browseButton.Size = new Size(59, 63);
             browseButton.TabIndex = 0;
             browseButton.UseVisualStyleBackColor = true;
-            browseButton.Click += HandleLabelSelectionAsync;
+            browseButton.Click += HandleLabelSelection;
             // 
             // includeGroupBox
             // 

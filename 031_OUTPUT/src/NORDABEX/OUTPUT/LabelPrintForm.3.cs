@@ -19,7 +19,7 @@ public partial class LabelPrintForm : NORDABEXFormBase
 
 	private void LoadLabelFiles()
 	{
-		labelFileComboBox.Items.Clear();
+		presetComboBox.Items.Clear();
 		try
 		{
 			LogWriter.Write(EmbeddedStringLoader.GetString(615675903));
@@ -27,11 +27,11 @@ public partial class LabelPrintForm : NORDABEXFormBase
 			FileInfo[] files = directory.GetFiles(EmbeddedStringLoader.GetString(615675689));
 			foreach (FileInfo file in files)
 			{
-				labelFileComboBox.Items.Add(Path.GetFileNameWithoutExtension(file.FullName));
+				presetComboBox.Items.Add(Path.GetFileNameWithoutExtension(file.FullName));
 			}
-			if (labelFileComboBox.Items.Count > 0)
+			if (presetComboBox.Items.Count > 0)
 			{
-				labelFileComboBox.SelectedIndex = 0;
+				presetComboBox.SelectedIndex = 0;
 			}
 		}
 		catch (Exception ex)
@@ -42,13 +42,13 @@ public partial class LabelPrintForm : NORDABEXFormBase
 
 	private void LoadSelectedFormat(object sender, EventArgs e)
 	{
-		if (string.IsNullOrEmpty(labelFileComboBox.Text))
+		if (string.IsNullOrEmpty(presetComboBox.Text))
 		{
 			return;
 		}
 		try
 		{
-			string path = Path.Combine(Constants.Log4OM2LabelsFolder, labelFileComboBox.Text.Trim() + EmbeddedStringLoader.GetString(615675750));
+			string path = Path.Combine(Constants.Log4OM2LabelsFolder, presetComboBox.Text.Trim() + EmbeddedStringLoader.GetString(615675750));
 			labelFormat = (NORDABEX.BE.Labels.LabelFormat)FwFile.DeserializeObject(typeof(NORDABEX.BE.Labels.LabelFormat), path);
 		}
 		catch (Exception ex)
@@ -164,7 +164,7 @@ public partial class LabelPrintForm : NORDABEXFormBase
 			// throwing.
 			DatabaseManagement.CurrentDatabase.SaveLog(log, 0);
 			alignSelectionCheckbox.CheckedListBox.Items.Clear();
-			ResetLabelControls();
+			ClearLabelDetails();
 			labels.Clear();
 		}
 		catch (Exception ex)

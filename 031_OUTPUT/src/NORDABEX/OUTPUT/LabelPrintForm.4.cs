@@ -170,9 +170,9 @@ namespace NORDABEX.OUTPUT
                 bool requireSase;
                 // The result and both flags are stored on the model first. The finally block reads
                 // them back from the model, not from these locals.
-                dje_zDAY77VL9TKBALA2_ejd.QslRoute = DetermineQslRoute(callsign, qslInfo, preferClubRoute, preferWeeklyRoute, out manager, out requireContribution, out requireSase);
-                dje_zDAY77VL9TKBALA2_ejd.RequireContribution = requireContribution;
-                dje_zDAY77VL9TKBALA2_ejd.RequireSase = requireSase;
+                currentLabel.QslRoute = DetermineQslRoute(callsign, qslInfo, preferClubRoute, preferWeeklyRoute, out manager, out requireContribution, out requireSase);
+                currentLabel.RequireContribution = requireContribution;
+                currentLabel.RequireSase = requireSase;
 
                 // An empty manager clears the callsign box when no forwarding station was found.
                 callsignTextBox.Text = manager;
@@ -183,13 +183,13 @@ namespace NORDABEX.OUTPUT
                 // When DetermineQslRoute throws, the assignments to the flag properties above are
                 // skipped. The model's flags then keep the values from the previous call, and
                 // those values drive the checkboxes below.
-                dje_zDAY77VL9TKBALA2_ejd.QslRoute = QslRouteEnum.alert_club; //-- fail safe
+                currentLabel.QslRoute = QslRouteEnum.alert_club; //-- fail safe
             }
             finally
             {
                 // This runs after both success and failure, so the radio buttons always match the
                 // stored route.
-                switch (dje_zDAY77VL9TKBALA2_ejd.QslRoute)
+                switch (currentLabel.QslRoute)
                 {
                     case QslRouteEnum.alert_club:
                         formatRadioFour.Checked = true; //-- default
@@ -213,15 +213,15 @@ namespace NORDABEX.OUTPUT
 
                 // The footer checkbox follows the contribution flag and the header checkbox
                 // follows the SASE flag.
-                includeFooterCheck.Checked = dje_zDAY77VL9TKBALA2_ejd.RequireContribution;
-                includeHeaderCheck.Checked = dje_zDAY77VL9TKBALA2_ejd.RequireSase;
+                includeFooterCheck.Checked = currentLabel.RequireContribution;
+                includeHeaderCheck.Checked = currentLabel.RequireSase;
 
                 // The footer note is shown for every routed result except no_route, and is hidden
                 // whenever the club route is preferred.
-                if (dje_zDAY77VL9TKBALA2_ejd.QslRoute == QslRouteEnum.alert_club ||
-                            dje_zDAY77VL9TKBALA2_ejd.QslRoute == QslRouteEnum.alert_weekly ||
-                            dje_zDAY77VL9TKBALA2_ejd.QslRoute == QslRouteEnum.hams_nl ||
-                            dje_zDAY77VL9TKBALA2_ejd.QslRoute == QslRouteEnum.alert_contest)
+                if (currentLabel.QslRoute == QslRouteEnum.alert_club ||
+                            currentLabel.QslRoute == QslRouteEnum.alert_weekly ||
+                            currentLabel.QslRoute == QslRouteEnum.hams_nl ||
+                            currentLabel.QslRoute == QslRouteEnum.alert_contest)
                 {
                     footerLabel.Visible = !preferClubRoute;
                 }

@@ -19,7 +19,7 @@ namespace NORDABEX.OUTPUT
         /// <summary>
         /// Builds the filter from the form's controls and reloads the grid and label files.
         /// </summary>
-        private async Task btnSearch_ClickAsync(object sender, EventArgs e)
+        private async Task ReloadLabelsAsync()
         {
             try
             {
@@ -28,12 +28,12 @@ namespace NORDABEX.OUTPUT
                 // search.
                 this.mainTabControl.TabPages[1].Enabled = false;
                 this.labels.Clear();
-                this.ClearData();
+                this.ClearLabelDetails();
                 this.previewButton.Enabled = true;
                 this.helpToolStripButton.Enabled = false;
                 this.refreshButton.Enabled = false;
                 this.statusLabelTwo.Text = "0";
-                this.statusTxtEntered.Text = "0";
+                this.statusLabelFour.Text = "0";
 
                 QueryParameters oQueryParameters = new QueryParameters();
 
@@ -205,10 +205,10 @@ namespace NORDABEX.OUTPUT
             try
             {
                 // An invalid callsign skips the lookup, but finally still re-enables Save.
-                if (FwHam.ValidCallsign(this.m_oQsoLabel.Callsign))
+                if (FwHam.ValidCallsign(this.currentLabel.Callsign))
                 {
                     this.saveButton.Enabled = false;
-                    await InternetLookupAsync(ExternalSourcesEnum.HamQTH);
+                    await CallsignLookup(ExternalSourcesEnum.HamQTH);
                 }
             }
             catch (Exception oEx)

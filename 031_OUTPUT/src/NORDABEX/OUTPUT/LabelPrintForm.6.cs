@@ -22,7 +22,7 @@ namespace NORDABEX.OUTPUT
 {
     public partial class LabelPrintForm : NORDABEXFormBase
     {
-        async Task ShowLabelAsync(int labelNumber)
+        async Task ProcessLabelAsync(int labelNumber)
         {
             // labelNumber is 1-based. A number past the end returns without clearing, so the
             // previous label stays on screen.
@@ -39,7 +39,7 @@ namespace NORDABEX.OUTPUT
                 ClearLabelDetails();
 
                 statusLabelTwo.Text = $"{labelNumber}";
-                statusLabelCount.Text = $"{labels.Count}";
+                statusLabelFour.Text = $"{labels.Count}";
 
                 // The list is sorted by station callsign, then callsign, on every call.
                 // labelNumber counts in this order, not in the stored order of labels.
@@ -87,7 +87,7 @@ namespace NORDABEX.OUTPUT
                     // The automatic lookup runs only for unverified labels and only when a primary
                     // source other than Default is set. It runs before the route is settled.
                     if (selectAllCheckBox.Checked && !currentLabel.Verified && ProgramStorage.RunningConfig.PrimaryExternalSource != ExternalSourcesEnum.Default)
-                        await LookupCallsignAsync(ProgramStorage.RunningConfig.PrimaryExternalSource);
+                        await CallsignLookup(ProgramStorage.RunningConfig.PrimaryExternalSource);
 
                     // An unknown route is worked out from the callsign and the QSL-via text shown
                     // in the box.
@@ -134,10 +134,10 @@ namespace NORDABEX.OUTPUT
 
                     // Contacts already printed are added unchecked. All others start checked.
                     foreach (LabelData contact in currentLabel.Contacts)
-                        selectionCheckbox.CheckedListBox.Items.Add(contact, contact.Printed != AlreadyPrinted.Yes);
+                        selectionCheckbox.CheckedListBox.Items.Add(contact, contact.Printed != LabelPrintEnum.Printed);
 
                     if (selectAllCheckBox.Checked && !currentLabel.Verified && ProgramStorage.RunningConfig.PrimaryExternalSource != ExternalSourcesEnum.Default)
-                        await LoadExternalSourceAsync(ProgramStorage.RunningConfig.PrimaryExternalSource);
+                        await LoadQsoDetailsAsync(ProgramStorage.RunningConfig.PrimaryExternalSource);
                 }
             }
             catch (Exception ex)
@@ -154,12 +154,11 @@ namespace NORDABEX.OUTPUT
                 // With the preview box checked, an unverified Direct or LotW label moves on to the
                 // next page and reloads. This happens only while pageIndex lies between startIndex
                 // and the label count.
-                if (showPreviewCheckBox.Checked && !currentLabel.Verified && startIndex < pageIndex &&
+                if (showPreviewCheckBox.Checked && !currentLabel.Verified && previousPageIndex < pageIndex &&
                     pageIndex < labels.Count &&
                     (currentLabel.QslRoute == QslRouteEnum.Direct || currentLabel.QslRoute == QslRouteEnum.LotW))
                 {
-                    AdvancePageIndex();
-                    await LoadLabelsAsync();
+                    await ShowNextLabelAsync();
                 }
             }
         }
@@ -178,9 +177,9 @@ namespace NORDABEX.OUTPUT
                 if (!FwHam.ValidCallsign(currentLabel.Callsign))
                     return;
 
-                sourceTwoButton.Enabled = false;
+                loadButton.Enabled = false;
 
-                await LookupCallsignAsync(ExternalSourcesEnum.QRZ);
+                await CallsignLookup(ExternalSourcesEnum.QRZ);
             }
             catch (Exception ex)
             {
@@ -188,7 +187,7 @@ namespace NORDABEX.OUTPUT
             }
             finally
             {
-                sourceTwoButton.Enabled = true;
+                loadButton.Enabled = true;
             }
         }
 
@@ -201,7 +200,7 @@ namespace NORDABEX.OUTPUT
 
                 exportButton.Enabled = false;
 
-                await LookupCallsignAsync(ExternalSourcesEnum.QRZCQ);
+                await CallsignLookup(ExternalSourcesEnum.QRZCQ);
             }
             catch (Exception ex)
             {
@@ -226,7 +225,7 @@ namespace NORDABEX.OUTPUT
                     if (cancellationToken.IsCancellationRequested)
                         break;
 
-                    await DataEnrichManagement.RetrieveData(callsign, ProgramStorage.RunningConfig.PrimaryExternalSource);
+                    await BL.DataEnrichManagement.SearchEngine(callsign, ProgramStorage.RunningConfig.PrimaryExternalSource);
                 }
             }
             catch (Exception ex)
@@ -241,7 +240,7 @@ namespace NORDABEX.OUTPUT
             {
                 settingsButtonThree.Enabled = false;
 
-                await LoadExternalSourceAsync(ExternalSourcesEnum.QRZCQ);
+                await LoadQsoDetailsAsync(ExternalSourcesEnum.QRZCQ);
             }
             catch (Exception ex)
             {

@@ -30,13 +30,13 @@ namespace NORDABEX.OUTPUT
                 Cursor = Cursors.WaitCursor;
                 mainTabControl.TabPages[1].Enabled = false;
                 labels.Clear();
-                LabelsPageNbr();
+                ClearLabelDetails();
 
                 previewButton.Enabled = true;
                 helpToolStripButton.Enabled = false;
                 refreshButton.Enabled = false;
                 statusLabelTwo.Text = qrade.ControlTexts.DashedLine;
-                LabelPage.Text = qrade.ControlTexts.DashedLine;
+                statusLabelFour.Text = qrade.ControlTexts.DashedLine;
 
                 // This finds confirmations that were received but not yet sent.
                 var queryParameters = new QueryParameters
@@ -78,7 +78,7 @@ namespace NORDABEX.OUTPUT
 
         private async void HandleSelectAll(object sender, EventArgs e)
         {
-            await ProcessLabelsAsync();
+            await ShowNextLabelAsync();
         }
 
         private async Task LoadQsoDetailsAsync(ExternalSourcesEnum source)
@@ -91,7 +91,7 @@ namespace NORDABEX.OUTPUT
 
                 LogWriter.Write("Retrieved email: " + callsign, LogWriter.Level.DatabasePrompt);
 
-                QSO qso = await DataEnrichManagement.RetrieveData(callsign, source);
+                QSO qso = await BL.DataEnrichManagement.SearchEngine(callsign, source);
 
                 if (qso != null && qso.InformationRetrieved)
                 {
@@ -143,7 +143,7 @@ namespace NORDABEX.OUTPUT
             {
                 if ((labels == null || labels.Count == 0))
                 {
-                    LabelsPageNbr();
+                    ClearLabelDetails();
                     return;
                 }
 
@@ -177,7 +177,7 @@ namespace NORDABEX.OUTPUT
             {
                 if ((labels == null || labels.Count == 0))
                 {
-                    LabelsPageNbr();
+                    ClearLabelDetails();
                     return;
                 }
 
@@ -214,7 +214,7 @@ namespace NORDABEX.OUTPUT
                 // The button stays disabled for the whole save and is re-enabled in the finally
                 // block, even after a failure.
                 settingsButtonTwo.Enabled = false;
-                await SaveLabelAsync(ExternalSourcesEnum.All);
+                await LoadQsoDetailsAsync(ExternalSourcesEnum.All);
             }
             catch (Exception ex)
             {

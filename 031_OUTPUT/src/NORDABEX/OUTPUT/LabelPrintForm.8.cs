@@ -26,10 +26,10 @@ namespace NORDABEX.OUTPUT
             {
                 elapsedLabel.SetMessage("Fetching information", Color.Gold, Color.Black, 5);
                 LogWriter.Write("LabelPrintForm.FetchData: Fetching information for " +
-                    LabelDataInBusinessEntity.Callsign, LogWriter.Level.Debug);
+                    currentLabel.Callsign, LogWriter.Level.Debug);
 
                 NORDABEX.BE.Contact.QSO theQso =
-                    await BL.DATASEARCH.DataEnrichManagement.RetrieveData(LabelDataInBusinessEntity.Callsign, source);
+                    await BL.DataEnrichManagement.SearchEngine(currentLabel.Callsign, source);
 
                 //If no information is retrieved
                 if (theQso == null || !theQso.InformationRetrieved)
@@ -63,7 +63,7 @@ namespace NORDABEX.OUTPUT
 
                 if (!string.IsNullOrEmpty(theQso.QslVia))
                 {
-                    searchTextBox.Tag = ManagerIcon;
+                    searchTextBox.Tag = qslViaText;
                     searchTextBox.BackColor = Color.FromArgb(255, 255, 192); //Color to indicate that the information has been changed
                     toolTip.SetToolTip(searchTextBox, String.Empty);
                     moveButton.Enabled = true;
@@ -89,7 +89,7 @@ namespace NORDABEX.OUTPUT
 
                 // Must come after the manager box is filled, since it reads searchTextBox.Text
                 // rather than theQso.QslVia.
-                ApplyQslRoute(LabelDataInBusinessEntity.Callsign,
+                ApplyQslRoute(currentLabel.Callsign,
                     searchTextBox.Text, theQso.PaperQsl, theQso.Direct);
 
                 //Message if no information is retrieved
@@ -116,7 +116,7 @@ namespace NORDABEX.OUTPUT
                 // The button stays disabled while the lookup is awaited, which blocks a second
                 // concurrent lookup. The catch keeps errors from escaping an async void handler.
                 settingsButtonOne.Enabled = false;
-                await RefreshCallsignInformation(ExternalSourcesEnum.QRZ_COM);
+                await LoadQsoDetailsAsync(ExternalSourcesEnum.QRZ_COM);
             }
             catch (Exception ex)
             {
@@ -133,7 +133,7 @@ namespace NORDABEX.OUTPUT
             try
             {
                 settingsButtonFour.Enabled = false;
-                await RefreshCallsignInformation(ExternalSourcesEnum.HAMQTH);
+                await LoadQsoDetailsAsync(ExternalSourcesEnum.HAMQTH);
             }
             catch (Exception ex)
             {
@@ -166,7 +166,7 @@ namespace NORDABEX.OUTPUT
 
                 // If no radio in a group is checked, the type from the previous print is kept.
                 if (alignLeftRadio.Checked) { labels.LabelMessageType = LabelMessageEnum.ProvidedAddress; }
-                else if (rbtManager.Checked) { labels.LabelMessageType = LabelMessageEnum.Manager; }
+                else if (sortDefaultRadio.Checked) { labels.LabelMessageType = LabelMessageEnum.Manager; }
                 else if (sortDescRadio.Checked) { labels.LabelMessageType = LabelMessageEnum.AvailableAddress; }
 
                 foreach (QsoLabel label in labels)
@@ -198,10 +198,10 @@ namespace NORDABEX.OUTPUT
                 var result = await db.PrintLabels(labels, labelFormat,
                     optionCheckFive.Checked, callsignComboBox.Text, (int)copiesNumericUpDown.Value,
                     optionCheckFour.Checked, optionCheckThree.Checked,
-                    optionCheckOne.Checked, chbPrintCheckCards.Checked,
+                    optionCheckOne.Checked, optionCheckSeven.Checked,
                     includeGridCheck.Checked, includeBorderCheck.Checked,
-                    includeTotalsCheck.Checked, chbNoPaperQsl.Checked,
-                    chbExportDatatoPhone.Checked);
+                    includeTotalsCheck.Checked, optionCheckTwo.Checked,
+                    optionCheckSix.Checked);
 
                 // A null or empty result means no file was made, so nothing opens, the buttons
                 // keep their state and the list stays empty.
@@ -220,7 +220,7 @@ namespace NORDABEX.OUTPUT
                     {
                         foreach (var item in label.Contacts)
                         {
-                            if (item.Printed == LabelPrintEnum.ready)
+                            if (item.Printed == LabelPrintEnum.Print)
                             {
                                 alignSelectionCheckbox.CheckedListBox.Items.Add(item, true);
                             }

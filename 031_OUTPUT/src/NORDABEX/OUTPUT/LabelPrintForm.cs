@@ -20,7 +20,7 @@ namespace NORDABEX.OUTPUT
         #region Controls
 
         private IContainer                      components;
-        private TableLayoutPanel                mainLayoutPanel;
+        private TableLayoutPanel                filterLayoutPanel;
         private UCQsoGrid                       qsoGrid;
         private TabControl                      mainTabControl;
         private TabPage                         labelTab;
@@ -62,7 +62,7 @@ namespace NORDABEX.OUTPUT
         private ToolStripLabel                  toolStripLabelTwo;
         private ToolStripLabel                  toolStripLabelThree;
         private ToolStripLabel                  toolStripLabelFour;
-        private ToolStripButton                 searchToolStripButton;
+        private ToolStripButton                 loadButton;
         private ToolStripButton                 saveButton;
         private ToolStripButton                 exportButton;
         private ToolStripButton                 closeButton;
@@ -86,7 +86,7 @@ namespace NORDABEX.OUTPUT
         private UCTimedLabel elapsedLabel;
         private CheckBox selectAllCheckBox;
         private TabPage optionsTab;
-        private GroupBox optionsGroupBox;
+        private GroupBox includeGroupBox;
         private CheckBox optionCheckOne;
         private CheckBox optionCheckTwo;
         private CheckBox optionCheckThree;
@@ -106,7 +106,7 @@ namespace NORDABEX.OUTPUT
         private ToolStripButton helpToolStripButton;
         private RadioButton alignLeftRadio;
         private RadioButton alignCenterRadio;
-        private RadioButton alignRightRadio;
+        private RadioButton sortDefaultRadio;
         private RadioButton alignJustifyRadio;
         private GroupBox alignGroupBox;
         private UCSelectionCheckbox alignSelectionCheckbox;
@@ -128,7 +128,7 @@ namespace NORDABEX.OUTPUT
         private Label headerLabel;
         private CheckBox includeBorderCheck;
         private CheckBox includeGridCheck;
-        private CheckBox includeLogoCheck;
+        private CheckBox optionCheckSeven;
         private CheckBox includeTotalsCheck;
         private Button addButton;
         private Button removeButton;
@@ -150,7 +150,7 @@ namespace NORDABEX.OUTPUT
 
         private LabelFormat                         labelFormat;
         private int                                 pageIndex;
-        private int                                 pageCount;
+        private int                                 previousPageIndex;
         /// <summary>
         /// A single source is created per form instance, and its token governs every label load
         /// started by this form.
@@ -161,10 +161,10 @@ namespace NORDABEX.OUTPUT
         /// completes gets no items instead of a null reference.
         /// </summary>
         private QsoLabelList                        labels = new QsoLabelList();
-        private QsoLabel                            lastLabel = new QsoLabel();
+        private QsoLabel                            currentLabel = new QsoLabel();
         private string                              headerText = string.Empty;
         private string                              footerText = string.Empty;
-        private string                              titleText = string.Empty;
+        private string                              qslViaText = string.Empty;
 
         #endregion //Private members
 
@@ -303,6 +303,38 @@ namespace NORDABEX.OUTPUT
                 LogWriter.Write(ex);
             }
         }
+        #endregion
+
+        #region Handlers the designer names and no piece holds
+
+        /// <summary>Clears what ProcessLabelAsync shows of a label: its boxes, flags and contacts.</summary>
+        private void ClearLabelDetails()
+        {
+            toolStripLabelTwo.Text = toolStripLabelFour.Text = string.Empty;
+            foreach (TextBox box in new[] { countTextBox, searchTextBox, nameTextBox, commentTextBox, filterTextBox, rowsTextBox, offsetTextBox })
+            {
+                box.Text = string.Empty;
+                box.Tag = null;
+                box.BackColor = System.Drawing.Color.LemonChiffon;
+            }
+            callsignTextBox.Text = string.Empty;
+            includeHeaderCheck.Checked = includeFooterCheck.Checked = false;
+            addButton.Enabled = removeButton.Enabled = moveButton.Enabled = false;
+            selectionCheckbox.CheckedListBox.Items.Clear();
+        }
+
+        private async void RefreshPrintStatusAsync(object sender, EventArgs e) => await ShowPreviousLabelAsync();
+
+        private async void OnCloseClicked(object sender, EventArgs e) => await CallsignLookup(ExternalSourcesEnum.HAMQTH);
+
+        // The arrows beside the name, address and QSL-via boxes put back the label's own text that a
+        // lookup replaced (CallsignLookup keeps it in the box's Tag).
+        private void OnAddClicked(object sender, EventArgs e) => filterTextBox.Text = filterTextBox.Tag as string ?? filterTextBox.Text;
+
+        private void OnRemoveClicked(object sender, EventArgs e) => countTextBox.Text = countTextBox.Tag as string ?? countTextBox.Text;
+
+        private void OnMoveClicked(object sender, EventArgs e) => searchTextBox.Text = searchTextBox.Tag as string ?? searchTextBox.Text;
+
         #endregion
 
         protected override void Dispose(bool disposing)

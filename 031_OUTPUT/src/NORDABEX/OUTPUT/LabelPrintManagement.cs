@@ -27,7 +27,7 @@ namespace NORDABEX.OUTPUT
     /// to QsoPerLabel contacts of one station a label, and each field of the format is written at
     /// its place in the cell (XMm/YMm from the cell's top left, inside the internal margins); a QSO
     /// field takes the contact of its QsoSlot. The labels go to a PDF file through iText; the
-    /// printed contacts are marked Print, those marked Remove or DoNotPrint are left out.
+    /// printed contacts are marked Print, those marked Remove, NotReady (no address) or DoNotPrint are left out.
     /// </summary>
     public class LabelPrintManagement
     {
@@ -101,7 +101,7 @@ namespace NORDABEX.OUTPUT
 
             foreach (QsoLabel label in labels)
             {
-                List<LabelData> contacts = label.Contacts.Where(c => c.Printed != LabelPrintEnum.Remove && c.Printed != LabelPrintEnum.DoNotPrint
+                List<LabelData> contacts = label.Contacts.Where(c => c.Printed != LabelPrintEnum.Remove && c.Printed != LabelPrintEnum.NotReady && c.Printed != LabelPrintEnum.DoNotPrint
                     && (printAllContacts || c.Printed != LabelPrintEnum.Printed)).ToList();
                 for (int first = 0; first < contacts.Count; first += perLabel)
                 {

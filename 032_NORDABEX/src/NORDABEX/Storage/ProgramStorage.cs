@@ -98,9 +98,9 @@ namespace NORDABEX.Storage
         private static bool _programInitializated;
         private static bool _catRunning;
         private static bool _clusterThrottling;
-        private static ConnectionStatusEnum _clusterConnectionStatus = ConnectionStatusEnum.Off;
-        private static ConnectionStatusEnum _superClusterConnectionStatus = ConnectionStatusEnum.Off;
-        private static ConnectionStatusEnum _clusterSrvConnectionStatus = ConnectionStatusEnum.Off;
+        private static ConnectionStatusEnum _clusterConnectionStatus = ConnectionStatusEnum.Disconnected;
+        private static ConnectionStatusEnum _superClusterConnectionStatus = ConnectionStatusEnum.Disconnected;
+        private static ConnectionStatusEnum _clusterSrvConnectionStatus = ConnectionStatusEnum.Disconnected;
         private static ConnectionStatusEnum _chatClientConnectionStatus = ConnectionStatusEnum.Off;
 
         /// <summary>Id of this program run; it prefixes the messages that other instances send, so that a run ignores its own.</summary>
@@ -284,18 +284,14 @@ namespace NORDABEX.Storage
             ClearAlertEvent?.Invoke();
         }
 
-        /// <summary>Empties the cluster alert queue; the alert panels refresh from the empty queue.</summary>
+        /// <summary>Empties the cluster alert queue and tells the alert panels (their icon greys).</summary>
         public static void ClearClusterAlert()
         {
             lock (notificationLock) AlertQueue.Clear();
-            AlertMessageEvent?.Invoke(false);
-        }
-
-        public static void ClearClusterAlertHistory()
-        {
-            ClearClusterAlert();
             ClearAlertEvent?.Invoke();
         }
+
+        public static void ClearClusterAlertHistory() => ClearClusterAlert();
 
         public static void SendQuickMessage(string text, MessageSeverityEnum severity, int displaySeconds = 5)
         {

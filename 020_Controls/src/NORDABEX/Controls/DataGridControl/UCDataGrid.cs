@@ -95,22 +95,44 @@ namespace NORDABEX.Controls.DataGridControl
                 _objects.Clear();
             }
             PropertyInfo[] properties = items.Count == 0 ? new PropertyInfo[0] : ColumnsOf(items[0].GetType());
+            // The rows are known by their Id column: an object with no Id property gives its key there (QSO.QsoId).
+            string keyProperty = items.Count == 0 || properties.Any(p => p.Name == "Id") ? null
+                : properties.FirstOrDefault(p => string.Equals(p.Name, items[0].GetType().Name + "Id", StringComparison.OrdinalIgnoreCase))?.Name;
+            Func<PropertyInfo, string> column = p => p.Name == keyProperty ? "Id" : p.Name;
             foreach (PropertyInfo property in properties)
-                if (!_table.Columns.Contains(property.Name))
-                    _table.Columns.Add(property.Name, Nullable.GetUnderlyingType(property.PropertyType) ?? (property.PropertyType.IsEnum ? typeof(string) : property.PropertyType));
+                if (!_table.Columns.Contains(column(property)))
+                    _table.Columns.Add(column(property), Nullable.GetUnderlyingType(property.PropertyType) ?? (property.PropertyType.IsEnum ? typeof(string) : property.PropertyType));
+            // Rows whose object holds DynamicValues get one column per key (award band columns ...).
+            PropertyInfo dynamicValues = items.Count == 0 ? null : items[0].GetType().GetProperty("DynamicValues", typeof(Dictionary<string, object>));
+            if (dynamicValues != null)
+                foreach (object item in items)
+                    foreach (string key in ((Dictionary<string, object>)dynamicValues.GetValue(item, null))?.Keys ?? Enumerable.Empty<string>())
+                        if (!_table.Columns.Contains(key))
+                            _table.Columns.Add(key, typeof(object));
+            // With StoreDataObject, a hidden column "_" + the type's name holds each row's object.
+            string objectColumn = StoreDataObject && items.Count > 0 ? "_" + items[0].GetType().Name : null;
+            if (objectColumn != null && !_table.Columns.Contains(objectColumn))
+                _table.Columns.Add(objectColumn, typeof(object));
             foreach (object item in items)
             {
                 DataRow row = _table.NewRow();
                 foreach (PropertyInfo property in properties)
                 {
                     object value = property.GetValue(item, null);
-                    row[property.Name] = value == null ? DBNull.Value : property.PropertyType.IsEnum ? value.ToString() : value;
+                    row[column(property)] = value == null ? DBNull.Value : property.PropertyType.IsEnum ? value.ToString() : value;
                 }
+                if (dynamicValues?.GetValue(item, null) is Dictionary<string, object> values)
+                    foreach (KeyValuePair<string, object> value in values)
+                        row[value.Key] = value.Value ?? DBNull.Value;
+                if (objectColumn != null)
+                    row[objectColumn] = item;
                 _table.Rows.Add(row);
                 if (StoreDataObject)
                     _objects[row] = item;
             }
             DataSource = _table;
+            if (objectColumn != null && Columns.Contains(objectColumn))
+                Columns[objectColumn].Visible = false;
             if (selected.Count > 0)
             {
                 ClearSelection();

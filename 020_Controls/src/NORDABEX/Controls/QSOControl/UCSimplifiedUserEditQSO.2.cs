@@ -19,54 +19,54 @@ namespace NORDABEX.Controls.QSOControl
             if (mQso == null) return;
             try
             {
-                mQso.Callsign = ucSimplifiedTextBoxCallsign.Text.Trim();
-                mQso.Name = ucSimplifiedTextBoxSRX.Text.Trim();
-                mQso.Band = ucSimplifiedReceiveBandCombo.GetValue();
-                mQso.BandRx = ucSimplifiedTransmitBandCombo.GetValue();
-                mQso.Mode = ucSimplifiedModeCombo.GetValue();
-                mQso.QsoCountry = ucSimplifiedComboCountry.GetValue();
-                mQso.Freq = ucSimplifiedTxFrequency.Value;
-                mQso.FreqRx = ucSimplifiedRxFreq.Value;
-                mQso.Gridsquare = ucSimplifiedTextBoxGridSquare.GetValue();
-                mQso.Comment = ucSimplifiedTextBoxLoggerComment.Text.Trim();
-                mQso.Notes = ucSimplifiedTextBoxLoggerNotes.Text.Trim();
-                mQso.Pfx = ucSimplifiedTextBoxValPfx.Text.Trim().ToUpper();
-                mQso.RstSent = ucSimplifiedSRST.Value;
-                mQso.RstRcvd = ucSimplifiedRST.Value;
+                mQso.Callsign = textCall.Text.Trim();
+                mQso.Name = textOperatorName.Text.Trim();
+                mQso.Band = bandTx.GetValue();
+                mQso.BandRx = bandRx.GetValue();
+                mQso.Mode = ucMode.GetValue();
+                mQso.QsoCountry = ucCountry.GetValue();
+                mQso.Freq = frequencyTx.Value;
+                mQso.FreqRx = frequencyRx.Value;
+                mQso.Gridsquare = ucGridSquare.GetValue();
+                mQso.Comment = textComment.Text.Trim();
+                mQso.Notes = textNotes.Text.Trim();
+                mQso.Pfx = textPrefix.Text.Trim().ToUpper();
+                mQso.RstSent = rstSent.Value;
+                mQso.RstRcvd = rstReceived.Value;
                 // The picker value is stamped as UTC without conversion, so the time entered is
                 // taken to be UTC already.
-                mQso.QsoDate = DateTime.SpecifyKind(dpSimplifiedEndTime.Value, DateTimeKind.Utc);
+                mQso.QsoDate = DateTime.SpecifyKind(dateTimeOn.Value, DateTimeKind.Utc);
                 // The second picker is optional; when it is unchecked the stored value is cleared
                 // to null rather than keeping an old one.
-                if (dpSimplifiedStartTime.Checked)
-                    mQso.QsoEndDate = DateTime.SpecifyKind(dpSimplifiedStartTime.Value, DateTimeKind.Utc);
+                if (dateTimeOff.Checked)
+                    mQso.QsoEndDate = DateTime.SpecifyKind(dateTimeOff.Value, DateTimeKind.Utc);
                 else
                     mQso.QsoEndDate = null;
-                mQso.Cnty = ucSimplifiedTextBoxDALBEZAMyCity.Text.Trim();
-                mQso.State = ucSimplifiedComboState.GetValue();
-                mQso.QTH = ucTextBoxDalbezaSigInfo.Text.Trim();
-                mQso.Address = ucTextBoxDalbezaMessage.Text.Trim();
-                mQso.QslMsg = ucSimplifiedTextBoxDalbezaXC.Text.Trim();
-                mQso.QslVia = ucSimplifiedTextBoxDalbezaDET.Text.Trim();
-                mQso.ContactAssociations = ucSimplifiedTextBoxContactAssociations.GetValue();
-                mQso.Sig = ucSimplifiedTextMySig.Text.Trim();
-                mQso.SigInfo = ucSimplifiedTextDalbezaQSLViaManager.Text.Trim();
-                mQso.EMail = ucSimplifiedTextDalbezaEmail.Text.Trim();
-                mQso.Coordinates.Latitude = (double) nudMyLatitude.Value;
-                mQso.Coordinates.Longitude = (double) nudMyLongitude.Value;
-                mQso.ContactReferenceList = ucReferencesQSLSent.GetValue();
-                mQso.MyReferenceList = ucReferencesQSLReceived.GetValue();
-                mQso.AntAz = nudLowerDecimationLimitFreq.Value;
-                mQso.AntEl = nudUpperDecimationLimitFreq.Value;
-                mQso.AntPath = cbSatName.GetStringValue();
-                mQso.PropMode = cbSimplifiedPropMode.GetStringValue();
-                mQso.SatelliteQso = chkSimplifiedSatellite.Checked;
+                mQso.Cnty = textCounty.Text.Trim();
+                mQso.State = ucState.GetValue();
+                mQso.QTH = textCity.Text.Trim();
+                mQso.Address = textAddress.Text.Trim();
+                mQso.QslMsg = textWeb.Text.Trim();
+                mQso.QslVia = textName.Text.Trim();
+                mQso.ContactAssociations = ucAssociations.GetValue();
+                mQso.Sig = textUser1.Text.Trim();
+                mQso.SigInfo = textUser2.Text.Trim();
+                mQso.EMail = textEmail.Text.Trim();
+                mQso.Coordinates.Latitude = (double) numericLatitude.Value;
+                mQso.Coordinates.Longitude = (double) numericLongitude.Value;
+                mQso.ContactReferenceList = ucReferences.GetValue();
+                mQso.MyReferenceList = ucMyReferences.GetValue();
+                mQso.AntAz = numericAzimuth.Value;
+                mQso.AntEl = numericElevation.Value;
+                mQso.AntPath = comboAntPath.GetStringValue();
+                mQso.PropMode = comboPropagation.GetStringValue();
+                mQso.SatelliteQso = checkSatellite.Checked;
                 // Satellite name and mode are kept only for satellite contacts; otherwise they are
                 // blanked so stale values from an earlier edit are not saved.
-                if (chkSimplifiedSatellite.Checked)
+                if (checkSatellite.Checked)
                 {
-                    mQso.SatName = cbSimplifiedSatMode.GetStringValue();
-                    mQso.SatMode = cbSatMode.GetStringValue();
+                    mQso.SatName = comboSatelliteName.GetStringValue();
+                    mQso.SatMode = comboSatelliteMode.GetStringValue();
                 }
                 else
                 {
@@ -74,13 +74,13 @@ namespace NORDABEX.Controls.QSOControl
                     mQso.SatMode = string.Empty;
                 }
 
-                mQso.Antenna = ucSimplifiedCboDalbezaTxRig.Text;
-                mQso.MyRig = ucSimplifiedCboDalbezaAntenna.Text;
-                mQso.TxPwr = nudSimplifiedDalbezaRxPower.Value;
-                mQso.RxPwr = nudSimplifiedDalbezaTxPower.Value;
-                mQso.ContestId = cbSimplifiedContest.GetStringValue();
-                mQso.STxString = ucSimplifiedTextBoxSTxString.Text.Trim();
-                mQso.SRxString = ucSimplifiedTextBoxSRxString.Text.Trim();
+                mQso.Antenna = comboMyAntenna.Text;
+                mQso.MyRig = comboMyRig.Text;
+                mQso.TxPwr = numericTxPower.Value;
+                mQso.RxPwr = numericRxPower.Value;
+                mQso.ContestId = comboContest.GetStringValue();
+                mQso.STxString = textExchangeSent.Text.Trim();
+                mQso.SRxString = textExchangeReceived.Text.Trim();
                 // Runs last, after the reference list has been replaced from the control, so
                 // confirmations are analysed against the new list.
                 mQso.ContactReferenceList.AnalyzeConfirmations(ProgramStorage.AwardsList,
@@ -113,51 +113,51 @@ namespace NORDABEX.Controls.QSOControl
                 if (clearQso)
                     mQso = null;
 
-                ucSimplifiedTextBoxCallsign.Text = string.Empty;
-                ucSimplifiedTextBoxSRX.Text = string.Empty;
-                ucSimplifiedReceiveBandCombo.Clear();
-                ucSimplifiedTransmitBandCombo.Clear();
-                ucSimplifiedModeCombo.Clear();
-                ucSimplifiedComboCountry.Clear(true);
-                ucSimplifiedTxFrequency.Value = 0;
-                ucSimplifiedRxFreq.Value = 0;
-                ucSimplifiedTextBoxGridSquare.Clear();
-                ucSimplifiedTextBoxLoggerComment.Text = string.Empty;
-                ucSimplifiedTextBoxLoggerNotes.Text = string.Empty;
-                ucSimplifiedSRST.Clear();
-                ucSimplifiedRST.Clear();
+                textCall.Text = string.Empty;
+                textOperatorName.Text = string.Empty;
+                bandTx.Clear();
+                bandRx.Clear();
+                ucMode.Clear();
+                ucCountry.Clear(true);
+                frequencyTx.Value = 0;
+                frequencyRx.Value = 0;
+                ucGridSquare.Clear();
+                textComment.Text = string.Empty;
+                textNotes.Text = string.Empty;
+                rstSent.Clear();
+                rstReceived.Clear();
                 // Both pickers get the current UTC time, matching the UTC kind applied on save.
-                dpSimplifiedEndTime.Value = DateTime.UtcNow;
-                dpSimplifiedStartTime.Value = DateTime.UtcNow;
+                dateTimeOn.Value = DateTime.UtcNow;
+                dateTimeOff.Value = DateTime.UtcNow;
                 // Left unchecked so the optional time is saved as null unless the user sets it.
-                dpSimplifiedStartTime.Checked = false;
-                ucSimplifiedTextBoxDALBEZAMyCity.Text = string.Empty;
-                ucTextBoxDalbezaSigInfo.Text = string.Empty;
-                ucTextBoxDalbezaMessage.Text = string.Empty;
-                ucSimplifiedTextBoxDalbezaXC.Text = string.Empty;
-                ucSimplifiedTextBoxDalbezaDET.Text = string.Empty;
-                ucSimplifiedTextBoxContactAssociations.Clear(true);
-                ucSimplifiedTextDalbezaEmail.Text = string.Empty;
-                nudMyLatitude.Value = 0;
-                nudMyLongitude.Value = 0;
-                ucReferencesQSLSent.Clear(true, false);
-                ucReferencesQSLReceived.Clear(true, false);
-                nudLowerDecimationLimitFreq.Value = 0;
-                nudUpperDecimationLimitFreq.Value = 0;
-                cbSatName.SelectedIndex = -1;
-                cbSimplifiedPropMode.SelectedIndex = -1;
+                dateTimeOff.Checked = false;
+                textCounty.Text = string.Empty;
+                textCity.Text = string.Empty;
+                textAddress.Text = string.Empty;
+                textWeb.Text = string.Empty;
+                textName.Text = string.Empty;
+                ucAssociations.Clear(true);
+                textEmail.Text = string.Empty;
+                numericLatitude.Value = 0;
+                numericLongitude.Value = 0;
+                ucReferences.Clear(true, false);
+                ucMyReferences.Clear(true, false);
+                numericAzimuth.Value = 0;
+                numericElevation.Value = 0;
+                comboAntPath.SelectedIndex = -1;
+                comboPropagation.SelectedIndex = -1;
                 // Unchecking the box raises the check-state handler, which hides the
                 // satellite-only controls again.
-                chkSimplifiedSatellite.Checked = false;
-                cbSimplifiedSatMode.SelectedIndex = -1;
-                cbSatMode.SelectedIndex = -1;
-                ucSimplifiedCboDalbezaAntenna.Text = string.Empty;
-                ucSimplifiedCboDalbezaTxRig.Text = string.Empty;
-                nudSimplifiedDalbezaRxPower.Value = 0;
-                nudSimplifiedDalbezaTxPower.Value = 0;
-                cbSimplifiedContest.SelectedIndex = -1;
-                ucSimplifiedTextBoxSTxString.Text = string.Empty;
-                ucSimplifiedTextBoxSRxString.Text = string.Empty;
+                checkSatellite.Checked = false;
+                comboSatelliteName.SelectedIndex = -1;
+                comboSatelliteMode.SelectedIndex = -1;
+                comboMyRig.Text = string.Empty;
+                comboMyAntenna.Text = string.Empty;
+                numericTxPower.Value = 0;
+                numericRxPower.Value = 0;
+                comboContest.SelectedIndex = -1;
+                textExchangeSent.Text = string.Empty;
+                textExchangeReceived.Text = string.Empty;
             }
             catch (Exception ex)
             {
@@ -173,19 +173,19 @@ namespace NORDABEX.Controls.QSOControl
         /// Shows the satellite-only controls only while the box is checked. Checking it also
         /// selects the "SAT" propagation mode; unchecking leaves the mode as it was.
         /// </summary>
-        private void UcSatellite_CheckStateChanged(object sender, EventArgs e)
+        private void checkSatellite_CheckedChanged(object sender, EventArgs e)
         {
             try
             {
-                cbSimplifiedSatMode.Visible = chkSimplifiedSatellite.Checked;
-                cbSatMode.Visible = chkSimplifiedSatellite.Checked;
-                lblSimplifiedDalbezaRxPower.Visible = chkSimplifiedSatellite.Checked;
-                lblSimplifiedDalbezaSatelliteOp.Visible = chkSimplifiedSatellite.Checked;
-                if (chkSimplifiedSatellite.Checked)
+                comboSatelliteName.Visible = checkSatellite.Checked;
+                comboSatelliteMode.Visible = checkSatellite.Checked;
+                labelSatelliteName.Visible = checkSatellite.Checked;
+                labelSatelliteMode.Visible = checkSatellite.Checked;
+                if (checkSatellite.Checked)
                 {
                     // FindStringExact returns -1 when no item matches, which leaves nothing
                     // selected.
-                    cbSimplifiedPropMode.SelectedIndex = cbSimplifiedPropMode.FindStringExact("SAT");
+                    comboPropagation.SelectedIndex = comboPropagation.FindStringExact("SAT");
                 }
             }
             catch (Exception ex)
@@ -208,11 +208,11 @@ namespace NORDABEX.Controls.QSOControl
                 string band = ProgramStorage.RunningConfig.UserBandPlan.GetBand(frequency, out _);
                 if (!string.IsNullOrEmpty(band))
                 {
-                    ucSimplifiedReceiveBandCombo.SetValue(band);
+                    bandTx.SetValue(band);
                 }
                 else
                 {
-                    ucSimplifiedReceiveBandCombo.Clear();
+                    bandTx.Clear();
                 }
             }
             catch (Exception ex)
@@ -233,11 +233,11 @@ namespace NORDABEX.Controls.QSOControl
                 string band = ProgramStorage.RunningConfig.UserBandPlan.GetBand(frequency, out _);
                 if (!string.IsNullOrEmpty(band))
                 {
-                    ucSimplifiedTransmitBandCombo.SetValue(band);
+                    bandRx.SetValue(band);
                 }
                 else
                 {
-                    ucSimplifiedTransmitBandCombo.Clear();
+                    bandRx.Clear();
                 }
             }
             catch (Exception ex)

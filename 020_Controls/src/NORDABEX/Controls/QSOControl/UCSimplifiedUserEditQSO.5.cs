@@ -29,7 +29,7 @@ namespace NORDABEX.Controls.QSOControl
         /// </summary>
         private async Task UpdateQso()
         {
-            if (QsoData == null)
+            if (mQso == null)
             {
                 return;
             }
@@ -51,75 +51,75 @@ namespace NORDABEX.Controls.QSOControl
                 // Clear; the award refresh in the finally block still runs.
                 try
                 {
-                    NU_QsoIdx.Text = QsoData.Callsign;
-                    CB_Worked.Text = QsoData.Name;
-                    CB_BandRx.SetValue(QsoData.Band);
-                    CB_BandTx.SetValue(QsoData.BandRx);
-                    CB_Mode.SetValue(QsoData.Mode);
-                    CB_DXCC.SetValue(QsoData.QsoCountry, true);
-                    NU_FreqQso.Value = QsoData.Freq;
-                    NU_FreqQsoRx.Value = QsoData.FreqRx;
-                    PCB_GridQTH.SetValue(QsoData.Gridsquare);
-                    TT_Comment.Text = QsoData.Comment;
-                    TT_Notes.Text = QsoData.Notes;
-                    CB_Eprefix.Text = QsoData.Pfx;
+                    textCall.Text = mQso.Callsign;
+                    textOperatorName.Text = mQso.Name;
+                    bandTx.SetValue(mQso.Band);
+                    bandRx.SetValue(mQso.BandRx);
+                    ucMode.SetValue(mQso.Mode);
+                    ucCountry.SetValue(mQso.QsoCountry, true);
+                    frequencyTx.Value = mQso.Freq;
+                    frequencyRx.Value = mQso.FreqRx;
+                    ucGridSquare.SetValue(mQso.Gridsquare);
+                    textComment.Text = mQso.Comment;
+                    textNotes.Text = mQso.Notes;
+                    textPrefix.Text = mQso.Pfx;
 
-                    NU_SoapBoxLat.SafeValue((decimal)QsoData.Lat);
-                    NU_SoapBoxLon.SafeValue((decimal)QsoData.Lon);
-                    NU_RST_TO.Value = QsoData.RstSent;
-                    NU_RST_FROM.Value = QsoData.RstRcvd;
-                    DTP_QsoDate.Value = QsoData.QsoDate;
+                    numericLatitude.SafeValue((decimal)mQso.Lat);
+                    numericLongitude.SafeValue((decimal)mQso.Lon);
+                    rstSent.Value = mQso.RstSent;
+                    rstReceived.Value = mQso.RstRcvd;
+                    dateTimeOn.Value = mQso.QsoDate;
                     // With no end date, the picker still needs a valid value, so it takes the
                     // start date and is unchecked to mark the end as absent.
-                    if (!QsoData.QsoEndDate.HasValue)
+                    if (!mQso.QsoEndDate.HasValue)
                     {
-                        DTP_QsoDateEnd.Value = QsoData.QsoDate;
-                        DTP_QsoDateEnd.Checked = false;
+                        dateTimeOff.Value = mQso.QsoDate;
+                        dateTimeOff.Checked = false;
                     }
                     else
                     {
-                        DTP_QsoDateEnd.Value = QsoData.QsoEndDate.Value;
-                        DTP_QsoDateEnd.Checked = true;
+                        dateTimeOff.Value = mQso.QsoEndDate.Value;
+                        dateTimeOff.Checked = true;
                     }
 
-                    CB_COUNTY.Text = QsoData.Cnty;
+                    textCounty.Text = mQso.Cnty;
 
-                    CB_FROM_STATE.SetValue(QsoData.State, 0);
+                    ucState.SetValue(mQso.State, 0);
 
 
-                    CB_QTH.Text = QsoData.QTH;
+                    textCity.Text = mQso.QTH;
                
 
-                    CB_ADDRESS.Text = QsoData.Address;
-                    CB_QSLMSG.Text = QsoData.QslMsg;
-                    CB_QSLVIA.Text = QsoData.QslVia;
-                    NUD_CONTACT_ASSOCIATIONS.Value = QsoData.ContactAssociations;
-                    CB_Sig.Text = QsoData.Sig;
-                    CB_SigInfo.Text = QsoData.SigInfo;
-                    CB_Email.Text = QsoData.EMail;
+                    textAddress.Text = mQso.Address;
+                    textWeb.Text = mQso.QslMsg;
+                    textName.Text = mQso.QslVia;
+                    ucAssociations.Value = mQso.ContactAssociations;
+                    textUser1.Text = mQso.Sig;
+                    textUser2.Text = mQso.SigInfo;
+                    textEmail.Text = mQso.EMail;
                 
-                    CB_WKD_AWD.SetValue(QsoData.ContactReferenceList);
+                    ucReferences.SetValue(mQso.ContactReferenceList);
                     // A negative azimuth or elevation is shown as 0, keeping the control at or
                     // above its lower bound.
-                    NUD_ANTENNA_AZIMUTH.Value = QsoData.AntAz >= 0 ? QsoData.AntAz : 0;
-                    NUD_ANTENNA_ELEVATION.Value = QsoData.AntEl >= 0 ? QsoData.AntEl : 0;
-                    CB_PROPAGATION_MODE2.SetByValue(QsoData.AntPath);
-                    CB_PROPAGATION_MODE.SetByValue(QsoData.PropMode);
+                    numericAzimuth.Value = mQso.AntAz >= 0 ? mQso.AntAz : 0;
+                    numericElevation.Value = mQso.AntEl >= 0 ? mQso.AntEl : 0;
+                    comboAntPath.SetByValue(mQso.AntPath);
+                    comboPropagation.SetByValue(mQso.PropMode);
 
-                    CHK_SATELLITEQSO.Checked = QsoData.SatelliteQso;
-                    CB_SAT_NAME.SetByValue(QsoData.SatName);
-                    CB_SATMODE.SetByValue(QsoData.SatMode);
-                    TB_ANTENNA.Text = QsoData.Antenna;
-                    TB_QTH_RIG.Text = QsoData.MyRig;
-                    NUD_TX_PWR.Value = QsoData.TxPwr;
-                    NUD_RX_PWR.Value = QsoData.RxPwr;
-                    CB_CONTEST.SetByValue(QsoData.ContestId);
+                    checkSatellite.Checked = mQso.SatelliteQso;
+                    comboSatelliteName.SetByValue(mQso.SatName);
+                    comboSatelliteMode.SetByValue(mQso.SatMode);
+                    comboMyAntenna.Text = mQso.Antenna;
+                    comboMyRig.Text = mQso.MyRig;
+                    numericTxPower.Value = mQso.TxPwr;
+                    numericRxPower.Value = mQso.RxPwr;
+                    comboContest.SetByValue(mQso.ContestId);
 
-                    TT_SEND_STRING.Text = QsoData.STxString;
-                    TT_RECV_STRING.Text = QsoData.SRxString;
+                    textExchangeSent.Text = mQso.STxString;
+                    textExchangeReceived.Text = mQso.SRxString;
 
-                    CB_WKD_MY_AWD.SetValue(QsoData.MyReferenceList);
-                    CLB_QSL_SELECTION.SetValue(QsoData.QsoConfirmations);
+                    ucMyReferences.SetValue(mQso.MyReferenceList);
+                    ucConfirmation.SetValue(mQso.QsoConfirmations);
                 }
                 catch (Exception ex)
                 {
@@ -134,10 +134,10 @@ namespace NORDABEX.Controls.QSOControl
 
                 // The worked list uses the contact's country, while the own-reference list below
                 // uses the station country from the running configuration.
-                await CB_WKD_AWD.RefreshAwardList(CB_DXCC.GetValue().Dxcc,
-                    CB_Mode.GetValue().EmissionType, CB_BandRx.GetValue(), DTP_QsoDate.Value, true);
-                await CB_WKD_MY_AWD.RefreshAwardList(ProgramStorage.RunningConfig.StationCountry.Dxcc,
-                    CB_Mode.GetValue().EmissionType, CB_BandRx.GetValue(), DTP_QsoDate.Value, true);
+                await ucReferences.RefreshAwardList(ucCountry.GetValue().Dxcc,
+                    ucMode.GetValue().EmissionType, bandTx.GetValue(), dateTimeOn.Value, true);
+                await ucMyReferences.RefreshAwardList(ProgramStorage.RunningConfig.StationCountry.Dxcc,
+                    ucMode.GetValue().EmissionType, bandTx.GetValue(), dateTimeOn.Value, true);
                 // ResumeLayout runs only after both awaits finish; if a refresh throws, it is
                 // skipped and the exception leaves this method.
                 ResumeLayout();
@@ -158,10 +158,10 @@ namespace NORDABEX.Controls.QSOControl
                     return;
                 }
 
-                await CB_WKD_MY_AWD.RefreshAwardList(ProgramStorage.RunningConfig.StationCountry.Dxcc,
-                    CB_Mode.GetValue().EmissionType, band, DTP_QsoDate.Value, true);
-                await CB_WKD_AWD.RefreshAwardList(CB_DXCC.GetValue().Dxcc,
-                    CB_Mode.GetValue().EmissionType, band, DTP_QsoDate.Value, true);
+                await ucMyReferences.RefreshAwardList(ProgramStorage.RunningConfig.StationCountry.Dxcc,
+                    ucMode.GetValue().EmissionType, band, dateTimeOn.Value, true);
+                await ucReferences.RefreshAwardList(ucCountry.GetValue().Dxcc,
+                    ucMode.GetValue().EmissionType, band, dateTimeOn.Value, true);
             }
             catch (Exception ex)
             {

@@ -181,7 +181,7 @@ namespace NORDABEX.Controls.Statistics
 						"1.8M",
 						"1.2G"
 					};
-					ShortStatistics shortStatisticsCollection = countryStatistic.CountryStat.GetShortStatistics(string.Empty, nCountry, list);
+					ShortStatistics shortStatisticsCollection = countryStatistic.CountryStat.GetShortStatistics(string.Empty, nCountry, list, ConfirmationTypeEnum.None); // the None bucket holds every confirmation type
 					foreach (ShortStatistic current in shortStatisticsCollection)
 					{
 						// Worked and Confirmed look the same here; both turn the flag blue.

@@ -71,7 +71,7 @@ namespace NORDABEX.Cluster
 
 
 
-        public static async Task SetRadioToSpotData(ClusterItem clusteritem)
+        public static async Task SetRadioToSpotData(this ClusterItem clusteritem)
         {
             try
             {
