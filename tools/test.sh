@@ -12,10 +12,13 @@ status=0
 # run in a process of their own.
 cd out
 run() { xvfb-run -a env LD_PRELOAD="$PWD/libptymodem.so" mono "$runner" NORDABEX.Tests.dll -parallel none -noshadow "$@" || status=$?; }
-run -xml "$results/main.xml" -noclass NORDABEX.Tests.Part020_Tests
+# The cluster window's tests (001) run apart too: its control follows the program's static CAT and
+# cluster events, which the CAT tests before it raise from their own threads.
+run -xml "$results/main.xml" -noclass NORDABEX.Tests.Part020_Tests -noclass NORDABEX.Tests.Part001_Tests
 run -xml "$results/ui.xml" -class NORDABEX.Tests.Part020_Tests
+run -xml "$results/cluster.xml" -class NORDABEX.Tests.Part001_Tests
 cd ..
-python3 - "$results"/main.xml "$results"/ui.xml <<'PY'
+python3 - "$results"/main.xml "$results"/ui.xml "$results"/cluster.xml <<'PY'
 import sys, xml.etree.ElementTree as ET
 t = f = s = 0
 try:

@@ -405,4 +405,12 @@ internal sealed class Resources2 {
         object obj = GetResourceManager().GetObject(ResourceStrings.GetString(1306079204), resourceCulture);
         return ((System.Drawing.Bitmap)(obj));
     }
+    
+    /// <summary>
+    ///   Looks up a localized resource of type System.Drawing.Bitmap.
+    /// </summary>
+    internal static System.Drawing.Bitmap GetClearBitmap() {
+        object obj = GetResourceManager().GetObject("ClearBitmap", resourceCulture);
+        return ((System.Drawing.Bitmap)(obj));
+    }
 }

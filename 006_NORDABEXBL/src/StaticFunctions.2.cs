@@ -97,6 +97,31 @@ namespace NORDABEX.BL
 
         #region Storage Events
 
+        /// <summary>
+        /// The start's check of the satellite QSOs (called by the main window, declared nowhere):
+        /// a QSO that names a satellite, or whose propagation mode is SAT, and is not marked as a
+        /// satellite QSO is marked and saved.
+        /// </summary>
+        public static void CheckSatelliteSats()
+        {
+            try
+            {
+                if (!ProgramStorage.DbConnected)
+                    return;
+                foreach (QSO qso in DatabaseManagement.CurrentDatabase.GetLog())
+                {
+                    if (qso.SatelliteQso || (string.IsNullOrWhiteSpace(qso.SatName) && !string.Equals(qso.PropMode, "SAT", StringComparison.OrdinalIgnoreCase)))
+                        continue;
+                    qso.SatelliteQso = true;
+                    DatabaseManagement.CurrentDatabase.SaveQso(qso);
+                }
+            }
+            catch (Exception ex)
+            {
+                LogWriter.Write(ex);
+            }
+        }
+
         public static void RegisterStorageEvents()
         {
             try

@@ -102,4 +102,17 @@ internal sealed class ImageResources {
         object obj = GetResourceManager().GetObject(ResourceKeys.GetString(-1366786328), resourceCulture);
         return ((global::System.Drawing.Icon)(obj));
     }
+    // Toolbar and button images of WinkeyerInterface: no art ships with the part, so each is a
+    // blank placeholder.
+    internal static global::System.Drawing.Bitmap Connect() => Blank();
+    internal static global::System.Drawing.Bitmap Keyer() => Blank();
+    internal static global::System.Drawing.Bitmap AutoLog() => Blank();
+    internal static global::System.Drawing.Bitmap Save() => Blank();
+    internal static global::System.Drawing.Bitmap Cancel() => Blank();
+    internal static global::System.Drawing.Bitmap Log() => Blank();
+    internal static global::System.Drawing.Bitmap Refresh() => Blank();
+    internal static global::System.Drawing.Bitmap Open() => Blank();
+    internal static global::System.Drawing.Bitmap Play() => Blank();
+    internal static global::System.Drawing.Bitmap Info() => Blank();
+    private static global::System.Drawing.Bitmap Blank() => new global::System.Drawing.Bitmap(16, 16);
 }

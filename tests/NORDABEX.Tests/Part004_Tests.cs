@@ -1,12 +1,22 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
+using NORDABEX.AW;
 using NORDABEX.BE;
 using NORDABEX.BE.AW;
+using NORDABEX.BE.Configuration;
 using NORDABEX.BE.Contact;
+using NORDABEX.BE.Database;
 using NORDABEX.BL.AW;
 using NORDABEX.Common;
+using NORDABEX.DAL;
+using NORDABEX.DAL.AWARDS;
+using NORDABEX.Storage;
 using Xunit;
 
 namespace NORDABEX.Tests
@@ -54,6 +64,83 @@ namespace NORDABEX.Tests
 
             var on20 = RunReport(qsos, new MetricDefinition { Id = "worked20", Title = "Worked on 20m", Aggregation = AggregationKind.Count, Bands = { "20m" } });
             Assert.Equal("1", KpiValue(on20, "worked20"));
+        }
+    }
+
+    /// <summary>
+    /// The award manager (under Xvfb, on the test's thread with its messages pumped, as 001 does)
+    /// saves an award through AwardsDatabase.
+    /// </summary>
+    [Collection("NORDABEX.DAL.CurrentDatabase")]
+    public class Part004_WindowTests
+    {
+        private static T Find<T>(Control owner, string name) where T : Control => (T)owner.Controls.Find(name, true).Single();
+
+        private static object Field(object owner, string name) =>
+            owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+
+        private static void Pump(Func<bool> done)
+        {
+            for (int i = 0; i < 400 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(25);
+            }
+        }
+
+        /// <summary>Runs the body with the window's synchronization context, as the program's UI thread has it.</summary>
+        private static void OnUiContext(Action body)
+        {
+            SynchronizationContext previous = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            try { body(); }
+            finally { SynchronizationContext.SetSynchronizationContext(previous); }
+        }
+
+        [Fact]
+        public void AwardCreatedInTheManagerIsSavedAndListedAgainAfterReopening()
+        {
+            Constants.RewritePath(Path.Combine(Path.GetTempPath(), "nordabex-004-" + Guid.NewGuid().ToString("N")));
+            ProgramConfiguration previous = ProgramStorage.ProgramConfig;
+            ProgramStorage.ProgramConfig = new ProgramConfiguration();
+            try
+            {
+                OnUiContext(() =>
+                {
+                    using (FormAwardManager manager = new FormAwardManager())
+                    {
+                        manager.Show();
+                        Application.DoEvents();
+                        // The tree's menu entry "newAward", as a click on it raises it.
+                        ContextMenuStrip menu = Find<TreeView>(manager, "trvMain").ContextMenuStrip;
+                        typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(menu.Items["newAward"]) });
+                        Find<TextBox>(manager, "editAwardCode").Text = " tstaw ";
+                        Find<TextBox>(manager, "editAwardName").Text = "Test award";
+                        ComboBox type = Find<ComboBox>(manager, "cbAwardType");
+                        type.SelectedIndex = type.FindStringExact(AwardTypeEnum.REFERENCE.ToString());
+                        Find<Button>(manager, "btnOk").PerformClick();
+                        manager.Close();
+                    }
+
+                    Award saved = AwardsDatabase.LoadAward("TSTAW", true);
+                    Assert.Equal("Test award", saved.AwardName);
+                    Assert.Equal(AwardTypeEnum.REFERENCE, saved.AwardType);
+
+                    using (FormAwardManager reopened = new FormAwardManager())
+                    {
+                        reopened.Show();
+                        Application.DoEvents();
+                        TreeView tree = Find<TreeView>(reopened, "trvMain");
+                        Assert.Equal(new[] { "TSTAW" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                        reopened.Close();
+                    }
+                });
+            }
+            finally
+            {
+                ProgramStorage.ProgramConfig = previous;
+            }
         }
     }
 }

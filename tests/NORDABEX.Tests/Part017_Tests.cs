@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using NORDABEX.BE.Configuration;
@@ -14,7 +15,7 @@ namespace NORDABEX.Tests
         private static T Find<T>(Control parent) where T : Control =>
             parent.Controls.OfType<T>().FirstOrDefault() ?? parent.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(c => c != null);
 
-        /// <summary>The gray-line clock opens and its map is redrawn with the gray line for now.</summary>
+        /// <summary>The gray-line clock opens and its map (blank at first) is redrawn with the gray line for now.</summary>
         [Fact]
         public void GeoClockDrawsTheGrayLine()
         {
@@ -23,8 +24,7 @@ namespace NORDABEX.Tests
             {
                 form.Show();
                 UCChron map = Find<UCChron>(form);
-                Assert.NotNull(map);
-                var blank = map.Image;
+                object blank = typeof(UCChron).GetField("_image", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(map);
                 for (int i = 0; i < 100 && map.Image == blank; i++) { Application.DoEvents(); Thread.Sleep(50); }
                 Assert.NotSame(blank, map.Image);
             }

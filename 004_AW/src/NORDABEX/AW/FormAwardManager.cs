@@ -389,7 +389,7 @@ namespace NORDABEX.AW
             }
         }
 
-        private void ResetForm(bool pCleanDXCC)
+        private void ClearForm(bool pCleanDXCC)
         {
             try
             {

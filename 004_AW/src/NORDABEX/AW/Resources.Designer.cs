@@ -178,5 +178,53 @@ namespace NORDABEX.AW {
             object obj = GetResourceManager().GetObject(StringTable.Get(-515721016), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
+        
+        internal static string ANY {
+            get {
+                return GetResourceManager().GetString("ANY", resourceCulture);
+            }
+        }
+        
+        internal static string AWARD_Contact {
+            get {
+                return GetResourceManager().GetString("AWARD_Contact", resourceCulture);
+            }
+        }
+        
+        internal static string AWARD_Entity {
+            get {
+                return GetResourceManager().GetString("AWARD_Entity", resourceCulture);
+            }
+        }
+        
+        internal static string AWARD_QSO {
+            get {
+                return GetResourceManager().GetString("AWARD_QSO", resourceCulture);
+            }
+        }
+        
+        internal static string MSG_PRESS_OK_TO_RESET_SELECTED_GRANTED_CODES {
+            get {
+                return GetResourceManager().GetString("MSG_PRESS_OK_TO_RESET_SELECTED_GRANTED_CODES", resourceCulture);
+            }
+        }
+        
+        internal static string RESET {
+            get {
+                return GetResourceManager().GetString("RESET", resourceCulture);
+            }
+        }
+        
+        internal static string TEXT_FOR {
+            get {
+                return GetResourceManager().GetString("TEXT_FOR", resourceCulture);
+            }
+        }
+        
+        internal static string WARNING_PLEASE_CHECK {
+            get {
+                return GetResourceManager().GetString("WARNING_PLEASE_CHECK", resourceCulture);
+            }
+        }
     }
 }

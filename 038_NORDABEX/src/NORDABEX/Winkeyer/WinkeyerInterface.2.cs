@@ -343,7 +343,7 @@ namespace NORDABEX.Winkeyer
       this.tsbAutoLog.Name = StringTable.Get(794630746);
       this.tsbAutoLog.Size = new System.Drawing.Size(28, 28);
       this.tsbAutoLog.ToolTipText = StringTable.Get(794630702);
-      this.tsbAutoLog.Click += new System.EventHandler(this.TsbAutoLog_Click);
+      this.tsbAutoLog.Click += new System.EventHandler(this.FocusSendText);
       // 
       // tsbSave
       // 
@@ -354,7 +354,7 @@ namespace NORDABEX.Winkeyer
       this.tsbSave.Name = StringTable.Get(794630659);
       this.tsbSave.Size = new System.Drawing.Size(28, 28);
       this.tsbSave.Text = StringTable.Get(794630677);
-      this.tsbSave.Click += new System.EventHandler(this.TsbSave_Click);
+      this.tsbSave.Click += new System.EventHandler(this.WinkeyerInterface_VisibleChanged);
       // 
       // btnClose
       // 
@@ -398,7 +398,7 @@ namespace NORDABEX.Winkeyer
       this.btnRefreshPorts.TabIndex = 87;
       this.toolTip.SetToolTip(this.btnRefreshPorts, StringTable.Get(794630587));
       this.btnRefreshPorts.UseVisualStyleBackColor = true;
-      this.btnRefreshPorts.Click += new System.EventHandler(this.BtnRefreshPorts_Click);
+      this.btnRefreshPorts.Click += new System.EventHandler(this.CbSerialPort_DropDown);
       // 
       // btnLoadMemories
       // 
@@ -411,7 +411,7 @@ namespace NORDABEX.Winkeyer
       this.btnLoadMemories.TabIndex = 21;
       this.toolTip.SetToolTip(this.btnLoadMemories, StringTable.Get(794630499));
       this.btnLoadMemories.UseVisualStyleBackColor = true;
-      this.btnLoadMemories.Click += new System.EventHandler(this.BtnLoadMemories_Click);
+      this.btnLoadMemories.Click += new System.EventHandler(this.BtnOpenFile_Click);
       // 
       // btnSaveMemories
       // 
@@ -439,7 +439,7 @@ namespace NORDABEX.Winkeyer
       this.btnPlay.TabIndex = 12;
       this.toolTip.SetToolTip(this.btnPlay, StringTable.Get(794630438));
       this.btnPlay.UseVisualStyleBackColor = false;
-      this.btnPlay.Click += new System.EventHandler(this.BtnPlay_Click);
+      this.btnPlay.Click += new System.EventHandler(this.BtnSendTextUp_Click);
       // 
       // btnStop
       // 
@@ -455,7 +455,7 @@ namespace NORDABEX.Winkeyer
       this.btnStop.TabIndex = 13;
       this.toolTip.SetToolTip(this.btnStop, StringTable.Get(794630409));
       this.btnStop.UseVisualStyleBackColor = false;
-      this.btnStop.Click += new System.EventHandler(this.BtnStop_Click);
+      this.btnStop.Click += new System.EventHandler(this.BtnClearSendBuffer_Click);
       // 
       // picWarning
       // 
@@ -487,7 +487,7 @@ namespace NORDABEX.Winkeyer
       this.toolTip.SetToolTip(this.txtCall, StringTable.Get(794630299));
       this.txtCall.Watermark = StringTable.Get(794630269);
       this.txtCall.TextChanged += new System.EventHandler(this.TxtCall_TextChanged);
-      this.txtCall.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.TxtCall_MouseDoubleClick);
+      this.txtCall.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.DxccCallsign_MouseClick);
       // 
       // nudSpeed
       // 
@@ -515,7 +515,7 @@ namespace NORDABEX.Winkeyer
       this.toolTip.SetToolTip(this.btnInfo, StringTable.Get(794630156));
       this.btnInfo.UseVisualStyleBackColor = false;
       this.btnInfo.Visible = false;
-      this.btnInfo.Click += new System.EventHandler(this.BtnInfo_Click);
+      this.btnInfo.Click += new System.EventHandler(this.BtnSendSpot_Click);
       // 
       // lblWarning
       // 
@@ -563,7 +563,7 @@ namespace NORDABEX.Winkeyer
       this.txtSend.Size = new System.Drawing.Size(336, 22);
       this.txtSend.TabIndex = 1;
       this.txtSend.TabStop = false;
-      this.txtSend.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TxtSend_KeyPress);
+      this.txtSend.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TbSendUp_KeyPress);
       // 
       // txtEcho
       // 
@@ -884,8 +884,8 @@ namespace NORDABEX.Winkeyer
       this.ucGridSquare.Size = new System.Drawing.Size(116, 22);
       this.ucGridSquare.TabIndex = 6;
       this.ucGridSquare.Watermark = string.Empty;
-      this.ucGridSquare.GridChangedEvent += new NORDABEX.Controls.UCGridSquare.GridChangedHandler(this.UcGridSquare_GridChanged);
-      this.ucGridSquare.GridClearedEvent += new NORDABEX.Controls.UCGridSquare.GridClearedHandler(this.UcGridSquare_GridCleared);
+      this.ucGridSquare.GridChangedEvent += new NORDABEX.Controls.UCGridSquare.GridChangedHandler(this.DrawGridSquare);
+      this.ucGridSquare.GridClearedEvent += new NORDABEX.Controls.UCGridSquare.GridClearedHandler(this.DrawCountry);
       // 
       // ucLockComment
       // 
@@ -997,7 +997,7 @@ namespace NORDABEX.Winkeyer
       this.ucCountry.ShowInactive = false;
       this.ucCountry.Size = new System.Drawing.Size(222, 55);
       this.ucCountry.TabIndex = 9;
-      this.ucCountry.CountryValueChangedEvent += new NORDABEX.Controls.UCCountry.CountryValueChangedHandler(this.UcCountry_CountryValueChanged);
+      this.ucCountry.CountryValueChangedEvent += new NORDABEX.Controls.UCCountry.CountryValueChangedHandler(this.UCCountryPrefix_VaildCountryChangedEvent);
       // 
       // toolStripMemories
       // 
@@ -2134,7 +2134,7 @@ namespace NORDABEX.Winkeyer
       this.btnHidden.TabStop = false;
       this.btnHidden.Text = StringTable.Get(794626625);
       this.btnHidden.UseVisualStyleBackColor = true;
-      this.btnHidden.Click += new System.EventHandler(this.BtnHidden_Click);
+      this.btnHidden.Click += new System.EventHandler(this.BtnResetWinkey_Click);
       // 
       // nudCompensation
       // 
@@ -2667,7 +2667,7 @@ namespace NORDABEX.Winkeyer
       this.chkTune.TabStop = false;
       this.chkTune.Text = StringTable.Get(794625155);
       this.chkTune.UseVisualStyleBackColor = true;
-      this.chkTune.CheckedChanged += new System.EventHandler(this.ChkTune_CheckedChanged);
+      this.chkTune.CheckedChanged += new System.EventHandler(this.CkKeyDown_CheckedChanged);
       // 
       // toolStripSide
       // 
@@ -2699,7 +2699,7 @@ namespace NORDABEX.Winkeyer
       this.Text = StringTable.Get(794625064);
       this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.WinkeyerInterface_FormClosing);
       this.Load += new System.EventHandler(this.WinkeyerInterface_Load);
-      this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.WinkeyerInterface_KeyDown);
+      this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TExt_SendUp_KeyDown);
       this.statusStrip.ResumeLayout(false);
       this.statusStrip.PerformLayout();
       this.toolStrip.ResumeLayout(false);

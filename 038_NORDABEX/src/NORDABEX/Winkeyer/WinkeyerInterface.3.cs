@@ -22,61 +22,61 @@ namespace NORDABEX.Winkeyer
                 // fire change handlers that would write the values back into the configuration or
                 // send them to the device. They are attached again at the end of the outer try.
                 removeGUIEvents();
-                ji.SelectedIndex = ji.FindStringExact(ProgramStorage.RunningConfig.WKConfiguration.ComPort);
+                cboPort.SelectedIndex = cboPort.FindStringExact(ProgramStorage.RunningConfig.WKConfiguration.ComPort);
                 // FindStringExact returns -1 when the stored port is not in the list, so the first
                 // port is chosen instead. An empty list leaves the selection at -1.
-                if (ji.SelectedIndex == -1 && ji.Items.Count > 0)
+                if (cboPort.SelectedIndex == -1 && cboPort.Items.Count > 0)
                 {
-                    ji.SelectedIndex = 0;
+                    cboPort.SelectedIndex = 0;
                 }
                 
                 
                 // Setting Value outside the control's Minimum/Maximum throws. Each catch puts a
                 // default into both the control and the configuration so the two stay in step.
-                try { jl.Value = Convert.ToInt32(ProgramStorage.RunningConfig.WKConfiguration.WK_LeadIn); }
-                catch { jl.Value = 0; ProgramStorage.RunningConfig.WKConfiguration.WK_LeadIn = Convert.ToByte(jl.Value); }
-                try { hu.Value = Convert.ToInt32(ProgramStorage.RunningConfig.WKConfiguration.WK_SampAdj); }
-                catch { hu.Value = 0; ProgramStorage.RunningConfig.WKConfiguration.WK_SampAdj = Convert.ToByte(hu.Value); }
-                try { jk.Value = Convert.ToInt32(ProgramStorage.RunningConfig.WKConfiguration.WK_DitDahRatio); }
-                catch (Exception ex) { jk.Value = 50; ProgramStorage.RunningConfig.WKConfiguration.WK_DitDahRatio = Convert.ToByte(jk.Value); }
-                try { jo.Value = Convert.ToInt32(ProgramStorage.RunningConfig.WKConfiguration.WK_Tail); }
-                catch (Exception ex) { jo.Value = 0; ProgramStorage.RunningConfig.WKConfiguration.WK_Tail = Convert.ToByte(jo.Value);        }
-                try { jh.Value = Convert.ToInt32(ProgramStorage.RunningConfig.WKConfiguration.WK_Weight); }
-                catch (Exception ex) { jh.Value = 50; ProgramStorage.RunningConfig.WKConfiguration.WK_Weight = Convert.ToByte(jh.Value); }
-                try { il.Value = Convert.ToInt32(ProgramStorage.RunningConfig.WKConfiguration.WK_Farns); }
-                catch (Exception ex) { il.Value = 18; ProgramStorage.RunningConfig.WKConfiguration.WK_Farns = Convert.ToByte(il.Value); }
-                try { ib.Value = Convert.ToInt32(ProgramStorage.RunningConfig.WKConfiguration.WK_Kcomp); }
-                catch (Exception ex) { ib.Value = 0; ProgramStorage.RunningConfig.WKConfiguration.WK_Kcomp = Convert.ToByte(ib.Value); }
-                kc.Checked = ProgramStorage.RunningConfig.WKConfiguration.KeepOnTop;
-                ih.Checked = FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_PinCfg, 0);
-                ig.Checked = FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_PinCfg, 1);
-                ij.Checked = FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_PinCfg, 2);
-                ii.Checked = FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_PinCfg, 3);
-                je.Checked = FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_ModeReg, 4);
-                // Mode bits 4 and 5 together select iy. Bit 4 on its own selects je.
-                iy.Checked = FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_ModeReg, 4) && FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_ModeReg, 5);
-                // With bit 5 set and bit 4 clear, the choice among iu, iw and ja comes from pin
-                // configuration bits 6 and 7. Bit 6 is tested before bit 7, and ja is used when
+                try { nudLeadIn.Value = Convert.ToInt32(ProgramStorage.RunningConfig.WKConfiguration.WK_LeadIn); }
+                catch { nudLeadIn.Value = 0; ProgramStorage.RunningConfig.WKConfiguration.WK_LeadIn = Convert.ToByte(nudLeadIn.Value); }
+                try { nudFirstExtension.Value = Convert.ToInt32(ProgramStorage.RunningConfig.WKConfiguration.WK_SampAdj); }
+                catch { nudFirstExtension.Value = 0; ProgramStorage.RunningConfig.WKConfiguration.WK_SampAdj = Convert.ToByte(nudFirstExtension.Value); }
+                try { nudRatio.Value = Convert.ToInt32(ProgramStorage.RunningConfig.WKConfiguration.WK_DitDahRatio); }
+                catch (Exception ex) { nudRatio.Value = 50; ProgramStorage.RunningConfig.WKConfiguration.WK_DitDahRatio = Convert.ToByte(nudRatio.Value); }
+                try { nudTail.Value = Convert.ToInt32(ProgramStorage.RunningConfig.WKConfiguration.WK_Tail); }
+                catch (Exception ex) { nudTail.Value = 0; ProgramStorage.RunningConfig.WKConfiguration.WK_Tail = Convert.ToByte(nudTail.Value);        }
+                try { nudWeight.Value = Convert.ToInt32(ProgramStorage.RunningConfig.WKConfiguration.WK_Weight); }
+                catch (Exception ex) { nudWeight.Value = 50; ProgramStorage.RunningConfig.WKConfiguration.WK_Weight = Convert.ToByte(nudWeight.Value); }
+                try { nudFarnsworth.Value = Convert.ToInt32(ProgramStorage.RunningConfig.WKConfiguration.WK_Farns); }
+                catch (Exception ex) { nudFarnsworth.Value = 18; ProgramStorage.RunningConfig.WKConfiguration.WK_Farns = Convert.ToByte(nudFarnsworth.Value); }
+                try { nudCompensation.Value = Convert.ToInt32(ProgramStorage.RunningConfig.WKConfiguration.WK_Kcomp); }
+                catch (Exception ex) { nudCompensation.Value = 0; ProgramStorage.RunningConfig.WKConfiguration.WK_Kcomp = Convert.ToByte(nudCompensation.Value); }
+                tsbSave.Checked = ProgramStorage.RunningConfig.WKConfiguration.KeepOnTop;
+                chkPtt.Checked = FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_PinCfg, 0);
+                chkSidetone.Checked = FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_PinCfg, 1);
+                rbOutput1.Checked = FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_PinCfg, 2);
+                rbOutput2.Checked = FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_PinCfg, 3);
+                rbOption2.Checked = FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_ModeReg, 4);
+                // Mode bits 4 and 5 together select rbOption1. Bit 4 on its own selects rbOption2.
+                rbOption1.Checked = FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_ModeReg, 4) && FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_ModeReg, 5);
+                // With bit 5 set and bit 4 clear, the choice among rbOption6, rbOption5 and rbOption4 comes from pin
+                // configuration bits 6 and 7. Bit 6 is tested before bit 7, and rbOption4 is used when
                 // neither is set.
                 if (FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_ModeReg, 5) && !FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_ModeReg, 4))
                 {
                     if (FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_PinCfg, 6))
                     {
-                        iu.Checked = true;
+                        rbOption6.Checked = true;
                     }
                     else if (FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_PinCfg, 7))
                     {
-                        iw.Checked = true;
+                        rbOption5.Checked = true;
                     }
                     else
                     {
-                        ja.Checked = true;
+                        rbOption4.Checked = true;
                     }
                 }
                 try
                 {
 
-                    // Pin configuration bits 4 and 5 form a two-bit index into id. For example,
+                    // Pin configuration bits 4 and 5 form a two-bit index into cboKeyerMode. For example,
                     // bit 4 set and bit 5 clear gives 1, and both set gives 3. The list must have
                     // an item for each index, or SelectedIndex throws and the catch below falls
                     // back to 0.
@@ -86,11 +86,11 @@ namespace NORDABEX.Winkeyer
                     if (PTTBit2) PTTOption += 1;
                     if (PTTBit3) PTTOption += 2;
 
-                    id.SelectedIndex = PTTOption;
+                    cboKeyerMode.SelectedIndex = PTTOption;
                 }
                 catch (Exception ex)
                 {
-                    id.SelectedIndex = 0;
+                    cboKeyerMode.SelectedIndex = 0;
                 }
                 // Stored sidetone codes 1 to 10 map to these labels. The labels must match the
                 // strings in collectSettings exactly, or the value will not survive a load and
@@ -98,58 +98,58 @@ namespace NORDABEX.Winkeyer
                 switch (ProgramStorage.RunningConfig.WKConfiguration.WK_Sidetone)
                 {
                     case 10:
-                        hv.SelectedIndex = hv.FindStringExact("5 (500 hz)");
+                        cboSidetone.SelectedIndex = cboSidetone.FindStringExact("5 (500 hz)");
                         break;
                     case 9:
-                        hv.SelectedIndex = hv.FindStringExact("4 (562 hz)");
+                        cboSidetone.SelectedIndex = cboSidetone.FindStringExact("4 (562 hz)");
                         break;
                     case 8:
-                        hv.SelectedIndex = hv.FindStringExact("3 (625 hz)");
+                        cboSidetone.SelectedIndex = cboSidetone.FindStringExact("3 (625 hz)");
                         break;
                     case 7:
-                        hv.SelectedIndex = hv.FindStringExact("2 (687 hz)");
+                        cboSidetone.SelectedIndex = cboSidetone.FindStringExact("2 (687 hz)");
                         break;
                     case 6:
-                        hv.SelectedIndex = hv.FindStringExact("1 (750 hz)");
+                        cboSidetone.SelectedIndex = cboSidetone.FindStringExact("1 (750 hz)");
                         break;
                     case 5:
-                        hv.SelectedIndex = hv.FindStringExact("10 (812 hz)");
+                        cboSidetone.SelectedIndex = cboSidetone.FindStringExact("10 (812 hz)");
                         break;
                     case 4:
-                        hv.SelectedIndex = hv.FindStringExact("9 (875 hz)");
+                        cboSidetone.SelectedIndex = cboSidetone.FindStringExact("9 (875 hz)");
                         break;
                     case 3:
-                        hv.SelectedIndex = hv.FindStringExact("8 (937 hz)");
+                        cboSidetone.SelectedIndex = cboSidetone.FindStringExact("8 (937 hz)");
                         break;
                     case 2:
-                        hv.SelectedIndex = hv.FindStringExact("7 (1 Khz)");
+                        cboSidetone.SelectedIndex = cboSidetone.FindStringExact("7 (1 Khz)");
                         break;
                     case 1:
-                        hv.SelectedIndex = hv.FindStringExact("6 (1.062 Khz)");
+                        cboSidetone.SelectedIndex = cboSidetone.FindStringExact("6 (1.062 Khz)");
                         break;
                 }
 
-                iz.Checked = FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_ModeReg, 0);
-                jb.Checked = FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_ModeReg, 1);
-                it.Checked = FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_ModeReg, 2);
-                jd.Checked = FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_ModeReg, 3);
-                iv.Checked = FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_ModeReg, 6);
+                chkOption3.Checked = FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_ModeReg, 0);
+                chkOption2.Checked = FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_ModeReg, 1);
+                chkOption6.Checked = FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_ModeReg, 2);
+                chkOption1.Checked = FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_ModeReg, 3);
+                chkOption5.Checked = FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_ModeReg, 6);
                 // This box is inverted: it is checked when mode bit 7 is clear.
-                ix.Checked = !FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_ModeReg, 7);
+                chkOption4.Checked = !FwMath.IsBitSet((int)ProgramStorage.RunningConfig.WKConfiguration.WK_ModeReg, 7);
 
-                try { jx.Value = Convert.ToInt32(ProgramStorage.RunningConfig.WKConfiguration.WK_Speed); }
-                catch { jx.Value = 25; ProgramStorage.RunningConfig.WKConfiguration.WK_Speed = Convert.ToByte(jx.Value); }
-                try { jv.Value = Convert.ToInt32(ProgramStorage.RunningConfig.WKConfiguration.WK_WpmMin); }
-                catch { jv.Value = 25; ProgramStorage.RunningConfig.WKConfiguration.WK_WpmMin = Convert.ToByte(jv.Value); }
-                try { jz.Value = Convert.ToInt32(ProgramStorage.RunningConfig.WKConfiguration.WK_WpmMax); }
-                catch { jz.Value = 30; ProgramStorage.RunningConfig.WKConfiguration.WK_WpmMax = Convert.ToByte(jz.Value); }
+                try { nudSpeed.Value = Convert.ToInt32(ProgramStorage.RunningConfig.WKConfiguration.WK_Speed); }
+                catch { nudSpeed.Value = 25; ProgramStorage.RunningConfig.WKConfiguration.WK_Speed = Convert.ToByte(nudSpeed.Value); }
+                try { nudPotMin.Value = Convert.ToInt32(ProgramStorage.RunningConfig.WKConfiguration.WK_WpmMin); }
+                catch { nudPotMin.Value = 25; ProgramStorage.RunningConfig.WKConfiguration.WK_WpmMin = Convert.ToByte(nudPotMin.Value); }
+                try { nudPotRange.Value = Convert.ToInt32(ProgramStorage.RunningConfig.WKConfiguration.WK_WpmMax); }
+                catch { nudPotRange.Value = 30; ProgramStorage.RunningConfig.WKConfiguration.WK_WpmMax = Convert.ToByte(nudPotRange.Value); }
 
                 // The same visibility rule is applied again in RadioButton_ChangeMode. Keep the
                 // two in step.
-                es.Visible = (iv.Checked || it.Checked);
-                eu.Visible = (iv.Checked || it.Checked);
-                eq.Visible = (!iv.Checked && !it.Checked);
-                ma.Checked = ProgramStorage.RunningConfig.WKConfiguration.DisableSpeedPot;
+                lblEcho.Visible = (chkOption5.Checked || chkOption6.Checked);
+                txtEcho.Visible = (chkOption5.Checked || chkOption6.Checked);
+                lblWarning.Visible = (!chkOption5.Checked && !chkOption6.Checked);
+                chkUsePot.Checked = ProgramStorage.RunningConfig.WKConfiguration.DisableSpeedPot;
                 try
                 {
                     // Macro controls are found by name, txt_mN and lbl_message_N, numbered from 1.
@@ -177,18 +177,18 @@ namespace NORDABEX.Winkeyer
         {
             try
             {
-                ProgramStorage.RunningConfig.WKConfiguration.ComPort = System.Convert.ToString(ji.Text);
+                ProgramStorage.RunningConfig.WKConfiguration.ComPort = System.Convert.ToString(cboPort.Text);
                 // Convert.ToByte throws OverflowException for values above 255. The outer catch
                 // then logs the error, and every assignment after the failing one is skipped.
-                ProgramStorage.RunningConfig.WKConfiguration.WK_LeadIn = Convert.ToByte(jl.Value);
-                ProgramStorage.RunningConfig.WKConfiguration.WK_DitDahRatio =  Convert.ToByte(jk.Value);
-                ProgramStorage.RunningConfig.WKConfiguration.WK_Tail = Convert.ToByte(jo.Value);
-                ProgramStorage.RunningConfig.WKConfiguration.WK_Weight = Convert.ToByte(jh.Value);
-                ProgramStorage.RunningConfig.WKConfiguration.WK_Farns = Convert.ToByte(il.Value);
-                ProgramStorage.RunningConfig.WKConfiguration.WK_Kcomp = Convert.ToByte(ib.Value);
-                ProgramStorage.RunningConfig.WKConfiguration.WK_SampAdj = Convert.ToByte(hu.Value);
+                ProgramStorage.RunningConfig.WKConfiguration.WK_LeadIn = Convert.ToByte(nudLeadIn.Value);
+                ProgramStorage.RunningConfig.WKConfiguration.WK_DitDahRatio =  Convert.ToByte(nudRatio.Value);
+                ProgramStorage.RunningConfig.WKConfiguration.WK_Tail = Convert.ToByte(nudTail.Value);
+                ProgramStorage.RunningConfig.WKConfiguration.WK_Weight = Convert.ToByte(nudWeight.Value);
+                ProgramStorage.RunningConfig.WKConfiguration.WK_Farns = Convert.ToByte(nudFarnsworth.Value);
+                ProgramStorage.RunningConfig.WKConfiguration.WK_Kcomp = Convert.ToByte(nudCompensation.Value);
+                ProgramStorage.RunningConfig.WKConfiguration.WK_SampAdj = Convert.ToByte(nudFirstExtension.Value);
                 // Text that matches none of the labels leaves WK_Sidetone unchanged.
-                switch (hv.Text)
+                switch (cboSidetone.Text)
                 {
                     case "5 (500 hz)":
                         ProgramStorage.RunningConfig.WKConfiguration.WK_Sidetone = 10;
@@ -221,11 +221,11 @@ namespace NORDABEX.Winkeyer
                         ProgramStorage.RunningConfig.WKConfiguration.WK_Sidetone = 1;
                         break;
                 }
-                ProgramStorage.RunningConfig.WKConfiguration.WK_Speed = Convert.ToByte(jx.Value);
-                ProgramStorage.RunningConfig.WKConfiguration.WK_WpmMin = Convert.ToByte(jv.Value);
-                ProgramStorage.RunningConfig.WKConfiguration.WK_WpmMax = Convert.ToByte(jz.Value);
-                ProgramStorage.RunningConfig.WKConfiguration.KeepOnTop = kc.Checked;
-                ProgramStorage.RunningConfig.WKConfiguration.DisableSpeedPot = ma.Checked;
+                ProgramStorage.RunningConfig.WKConfiguration.WK_Speed = Convert.ToByte(nudSpeed.Value);
+                ProgramStorage.RunningConfig.WKConfiguration.WK_WpmMin = Convert.ToByte(nudPotMin.Value);
+                ProgramStorage.RunningConfig.WKConfiguration.WK_WpmMax = Convert.ToByte(nudPotRange.Value);
+                ProgramStorage.RunningConfig.WKConfiguration.KeepOnTop = tsbSave.Checked;
+                ProgramStorage.RunningConfig.WKConfiguration.DisableSpeedPot = chkUsePot.Checked;
                 // Mode and pin settings are folded in last, through setMode and setPinCfg. Their
                 // return values are not used here.
                 setMode();
@@ -243,71 +243,71 @@ namespace NORDABEX.Winkeyer
         void addGuiEvents()
         {
             // This list must mirror removeGUIEvents exactly. A handler attached twice runs twice
-            // per change and sends the device command twice. id is a combo box but shares
+            // per change and sends the device command twice. cboKeyerMode is a combo box but shares
             // CheckBox_Change, because its index is part of the pin configuration.
-            ji.SelectedIndexChanged += ComboBox_Change;
-            id.SelectedIndexChanged += CheckBox_Change;
-            jl.ValueChanged += NumericUpDown_LeadIn;
-            jk.ValueChanged += NumericUpDown_Ratio;
-            jo.ValueChanged += NumericUpDown_Tail;
-            jh.ValueChanged += NumericUpDown_Weight;
-            il.ValueChanged += NumericUpDown_Farns;
-            ib.ValueChanged += NumericUpDown_Kcomp;
-            hu.ValueChanged += NumericUpDown_SampAdj;
-            hv.SelectedIndexChanged += ComboBox_Sidetone;
-            ih.CheckedChanged += CheckBox_Change;
-            ig.CheckedChanged += CheckBox_Change;
-            ij.CheckedChanged += CheckBox_Change;
-            ii.CheckedChanged += CheckBox_Change;
-            iy.CheckedChanged += RadioButton_ChangeMode;
-            je.CheckedChanged += RadioButton_ChangeMode;
-            jc.CheckedChanged += RadioButton_ChangeMode;
-            ja.CheckedChanged += RadioButton_ChangeMode;
-            iu.CheckedChanged += RadioButton_ChangeMode;
-            iw.CheckedChanged += RadioButton_ChangeMode;
-            jd.CheckedChanged += RadioButton_ChangeMode;
-            jb.CheckedChanged += RadioButton_ChangeMode;
-            iz.CheckedChanged += RadioButton_ChangeMode;
-            ix.CheckedChanged += RadioButton_ChangeMode;
-            iv.CheckedChanged += RadioButton_ChangeMode;
-            it.CheckedChanged += RadioButton_ChangeMode;
-            jx.ValueChanged += NumericUpDown_Speed;
-            jv.ValueChanged += NumericUpDown_SpeedMin;
-            jz.ValueChanged += NumericUpDown_SpeedMax;
+            cboPort.SelectedIndexChanged += ComboBox_Change;
+            cboKeyerMode.SelectedIndexChanged += CheckBox_Change;
+            nudLeadIn.ValueChanged += NumericUpDown_LeadIn;
+            nudRatio.ValueChanged += NumericUpDown_Ratio;
+            nudTail.ValueChanged += NumericUpDown_Tail;
+            nudWeight.ValueChanged += NumericUpDown_Weight;
+            nudFarnsworth.ValueChanged += NumericUpDown_Farns;
+            nudCompensation.ValueChanged += NumericUpDown_Kcomp;
+            nudFirstExtension.ValueChanged += NumericUpDown_SampAdj;
+            cboSidetone.SelectedIndexChanged += ComboBox_Sidetone;
+            chkPtt.CheckedChanged += CheckBox_Change;
+            chkSidetone.CheckedChanged += CheckBox_Change;
+            rbOutput1.CheckedChanged += CheckBox_Change;
+            rbOutput2.CheckedChanged += CheckBox_Change;
+            rbOption1.CheckedChanged += RadioButton_ChangeMode;
+            rbOption2.CheckedChanged += RadioButton_ChangeMode;
+            rbOption3.CheckedChanged += RadioButton_ChangeMode;
+            rbOption4.CheckedChanged += RadioButton_ChangeMode;
+            rbOption6.CheckedChanged += RadioButton_ChangeMode;
+            rbOption5.CheckedChanged += RadioButton_ChangeMode;
+            chkOption1.CheckedChanged += RadioButton_ChangeMode;
+            chkOption2.CheckedChanged += RadioButton_ChangeMode;
+            chkOption3.CheckedChanged += RadioButton_ChangeMode;
+            chkOption4.CheckedChanged += RadioButton_ChangeMode;
+            chkOption5.CheckedChanged += RadioButton_ChangeMode;
+            chkOption6.CheckedChanged += RadioButton_ChangeMode;
+            nudSpeed.ValueChanged += NumericUpDown_Speed;
+            nudPotMin.ValueChanged += NumericUpDown_SpeedMin;
+            nudPotRange.ValueChanged += NumericUpDown_SpeedMax;
         }
         void removeGUIEvents()
         {
             try
             {
-                ji.SelectedIndexChanged -= ComboBox_Change;
-                id.SelectedIndexChanged -= CheckBox_Change;
-                jl.ValueChanged -= NumericUpDown_LeadIn;
-                jk.ValueChanged -= NumericUpDown_Ratio;
-                jo.ValueChanged -= NumericUpDown_Tail;
-                jh.ValueChanged -= NumericUpDown_Weight;
-                il.ValueChanged -= NumericUpDown_Farns;
-                ib.ValueChanged -= NumericUpDown_Kcomp;
-                hu.ValueChanged -= NumericUpDown_SampAdj;
-                hv.SelectedIndexChanged -= ComboBox_Sidetone;
-                ih.CheckedChanged -= CheckBox_Change;
-                ig.CheckedChanged -= CheckBox_Change;
-                ij.CheckedChanged -= CheckBox_Change;
-                ii.CheckedChanged -= CheckBox_Change;
-                iy.CheckedChanged -= RadioButton_ChangeMode;
-                je.CheckedChanged -= RadioButton_ChangeMode;
-                jc.CheckedChanged -= RadioButton_ChangeMode;
-                ja.CheckedChanged -= RadioButton_ChangeMode;
-                iu.CheckedChanged -= RadioButton_ChangeMode;
-                iw.CheckedChanged -= RadioButton_ChangeMode;
-                jd.CheckedChanged -= RadioButton_ChangeMode;
-                jb.CheckedChanged -= RadioButton_ChangeMode;
-                iz.CheckedChanged -= RadioButton_ChangeMode;
-                ix.CheckedChanged -= RadioButton_ChangeMode;
-                iv.CheckedChanged -= RadioButton_ChangeMode;
-                it.CheckedChanged -= RadioButton_ChangeMode;
-                jx.ValueChanged -= NumericUpDown_Speed;
-                jv.ValueChanged -= NumericUpDown_SpeedMin;
-                jz.ValueChanged -= NumericUpDown_SpeedMax;
+                cboPort.SelectedIndexChanged -= ComboBox_Change;
+                cboKeyerMode.SelectedIndexChanged -= CheckBox_Change;
+                nudLeadIn.ValueChanged -= NumericUpDown_LeadIn;
+                nudRatio.ValueChanged -= NumericUpDown_Ratio;
+                nudTail.ValueChanged -= NumericUpDown_Tail;
+                nudWeight.ValueChanged -= NumericUpDown_Weight;
+                nudFarnsworth.ValueChanged -= NumericUpDown_Farns;
+                nudCompensation.ValueChanged -= NumericUpDown_Kcomp;
+                nudFirstExtension.ValueChanged -= NumericUpDown_SampAdj;
+                cboSidetone.SelectedIndexChanged -= ComboBox_Sidetone;
+                chkPtt.CheckedChanged -= CheckBox_Change;
+                chkSidetone.CheckedChanged -= CheckBox_Change;
+                rbOutput1.CheckedChanged -= CheckBox_Change;
+                rbOutput2.CheckedChanged -= CheckBox_Change;
+                rbOption1.CheckedChanged -= RadioButton_ChangeMode;
+                rbOption2.CheckedChanged -= RadioButton_ChangeMode;
+                rbOption3.CheckedChanged -= RadioButton_ChangeMode;
+                rbOption4.CheckedChanged -= RadioButton_ChangeMode;
+                rbOption6.CheckedChanged -= RadioButton_ChangeMode;
+                rbOption5.CheckedChanged -= RadioButton_ChangeMode;
+                chkOption1.CheckedChanged -= RadioButton_ChangeMode;
+                chkOption2.CheckedChanged -= RadioButton_ChangeMode;
+                chkOption3.CheckedChanged -= RadioButton_ChangeMode;
+                chkOption4.CheckedChanged -= RadioButton_ChangeMode;
+                chkOption5.CheckedChanged -= RadioButton_ChangeMode;
+                chkOption6.CheckedChanged -= RadioButton_ChangeMode;
+                nudSpeed.ValueChanged -= NumericUpDown_Speed;
+                nudPotMin.ValueChanged -= NumericUpDown_SpeedMin;
+                nudPotRange.ValueChanged -= NumericUpDown_SpeedMax;
             }
             catch (Exception ex)
             {
@@ -327,12 +327,12 @@ namespace NORDABEX.Winkeyer
                try
                {
 
-                   // When ma (disable speed pot) is checked, speed reports from the hardware are
-                   // ignored. Otherwise, setting jx.Value raises ValueChanged, so
+                   // When chkUsePot (disable speed pot) is checked, speed reports from the hardware are
+                   // ignored. Otherwise, setting nudSpeed.Value raises ValueChanged, so
                    // NumericUpDown_Speed runs as well.
-                   if (ma.Checked == false)
+                   if (chkUsePot.Checked == false)
                    {
-                       jx.Value = Speed; ;
+                       nudSpeed.Value = Speed; ;
                        LogWriter.Write("Speed changed from hardware (pot) to " + Speed.ToString(), LogWriter.Level.USER_INTERFACE, false, string.Empty);
                    }
 
@@ -340,8 +340,8 @@ namespace NORDABEX.Winkeyer
                catch (Exception exp)
                {
                    LogWriter.Write(exp);
-                   // A reported speed outside jx's range throws, and the control falls back to 30.
-                   jx.Value = 30;
+                   // A reported speed outside nudSpeed's range throws, and the control falls back to 30.
+                   nudSpeed.Value = 30;
 
                }
            }));
@@ -356,28 +356,28 @@ namespace NORDABEX.Winkeyer
                     {
                         case WinKeyerHardware.WinKeyStatusEnum.IDLE:
 
-                            ez.Text = "IDLE";
+                            tsslInfo.Text = "IDLE";
                             break;
                         case WinKeyerHardware.WinKeyStatusEnum.SAVED:
 
-                            ez.Text = "SAVED";
+                            tsslInfo.Text = "SAVED";
                             break;
                         case WinKeyerHardware.WinKeyStatusEnum.SENDING:
 
-                            ez.Text = "SENDING";
+                            tsslInfo.Text = "SENDING";
                             break;
                         case WinKeyerHardware.WinKeyStatusEnum.WAITING:
 
-                            ez.Text = "WAITING";
+                            tsslInfo.Text = "WAITING";
                             break;
                         case WinKeyerHardware.WinKeyStatusEnum.ABORTED:
 
-                            ez.Text = "ABORTED";
+                            tsslInfo.Text = "ABORTED";
                             break;
                         case WinKeyerHardware.WinKeyStatusEnum.COMPLETED:
-                            // COMPLETED does not touch ez. It clears et and moves focus to ew.
-                            et.Text = string.Empty;
-                            ew.Focus();
+                            // COMPLETED does not touch tsslInfo. It clears txtSend and moves focus to btnStop.
+                            txtSend.Text = string.Empty;
+                            btnStop.Focus();
                             break;
                     }
                 }
@@ -393,24 +393,24 @@ namespace NORDABEX.Winkeyer
             {
                 // These controls are the inverse of each other: some can only be used while the
                 // device is off-line, the others only while it is running.
-                en.Enabled = !Status;
-                eo.Enabled = Status;
-                ma.Enabled = Status;
-                ji.Enabled = !Status;
-                jp.Enabled = !Status;
-                ia.Enabled = Status;
-                ju.Enabled = Status;
+                tsbConnect.Enabled = !Status;
+                tsbKeyer.Enabled = Status;
+                chkUsePot.Enabled = Status;
+                cboPort.Enabled = !Status;
+                btnRefreshPorts.Enabled = !Status;
+                btnHidden.Enabled = Status;
+                chkTune.Enabled = Status;
                 if (Status == false)
                 {
-                    ex.BackColor = Color.Red;
-                    ex.ForeColor = Color.White;
-                    ex.Text = "Off-line";
-                    ez.Text = "TUNE";
+                    tsslConnection.BackColor = Color.Red;
+                    tsslConnection.ForeColor = Color.White;
+                    tsslConnection.Text = "Off-line";
+                    tsslInfo.Text = "TUNE";
                 }
                 else
                 {
-                    ex.BackColor = Color.LightGreen;
-                    ex.ForeColor = Color.Black;
+                    tsslConnection.BackColor = Color.LightGreen;
+                    tsslConnection.ForeColor = Color.Black;
                 }
             }
             catch (Exception exp)
@@ -451,13 +451,13 @@ namespace NORDABEX.Winkeyer
                             switch (lSeverity)
                             {
                                 case MessageSeverityEnum.NOTICE:
-                                    kz.SetMessage(s, Color.Gold, Color.Black, d);
+                                    ucTimedLabelCall.SetMessage(s, Color.Gold, Color.Black, d);
                                     break;
                                 case MessageSeverityEnum.WARNING:
-                                    kz.SetMessage(s, Color.Orange, Color.Black, d);
+                                    ucTimedLabelCall.SetMessage(s, Color.Orange, Color.Black, d);
                                     break;
                                 case MessageSeverityEnum.ERROR:
-                                    kz.SetMessage(s, Color.Red, Color.White, d);
+                                    ucTimedLabelCall.SetMessage(s, Color.Red, Color.White, d);
                                     break;
                             }
                         })
@@ -489,9 +489,9 @@ namespace NORDABEX.Winkeyer
                             break;
                     }
 
-                    // kt shows the transmit frequency from the VFO list whatever the emission type
+                    // ucFrequency shows the transmit frequency from the VFO list whatever the emission type
                     // is, because the cases above do nothing.
-                    kt.Value = Status.VfoList.GetTxFreq();
+                    ucFrequency.Value = Status.VfoList.GetTxFreq();
                 }));
             }
             catch (Exception ex)
@@ -501,19 +501,19 @@ namespace NORDABEX.Winkeyer
         }
         private void ContestMode_Toggle(object sender, EventArgs e)
         {
-            applyContestMode(!ProgramStorage.ContestMode);
+            SetContestMode(!ProgramStorage.ContestMode);
         }
         private void OnSettingsChanged(object sender, EventArgs e)
         {
-            Invoke(new EventHandler(settingsChanged));
+            Invoke(new EventHandler(guiRefresh));
         }
         private void OnConfigurationLoaded(object sender, EventArgs e)
         {
-            Invoke(new EventHandler(configurationLoaded));
+            Invoke(new EventHandler(guiRefresh));
         }
         private void ComboBox_Change(object sender, EventArgs e)
         {
-            ProgramStorage.RunningConfig.WKConfiguration.ComPort = ji.Text;
+            ProgramStorage.RunningConfig.WKConfiguration.ComPort = cboPort.Text;
         }
         private void RadioButton_ChangeMode(object sender, EventArgs e)
         {
@@ -530,7 +530,7 @@ namespace NORDABEX.Winkeyer
                     // Pin configuration is also resent for these three options, because setupGUI
                     // derives them from pin configuration bits 6 and 7 rather than from the mode
                     // register alone.
-                    if (ja.Checked || iw.Checked || iu.Checked)
+                    if (rbOption4.Checked || rbOption5.Checked || rbOption6.Checked)
                     {
                         WinKeyerHardware.wk_pincfg(ProgramStorage.RunningConfig.WKConfiguration.WK_PinCfg);
                     }
@@ -544,16 +544,16 @@ namespace NORDABEX.Winkeyer
             {
                 // The visibility is refreshed in finally, so the panels follow the radio buttons
                 // even when the device call fails.
-                es.Visible = (iv.Checked || it.Checked);
-                eu.Visible = (iv.Checked || it.Checked);
-                eq.Visible = (!iv.Checked && !it.Checked);
+                lblEcho.Visible = (chkOption5.Checked || chkOption6.Checked);
+                txtEcho.Visible = (chkOption5.Checked || chkOption6.Checked);
+                lblWarning.Visible = (!chkOption5.Checked && !chkOption6.Checked);
             }
         }
         private void CheckBox_Change(object sender, EventArgs e)
         {
             try
             {
-                // The senders wired to this handler are checkboxes and the id combo box, so this
+                // The senders wired to this handler are checkboxes and the cboKeyerMode combo box, so this
                 // guard does not return early for them.
                 if (sender.GetType() == typeof(RadioButton) && !((RadioButton)sender).Checked) return;
                 // The pin configuration is rebuilt from all pin controls, so any one change sends
@@ -576,7 +576,7 @@ namespace NORDABEX.Winkeyer
                 // The configuration is updated even while the device is off-line. The value is
                 // only sent to the device while it is running, and Convert.ToByte throws for
                 // values above 255, which is logged.
-                ProgramStorage.RunningConfig.WKConfiguration.WK_Farns = Convert.ToByte(il.Value);
+                ProgramStorage.RunningConfig.WKConfiguration.WK_Farns = Convert.ToByte(nudFarnsworth.Value);
                 if (ProgramStorage.WinkeyerRunning)
                 {
                     WinKeyerHardware.wk_setfarns(ProgramStorage.RunningConfig.WKConfiguration.WK_Farns);
@@ -593,7 +593,7 @@ namespace NORDABEX.Winkeyer
             {
                 // Same pattern as NumericUpDown_Farns: store the value first, then send it only
                 // while the device is running.
-                ProgramStorage.RunningConfig.WKConfiguration.WK_Weight = Convert.ToByte(jh.Value);
+                ProgramStorage.RunningConfig.WKConfiguration.WK_Weight = Convert.ToByte(nudWeight.Value);
                 if (ProgramStorage.WinkeyerRunning)
                 {
                     WinKeyerHardware.wk_weight(ProgramStorage.RunningConfig.WKConfiguration.WK_Weight);
@@ -608,7 +608,7 @@ namespace NORDABEX.Winkeyer
         {
             try
             {
-                ProgramStorage.RunningConfig.WKConfiguration.WK_SampAdj = Convert.ToByte(hu.Value);
+                ProgramStorage.RunningConfig.WKConfiguration.WK_SampAdj = Convert.ToByte(nudFirstExtension.Value);
                 if (ProgramStorage.WinkeyerRunning)
                 {
                     WinKeyerHardware.wk_sampadj(ProgramStorage.RunningConfig.WKConfiguration.WK_SampAdj);

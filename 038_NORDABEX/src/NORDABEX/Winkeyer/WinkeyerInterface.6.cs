@@ -32,79 +32,79 @@ namespace NORDABEX.Winkeyer
             // before the usual checks run, so a contest entry fails here first.
             if (ProgramStorage.ContestMode)
             {
-                if (string.IsNullOrWhiteSpace(_exchange.Text) || string.IsNullOrWhiteSpace(_contest.Sent))
+                if (string.IsNullOrWhiteSpace(txtContestExchange.Text) || string.IsNullOrWhiteSpace(ucContest.Sent))
                 {
-                    _msgs.SetMessage("", Color.Red, Color.White, 5);
-                    _exchange.Focus();
+                    ucTimedLabelCall.SetMessage("", Color.Red, Color.White, 5);
+                    txtContestExchange.Focus();
                     return;
                 }
             }
             // Checks run in a fixed order and stop at the first empty field, moving focus there so
             // only one problem is reported at a time.
-            if (string.IsNullOrWhiteSpace(_cs.Text))
+            if (string.IsNullOrWhiteSpace(txtCall.Text))
             {
-                _msgs.SetMessage("", Color.Red, Color.White, 5);
-                _cs.Focus();
+                ucTimedLabelCall.SetMessage("", Color.Red, Color.White, 5);
+                txtCall.Focus();
                 return;
             }
-            if (string.IsNullOrWhiteSpace(_rstSent.Value))
+            if (string.IsNullOrWhiteSpace(ucRstSent.Value))
             {
-                _msgs.SetMessage("", Color.Red, Color.White, 5);
-                _rstSent.Focus();
+                ucTimedLabelCall.SetMessage("", Color.Red, Color.White, 5);
+                ucRstSent.Focus();
                 return;
             }
-            if (string.IsNullOrWhiteSpace(_rstRcvd.Value))
+            if (string.IsNullOrWhiteSpace(ucRstReceived.Value))
             {
-                _msgs.SetMessage("", Color.Red, Color.White, 5);
-                _rstRcvd.Focus();
+                ucTimedLabelCall.SetMessage("", Color.Red, Color.White, 5);
+                ucRstReceived.Focus();
                 return;
             }
-            if (string.IsNullOrWhiteSpace(_band.GetValue()))
+            if (string.IsNullOrWhiteSpace(ucBand.GetValue()))
             {
-                _msgs.SetMessage("", Color.Red, Color.White, 5);
-                _band.Focus();
+                ucTimedLabelCall.SetMessage("", Color.Red, Color.White, 5);
+                ucBand.Focus();
                 return;
             }
 
             // _el is reused across contacts; NewQso is called on the existing object as well as on
             // a freshly created one.
-            if (_el == null)
+            if (_qso == null)
             {
                 qsoCreated = true;
-                _el = new QSO();
+                _qso = new QSO();
             }
-            _el.NewQso();
-            _el.Callsign = _cs.Text.Trim().ToUpper();
-            LogWriter.Write("" + _el.Callsign + "", false, string.Empty);
-            _el.Name = _na.Text.Trim();
+            _qso.NewQso();
+            _qso.Callsign = txtCall.Text.Trim().ToUpper();
+            LogWriter.Write("" + _qso.Callsign + "", false, string.Empty);
+            _qso.Name = txtName.Text.Trim();
             if (ProgramStorage.ContestMode)
             {
-                _el.ContestId = _contest.ContestId;
-                _el.STxString = _contest.Sent;
-                _el.SRxString = _exchange.Text;
+                _qso.ContestId = ucContest.ContestId;
+                _qso.STxString = ucContest.Sent;
+                _qso.SRxString = txtContestExchange.Text;
             }
             // A single UtcNow value is read so that start and end times are identical rather than
             // differing by a few ticks.
             DateTime _now = DateTime.UtcNow;
-            _el.QsoDate = _now;
-            _el.QsoEndDate = _now;
-            _el.Band = _band.GetValue();
-            _el.Mode = new Mode("");
-            _el.Freq = _freq.Value;
+            _qso.QsoDate = _now;
+            _qso.QsoEndDate = _now;
+            _qso.Band = ucBand.GetValue();
+            _qso.Mode = new Mode("");
+            _qso.Freq = ucFrequency.Value;
             // Receive frequency and receive band mirror the transmit values, so split operation is
             // not recorded from this form.
-            _el.FreqRx = _freq.Value;
-            _el.RstSent = _rstSent.Value;
-            _el.RstRcvd = _rstRcvd.Value;
-            _el.QsoCountry = _country.GetValue();
-            _el.Comment = _comment.Text.Trim();
-            _el.BandRx = _band.GetValue();
-            _el.ContactReferenceList = _awardsPanel.GetValue();
+            _qso.FreqRx = ucFrequency.Value;
+            _qso.RstSent = ucRstSent.Value;
+            _qso.RstRcvd = ucRstReceived.Value;
+            _qso.QsoCountry = ucCountry.GetValue();
+            _qso.Comment = cboComment.Text.Trim();
+            _qso.BandRx = ucBand.GetValue();
+            _qso.ContactReferenceList = ucReferences.GetValue();
             // The grid square is copied only when the control reports it valid; otherwise whatever
             // NewQso left in Gridsquare stays.
-            if (_gs.Valid)
+            if (ucGridSquare.Valid)
             {
-                _el.Gridsquare = _gs.Text;
+                _qso.Gridsquare = ucGridSquare.Text;
             }
         }
 
@@ -119,78 +119,78 @@ namespace NORDABEX.Winkeyer
         /// </summary>
         private async Task CallsignEntered(string callsign, string reference)
         {
-            if (this._el.Callsign.Trim().ToUpper() != _cs.Text.Trim().ToUpper())
+            if (this._qso.Callsign.Trim().ToUpper() != txtCall.Text.Trim().ToUpper())
             {
                 return;
             }
-            if (this._el.HasErrors)
+            if (this._qso.HasErrors)
             {
                 return;
             }
 
             // Indicators are cleared before new notices are added, so notices from a previous
             // station do not linger.
-            ResetIndicators(false);
-            WorkedBeforeEnum _wb = WorkedBeforeManagement.FindWorkedBefore(callsign, _band.GetValue(), new Mode(""), EmissionTypeEnum.ALL);
+            ClearLabels();
+            WorkedBeforeEnum _wb = WorkedBeforeManagement.FindWorkedBefore(callsign, ucBand.GetValue(), new Mode(""), EmissionTypeEnum.ALL);
             // Any other worked-before result adds no message.
             switch (_wb)
             {
                 case WorkedBeforeEnum.NEW_SLOT:
-                    AddMessage("", Color.Green, Color.White, reference);
+                    AddLabel("", Color.Green, Color.White, reference);
                     break;
                 case WorkedBeforeEnum.NEW_BAND:
-                    AddMessage("", Color.Green, Color.White, reference);
+                    AddLabel("", Color.Green, Color.White, reference);
                     break;
                 case WorkedBeforeEnum.NEW_MODE:
-                    AddMessage("", Color.Green, Color.White, reference);
+                    AddLabel("", Color.Green, Color.White, reference);
                     break;
                 case WorkedBeforeEnum.NEW_COUNTRY:
-                    AddMessage("", Color.Green, Color.White, reference);
+                    AddLabel("", Color.Green, Color.White, reference);
                     break;
             }
 
-            if (this._el.InformationRetrieved)
+            if (this._qso.InformationRetrieved)
             {
-                _na.Text = _el.Name.Trim();
-                _gs.SetValue(this._el.Gridsquare);
+                txtName.Text = _qso.Name.Trim();
+                ucGridSquare.SetValue(this._qso.Gridsquare);
             }
 
-            if (_el.QsoCountry != null)
+            if (_qso.QsoCountry != null)
             {
-                _dx.SetValue(_el.QsoCountry.Dxcc);
-                Country _ct = this._country.GetValue();
+                ucDxccStatistic.SetValue(_qso.QsoCountry.Dxcc);
+                Country _ct = this.ucCountry.GetValue();
                 // The country control is updated only when DXCC, ITU or CQ zone differ, avoiding a
                 // needless reset of a selection that already matches.
-                if (_el.QsoCountry.Dxcc != _ct.Dxcc || _el.QsoCountry.ItuZone != _ct.ItuZone || _el.QsoCountry.CqZone != _ct.CqZone)
+                if (_qso.QsoCountry.Dxcc != _ct.Dxcc || _qso.QsoCountry.ItuZone != _ct.ItuZone || _qso.QsoCountry.CqZone != _ct.CqZone)
                 {
-                    this._country.SetValue(_el.QsoCountry);
+                    this.ucCountry.SetValue(_qso.QsoCountry);
                 }
-                await _awardsPanel.RefreshAwardList(_el.Dxcc, EmissionTypeEnum.CW, _band.GetValue(), null, true);
+                await ucReferences.RefreshAwardList(_qso.Dxcc, EmissionTypeEnum.CW, ucBand.GetValue(), null, true);
             }
-            if (_el.Lotw) { AddMessage("LOTW", Color.Gold, Color.Black, string.Empty); }
-            if (_el.Eqsl) { AddMessage("EQSL", Color.Gold, Color.Black, string.Empty); }
-            if (_el.PaperQsl) { AddMessage("PAPER QSL", Color.Gold, Color.Black, string.Empty); }
-            if (_el.Direct) { AddMessage("DIRECT", Color.Gold, Color.Black, string.Empty); }
+            if (_qso.Lotw) { AddLabel("LOTW", Color.Gold, Color.Black, string.Empty); }
+            if (_qso.Eqsl) { AddLabel("EQSL", Color.Gold, Color.Black, string.Empty); }
+            if (_qso.PaperQsl) { AddLabel("PAPER QSL", Color.Gold, Color.Black, string.Empty); }
+            if (_qso.Direct) { AddLabel("DIRECT", Color.Gold, Color.Black, string.Empty); }
             // The four known tag keys attach the callsign to the message; any other key adds its
             // value with an empty reference.
-            foreach (var _tg in _el.QsoTag)
+            foreach (var _tg in _qso.QsoTag)
             {
                 switch (_tg.Key)
                 {
                     case "NAME":
-                        AddMessage(_tg.Value, Color.Teal, Color.White, callsign);
+                        AddLabel(_tg.Value, Color.Teal, Color.White, callsign);
                         break;
                     case "NOTE":
-                        AddMessage(_tg.Value, Color.Teal, Color.White, callsign);
+                        AddLabel(_tg.Value, Color.Teal, Color.White, callsign);
                         break;
                     case "OPER":
-                        AddMessage(_tg.Value, Color.Teal, Color.White, callsign);
+                        AddLabel(_tg.Value, Color.Teal, Color.White, callsign);
                         break;
                     case "MEMBER":
-                        AddMessage(_tg.Value, Color.Teal, Color.White, callsign);
+                        AddLabel(_tg.Value, Color.Teal, Color.White, callsign);
                         break;
                     default:
-                        AddMessage(_tg.Value, Color.Teal, Color.White, string.Empty);
+                        AddLabel(_tg.Value, Color.Teal, Color.White, string.Empty);
                         break;
                 }
             }
@@ -201,7 +201,7 @@ namespace NORDABEX.Winkeyer
                 ChatUser _cu = ProgramStorage.TheChatUsers.FindCallsign(callsign);
                 if (_cu != null)
                 {
-                    AddMessage("CHATTING CONTACT", Color.Turquoise, Color.Black, _cu.Callsign);
+                    AddLabel("CHATTING CONTACT", Color.Turquoise, Color.Black, _cu.Callsign);
                 }
             }
         }
@@ -224,7 +224,7 @@ namespace NORDABEX.Winkeyer
 
         private Task<VoacapParameters> CalculateVoacap(Country country)
         {
-            return VoacapManagement.CalculateVoacapAsync(country.GridSquare, ProgramStorage.RunningConfig.TxPower, 0);
+            return VoacapManagement.CalculateVoacapAsync(country.GridSquare, ProgramStorage.RunningConfig.TxPower, DateTime.UtcNow);
         }
     }
 }

@@ -38,34 +38,34 @@ namespace NORDABEX.Winkeyer
                 // Layout is suspended while the CAT and rotator hosts are inserted. The matching
                 // ResumeLayout is in the Load handler's finally block, so layout stays suspended
                 // until Load runs.
-                toolStripMain.SuspendLayout();
+                toolStrip.SuspendLayout();
 
                 // The CAT control goes to index 0 and the rotator to index 1, so both sit ahead of
                 // the designer-placed toolstrip items in this fixed order.
-                this.toolStripMain.Items.Insert(0, lToolStripControlHostCAT);
-                this.toolStripMain.Items.Insert(1, lToolStripControHost);
+                this.toolStrip.Items.Insert(0, lToolStripControlHostCAT);
+                this.toolStrip.Items.Insert(1, lToolStripControHost);
 
                 // These handlers subscribe to static events, which hold a reference to this form.
                 // The same set is removed in FormClosing when the keyer is not running.
-                ProgramStorage.QuickMessageEvent += new ProgramStorage.RaiseQuickMessageHandler(this.ProgramStorage_QuickMessageEvent);
+                ProgramStorage.QuickMessageEvent += new ProgramStorage.RaiseQuickMessageHandler(this.PublishStatus);
                 ProgramStorage.ClusterItemSelectedEvent += new ProgramStorage.ClusterItemSelectedHandler(this.ProgramStorage_ClusterItemSelectedEvent);
-                ProgramStorage.ContestConfigChangedEvent += new ProgramStorage.ContestConfigChangedHandler(this.ProgramStorage_ContestConfigChangedEvent);
-                CatManagementHub.CatInformationUpdatedEvent += new CatManagementHub.CATInformationUpdatedHandler(this.CatManagementHub_CatInformationUpdatedEvent);
+                ProgramStorage.ContestConfigChangedEvent += new ProgramStorage.ContestConfigChangedHandler(this.SetContestControlsVisible);
+                CatManagementHub.CatInformationUpdatedEvent += new CatManagementHub.CATInformationUpdatedHandler(this.OnTx);
                 ProgramStorage.ClusterConnectionStatusEvent += new ProgramStorage.ClusterConnectionStatusHandler(this.ProgramStorage_ClusterConnectionStatusEvent);
-                WinKeyerHardware.ConnectionStatusEvent += new WinKeyerHardware.ConnectionStatusHandler(this.ProgramStorage_WinKeyerConnectionStatusEvent);
+                WinKeyerHardware.ConnectionStatusEvent += new WinKeyerHardware.ConnectionStatusHandler(this.serverEnable);
 
-                cbKeyboardTerminal.SelectedItemEvent += new Controls.UCAdvancedListbox.SelectedItemHandler(this.CbKeyboardTerminal_CbSelectedItemEvent);
+                ucLog.SelectedItemEvent += new Controls.UCAdvancedListbox.SelectedItemHandler(this.CbKeyboardTerminal_CbSelectedItemEvent);
 
-                DxccCallsign.DelayedTextChangedEvent += new Controls.UCTextDelayed.DelayedTextChangedHandler(this.UCTextWithComboAndImage_DelayedTextChangedEvent);
-                UCFrequencyWithUpDown.FrequencyChangedEvent += new Controls.UCFrequency.FrequencyChangedHandler(this.UCFrequencyWithUpDown_FrequencyChangedEvent);
-                UCBandCheck.OutOfBandEvent += new Controls.UCBand.OutOfBandHandler(this.UCBandCheck1_OutOfBandEvent);
+                txtCall.DelayedTextChangedEvent += new Controls.UCTextDelayed.DelayedTextChangedHandler(this.LookupCallsign);
+                ucFrequency.FrequencyChangedEvent += new Controls.UCFrequency.FrequencyChangedHandler(this.UCFrequencyWithUpDown_FrequencyChangedEvent);
+                ucBand.OutOfBandEvent += new Controls.UCBand.OutOfBandHandler(this.UCBandCheck1_OutOfBandEvent);
 
-                ucLabelMyCallsign.LabelClickedEvent += new Controls.UCLabelContainer.LabelClickedHandler(this.UCLabelMyCallsign_LabelClickedEvent);
+                ucLabelContainer.LabelClickedEvent += new Controls.UCLabelContainer.LabelClickedHandler(this.RemoveLabel);
 
-                UCGridSquareLocator.GridChangedEvent += new Controls.UCGridSquare.GridChangedHandler(this.UCGridSquareLocator_GridChangedEvent);
-                UCGridSquareLocator.GridClearedEvent += new Controls.UCGridSquare.GridClearedHandler(this.UCGridSquareLocator_GridClearedEvent);
+                ucGridSquare.GridChangedEvent += new Controls.UCGridSquare.GridChangedHandler(this.DrawGridSquare);
+                ucGridSquare.GridClearedEvent += new Controls.UCGridSquare.GridClearedHandler(this.DrawCountry);
 
-                UCCountryPrefix.CountryValueChangedEvent += new Controls.UCCountry.CountryValueChangedHandler(this.UCCountryPrefix_VaildCountryChangedEvent);
+                ucCountry.CountryValueChangedEvent += new Controls.UCCountry.CountryValueChangedHandler(this.UCCountryPrefix_VaildCountryChangedEvent);
 
                 ucBeamDistance.BeamDistanceChangedEvent += new UCBeamDistance.BeamDistanceChangedHandler(this.UcBeamDistance_BeamDistanceChangedEvent);
 
@@ -81,7 +81,7 @@ namespace NORDABEX.Winkeyer
         {
             try
             {
-                StoreFormData();
+                collectSettings();
 
                 // While the keyer is running, closing only hides the window and cancels the close,
                 // so the form and its event subscriptions outlive the user's close request. Form
@@ -98,25 +98,25 @@ namespace NORDABEX.Winkeyer
                     // re-subscribing. Each removal here has to match an addition in the
                     // constructor, or the static ProgramStorage, CatManagementHub and
                     // WinKeyerHardware events keep this form alive after it closes.
-                    ProgramStorage.QuickMessageEvent -= new ProgramStorage.RaiseQuickMessageHandler(this.ProgramStorage_QuickMessageEvent);
+                    ProgramStorage.QuickMessageEvent -= new ProgramStorage.RaiseQuickMessageHandler(this.PublishStatus);
                     ProgramStorage.ClusterItemSelectedEvent -= new ProgramStorage.ClusterItemSelectedHandler(this.ProgramStorage_ClusterItemSelectedEvent);
-                    ProgramStorage.ContestConfigChangedEvent -= new ProgramStorage.ContestConfigChangedHandler(this.ProgramStorage_ContestConfigChangedEvent);
+                    ProgramStorage.ContestConfigChangedEvent -= new ProgramStorage.ContestConfigChangedHandler(this.SetContestControlsVisible);
                     ProgramStorage.ClusterConnectionStatusEvent -= new ProgramStorage.ClusterConnectionStatusHandler(this.ProgramStorage_ClusterConnectionStatusEvent);
-                    CatManagementHub.CatInformationUpdatedEvent -= new CatManagementHub.CATInformationUpdatedHandler(this.CatManagementHub_CatInformationUpdatedEvent);
-                    WinKeyerHardware.ConnectionStatusEvent -= new WinKeyerHardware.ConnectionStatusHandler(this.ProgramStorage_WinKeyerConnectionStatusEvent);
+                    CatManagementHub.CatInformationUpdatedEvent -= new CatManagementHub.CATInformationUpdatedHandler(this.OnTx);
+                    WinKeyerHardware.ConnectionStatusEvent -= new WinKeyerHardware.ConnectionStatusHandler(this.serverEnable);
 
-                    cbKeyboardTerminal.SelectedItemEvent -= new Controls.UCAdvancedListbox.SelectedItemHandler(this.CbKeyboardTerminal_CbSelectedItemEvent);
+                    ucLog.SelectedItemEvent -= new Controls.UCAdvancedListbox.SelectedItemHandler(this.CbKeyboardTerminal_CbSelectedItemEvent);
 
-                    DxccCallsign.DelayedTextChangedEvent -= new Controls.UCTextDelayed.DelayedTextChangedHandler(this.UCTextWithComboAndImage_DelayedTextChangedEvent);
-                    UCFrequencyWithUpDown.FrequencyChangedEvent -= new Controls.UCFrequency.FrequencyChangedHandler(this.UCFrequencyWithUpDown_FrequencyChangedEvent);
-                    UCBandCheck.OutOfBandEvent -= new Controls.UCBand.OutOfBandHandler(this.UCBandCheck1_OutOfBandEvent);
+                    txtCall.DelayedTextChangedEvent -= new Controls.UCTextDelayed.DelayedTextChangedHandler(this.LookupCallsign);
+                    ucFrequency.FrequencyChangedEvent -= new Controls.UCFrequency.FrequencyChangedHandler(this.UCFrequencyWithUpDown_FrequencyChangedEvent);
+                    ucBand.OutOfBandEvent -= new Controls.UCBand.OutOfBandHandler(this.UCBandCheck1_OutOfBandEvent);
 
-                    ucLabelMyCallsign.LabelClickedEvent -= new Controls.UCLabelContainer.LabelClickedHandler(this.UCLabelMyCallsign_LabelClickedEvent);
+                    ucLabelContainer.LabelClickedEvent -= new Controls.UCLabelContainer.LabelClickedHandler(this.RemoveLabel);
 
-                    UCGridSquareLocator.GridChangedEvent -= new Controls.UCGridSquare.GridChangedHandler(this.UCGridSquareLocator_GridChangedEvent);
-                    UCGridSquareLocator.GridClearedEvent -= new Controls.UCGridSquare.GridClearedHandler(this.UCGridSquareLocator_GridClearedEvent);
+                    ucGridSquare.GridChangedEvent -= new Controls.UCGridSquare.GridChangedHandler(this.DrawGridSquare);
+                    ucGridSquare.GridClearedEvent -= new Controls.UCGridSquare.GridClearedHandler(this.DrawCountry);
 
-                    UCCountryPrefix.CountryValueChangedEvent -= new Controls.UCCountry.CountryValueChangedHandler(this.UCCountryPrefix_VaildCountryChangedEvent);
+                    ucCountry.CountryValueChangedEvent -= new Controls.UCCountry.CountryValueChangedHandler(this.UCCountryPrefix_VaildCountryChangedEvent);
 
                     ucBeamDistance.BeamDistanceChangedEvent -= new UCBeamDistance.BeamDistanceChangedHandler(this.UcBeamDistance_BeamDistanceChangedEvent);
 
@@ -143,7 +143,7 @@ namespace NORDABEX.Winkeyer
                     // until the control is updated.
                     Invoke(new EventHandler(delegate
                     {
-                        ucStatus.ClusterStatus = status;
+                        tsslSpacer.Text = status.ToString();
                     }));
                 }
                 catch (Exception ex)
@@ -163,41 +163,41 @@ namespace NORDABEX.Winkeyer
                 // Tick handlers are attached on Load rather than in the constructor. The form is
                 // hidden instead of closed while the keyer runs, so a second Load on the same
                 // instance would attach a second handler.
-                _tBlink.Tick += new EventHandler(_tBlink_Tick);
+                _tBlink.Tick += new EventHandler(EchoTimer_Tick);
 
                 // Key-down safety timer: 10,000 ms, started when key-down is checked. Its tick
                 // handler decides what happens after ten seconds of continuous key-down.
                 _tKeyDown.Interval = 10000;
-                _tKeyDown.Tick += new EventHandler(_tKeyDown_Tick);
+                _tKeyDown.Tick += new EventHandler(ReleaseKey);
 
-                tabOutgoingMessages.Awake(0);
+                tabMaps.Awake(0);
 
-                ucMapImageWithList.UpdateMap();
+                ucMapImage.UpdateMap();
 
                 // Port enumeration has its own try so that a failure only leaves the port list
                 // empty and the rest of Load still runs.
                 try
                 {
-                    cb_serialPort.Items.Clear();
-                    cb_serialPort.Items.AddRange(SerialPort.GetPortNames());
+                    cboPort.Items.Clear();
+                    cboPort.Items.AddRange(SerialPort.GetPortNames());
                 }
                 catch (Exception ex)
                 {
                     LogWriter.Write("Error: could not build Serial Port dropdown list.", ex);
                 }
 
-                ucReferences.LoadValues(new Mode("CW"));
-                ucReferencesHardware.LoadValues(new Mode("CW"));
+                ucRstSent.LoadValues(new Mode("CW"));
+                ucRstReceived.LoadValues(new Mode("CW"));
 
                 // Index 5 is the default PTT hardware choice, set before FillFormWithStoredData so
                 // that stored settings can override it.
-                cb_PttHardware.SelectedIndex = 5;
+                cboSidetone.SelectedIndex = 5;
 
-                uccdReferencesContest.AllowUpdate = false;
+                ucReferences.AllowUpdate = false;
 
-                FillFormWithStoredData();
+                setupGUI();
 
-                AdjustMySettings(ProgramStorage.ContestMode);
+                SetContestControlsVisible(ProgramStorage.ContestMode);
 
                 // No stored macro file selects the default macro set under the program folder.
                 // When RunningConfig is null, the condition is false and the else branch reads
@@ -229,16 +229,16 @@ namespace NORDABEX.Winkeyer
                 // program config.
                 if (ProgramStorage.CATRunning)
                 {
-                    CatManagementHub_CatInformationUpdatedEvent(ProgramStorage.ActualCatStatus);
+                    OnTx(ProgramStorage.ActualCatStatus);
                 }
                 else
                 {
-                    UCBandCheck.SetValue(ProgramStorage.ProgramConfig.LastBand);
+                    ucBand.SetValue(ProgramStorage.ProgramConfig.LastBand);
                 }
 
                 // The spot button is only shown when the cluster is already connected at load
                 // time.
-                btnSendSpot.Visible = (ProgramStorage.ClusterConnectionStatus == ConnectionStatusEnum.Connected);
+                btnInfo.Visible = (ProgramStorage.ClusterConnectionStatus == ConnectionStatusEnum.Connected);
 
             }
             catch (Exception ex)
@@ -248,7 +248,7 @@ namespace NORDABEX.Winkeyer
             finally
             {
                 // Runs even when Load fails, pairing with SuspendLayout in the constructor.
-                toolStripMain.ResumeLayout();
+                toolStrip.ResumeLayout();
             }
         }
 
@@ -271,8 +271,8 @@ namespace NORDABEX.Winkeyer
         {
             try
             {
-                cb_serialPort.Items.Clear();
-                cb_serialPort.Items.AddRange(SerialPort.GetPortNames());
+                cboPort.Items.Clear();
+                cboPort.Items.AddRange(SerialPort.GetPortNames());
             }
             catch (Exception ex)
             {
@@ -294,18 +294,18 @@ namespace NORDABEX.Winkeyer
         {
             try
             {
-                if (ucKeyboardInput.Checked)
+                if (chkAutoConnect.Checked)
                 {
                     if (!ProgramStorage.WinkeyerRunning)
                     {
-                        cbKeyboardTerminal.AddRow("Keyer not running: " + tbSendUp.Text);
+                        ucLog.AddRow("Keyer not running: " + txtSend.Text);
                     }
 
-                    tbSendUp.Text = string.Empty;
+                    txtSend.Text = string.Empty;
                 }
                 else
                 {
-                    SendStringToKeyer(tbSendUp.Text.Trim());
+                    SendStringToKeyer(txtSend.Text.Trim());
                 }
             }
             catch (Exception ex)
@@ -322,11 +322,11 @@ namespace NORDABEX.Winkeyer
         {
             try
             {
-                if (ucKeyboardInput.Checked)
+                if (chkAutoConnect.Checked)
                 {
                     if (e.KeyChar == '\r')
                     {
-                        tbSendUp.Text = string.Empty;
+                        txtSend.Text = string.Empty;
                         e.Handled = true;
                         return;
                     }
@@ -365,7 +365,7 @@ namespace NORDABEX.Winkeyer
             try
             {
                 WinKeyerHardware.wk_clearbuf();
-                tbSendUp.Text = string.Empty;
+                txtSend.Text = string.Empty;
             }
             catch (Exception ex)
             {
@@ -373,7 +373,7 @@ namespace NORDABEX.Winkeyer
             }
             finally
             {
-                btnClearSendBuffer.Focus();
+                btnStop.Focus();
             }
         }
 
@@ -400,79 +400,79 @@ namespace NORDABEX.Winkeyer
                 switch (lKeyPressed)
                 {
                     case Keys.PageUp:
-                        if (ucKeyerSpeed.Value < ucKeyerSpeed.Maximum)
+                        if (nudSpeed.Value < nudSpeed.Maximum)
                         {
-                            ucKeyerSpeed.Value += 1;
+                            nudSpeed.Value += 1;
                         }
                         break;
 
                     case Keys.PageDown:
-                        if (ucKeyerSpeed.Value > ucKeyerSpeed.Minimum)
+                        if (nudSpeed.Value > nudSpeed.Minimum)
                         {
-                            ucKeyerSpeed.Value -= 1;
+                            nudSpeed.Value -= 1;
                         }
                         break;
 
-                    // The function keys map in reverse to the macro boxes: F1 takes FunctionKey12
-                    // and F10 takes FunctionKey3. F11 sends the CQ macro and F12 the callsign
+                    // The function keys map to the memory boxes: F1 takes txtMemory1
+                    // and F10 takes txtMemory10. F11 sends the CQ macro and F12 the callsign
                     // macro. SuppressKeyPress keeps the key out of the text box.
                     case Keys.F1:           // F1
-                        SendStringToKeyer(btnSendFunctionKey12.Text);
+                        SendStringToKeyer(txtMemory1.Text);
                         e.SuppressKeyPress = true;
                         break;
 
                     case Keys.F2:           // F2
-                        SendStringToKeyer(btnSendFunctionKey11.Text);
+                        SendStringToKeyer(txtMemory2.Text);
                         e.SuppressKeyPress = true;
                         break;
 
                     case Keys.F3:           // F3
-                        SendStringToKeyer(btnSendFunctionKey10.Text);
+                        SendStringToKeyer(txtMemory3.Text);
                         e.SuppressKeyPress = true;
                         break;
 
                     case Keys.F4:           // F4
-                        SendStringToKeyer(btnSendFunctionKey9.Text);
+                        SendStringToKeyer(txtMemory4.Text);
                         e.SuppressKeyPress = true;
                         break;
 
                     case Keys.F5:           // F5
-                        SendStringToKeyer(btnSendFunctionKey8.Text);
+                        SendStringToKeyer(txtMemory5.Text);
                         e.SuppressKeyPress = true;
                         break;
 
                     case Keys.F6:           // F6
-                        SendStringToKeyer(btnSendFunctionKey7.Text);
+                        SendStringToKeyer(txtMemory6.Text);
                         e.SuppressKeyPress = true;
                         break;
 
                     case Keys.F7:           // F7
-                        SendStringToKeyer(btnSendFunctionKey6.Text);
+                        SendStringToKeyer(txtMemory7.Text);
                         e.SuppressKeyPress = true;
                         break;
 
                     case Keys.F8:           // F8
-                        SendStringToKeyer(btnSendFunctionKey5.Text);
+                        SendStringToKeyer(txtMemory8.Text);
                         e.SuppressKeyPress = true;
                         break;
 
                     case Keys.F9:           // F9
-                        SendStringToKeyer(btnSendFunctionKey4.Text);
+                        SendStringToKeyer(txtMemory9.Text);
                         e.SuppressKeyPress = true;
                         break;
 
                     case Keys.F10:          // F10
-                        SendStringToKeyer(btnSendFunctionKey3.Text);
+                        SendStringToKeyer(txtMemory10.Text);
                         e.SuppressKeyPress = true;
                         break;
 
                     case Keys.F11:          // F11  Send My Cq
-                        SendStringToKeyer(btnSendMyCQ.Text);
+                        SendStringToKeyer(txtMemory11.Text);
                         e.SuppressKeyPress = true;
                         break;
 
                     case Keys.F12:          // F12  Send my Callsign
-                        SendStringToKeyer(btnSendMyCallsing.Text);
+                        SendStringToKeyer(txtMemory12.Text);
                         e.SuppressKeyPress = true;
                         break;
 
@@ -481,7 +481,7 @@ namespace NORDABEX.Winkeyer
                     case Keys.D1:
                         if (e.Modifiers == Keys.Alt)
                         {
-                            tabControlInfo.SelectedIndex = 0;
+                            tabControl.SelectedIndex = 0;
                             e.SuppressKeyPress = true;
                         }
 
@@ -490,7 +490,7 @@ namespace NORDABEX.Winkeyer
                     case Keys.D2:
                         if (e.Modifiers == Keys.Alt)
                         {
-                            tabControlInfo.SelectedIndex = 1;
+                            tabControl.SelectedIndex = 1;
                             e.SuppressKeyPress = true;
                         }
 
@@ -499,7 +499,7 @@ namespace NORDABEX.Winkeyer
                     case Keys.D3:
                         if (e.Modifiers == Keys.Alt)
                         {
-                            tabControlInfo.SelectedIndex = 2;
+                            tabControl.SelectedIndex = 2;
                             e.SuppressKeyPress = true;
                         }
 
@@ -508,7 +508,7 @@ namespace NORDABEX.Winkeyer
                     case Keys.D4:
                         if (e.Modifiers == Keys.Alt)
                         {
-                            tabControlInfo.SelectedIndex = 3;
+                            tabControl.SelectedIndex = 3;
                             e.SuppressKeyPress = true;
                         }
 
@@ -517,7 +517,7 @@ namespace NORDABEX.Winkeyer
                     case Keys.D5:
                         if (e.Modifiers == Keys.Alt)
                         {
-                            tabControlInfo.SelectedIndex = 4;
+                            tabControl.SelectedIndex = 4;
                             e.SuppressKeyPress = true;
                         }
 
@@ -526,7 +526,7 @@ namespace NORDABEX.Winkeyer
                     case Keys.D6:
                         if (e.Modifiers == Keys.Alt)
                         {
-                            tabOutgoingMessages.SelectedIndex = 0;
+                            tabMaps.SelectedIndex = 0;
                             e.SuppressKeyPress = true;
                         }
 
@@ -535,7 +535,7 @@ namespace NORDABEX.Winkeyer
                     case Keys.D7:
                         if (e.Modifiers == Keys.Alt)
                         {
-                            tabOutgoingMessages.SelectedIndex = 1;
+                            tabMaps.SelectedIndex = 1;
                             e.SuppressKeyPress = true;
                         }
 
@@ -594,7 +594,7 @@ namespace NORDABEX.Winkeyer
 
         private void FocusSendText(object sender, EventArgs e)
         {
-            tbSendUp.Focus();
+            txtSend.Focus();
         }
 
         /// <summary>
@@ -605,9 +605,9 @@ namespace NORDABEX.Winkeyer
         {
             try
             {
-                WinKeyerHardware.wk_keydown(ckKeyDown.Checked);
+                WinKeyerHardware.wk_keydown(chkTune.Checked);
 
-                if (ckKeyDown.Checked)
+                if (chkTune.Checked)
                     _tKeyDown.Start();
                 else
                     _tKeyDown.Stop();
@@ -639,20 +639,20 @@ namespace NORDABEX.Winkeyer
         {
             try
             {
-                if (string.IsNullOrEmpty(DxccCallsign.Text))
+                if (string.IsNullOrEmpty(txtCall.Text))
                 {
                     UpdateSerialPortStatus(true);
 
                     return;
                 }
 
-                if (FwHam.ValidCallsign(DxccCallsign.Text))
+                if (FwHam.ValidCallsign(txtCall.Text))
                 {
-                    var lValidCountry = ProgramStorage.TheCountries.SearchCallsign(DxccCallsign.Text, false, true);
+                    var lValidCountry = ProgramStorage.TheCountries.SearchCallsign(txtCall.Text, false, true);
 
-                    if (lValidCountry.Valid && (lValidCountry.Dxcc != UCCountryPrefix.GetValue().Dxcc))
+                    if (lValidCountry.Valid && (lValidCountry.Dxcc != ucCountry.GetValue().Dxcc))
                     {
-                        UCCountryPrefix.SetValue(lValidCountry);
+                        ucCountry.SetValue(lValidCountry);
                     }
                 }
             }
@@ -666,7 +666,7 @@ namespace NORDABEX.Winkeyer
         {
             try
             {
-                DxccCallsign.Clear();
+                txtCall.Clear();
             }
             catch (Exception ex)
             {
@@ -680,7 +680,7 @@ namespace NORDABEX.Winkeyer
         /// </summary>
         private void WinkeyerInterface_VisibleChanged(object sender, EventArgs e)
         {
-            TopMost = btnAlwaysOnTop.Checked;
+            TopMost = tsbSave.Checked;
         }
 
         /// <summary>
@@ -695,10 +695,10 @@ namespace NORDABEX.Winkeyer
                 {
                     var lSpot = new ClusterItem
                     {
-                        Callsign = DxccCallsign.Text,
-                        CallsignLocator = UCGridSquareLocator.Text,
+                        Callsign = txtCall.Text,
+                        CallsignLocator = ucGridSquare.Text,
                         SpotMode = new Mode("CW"),
-                        Frequency = UCFrequencyWithUpDown.Value
+                        Frequency = ucFrequency.Value
                     };
 
                     // At most one spot form is used: the first one already open is shown, brought
@@ -742,200 +742,200 @@ namespace NORDABEX.Winkeyer
         }
 
         private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.StatusStrip statusStripMain;
-        private System.Windows.Forms.ToolStrip toolStripMain;
-        private System.Windows.Forms.ToolStripButton toolStripButton1;
-        private System.Windows.Forms.ToolStripButton toolStripButton2;
-        private System.Windows.Forms.ToolTip toolTipMain;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.TextBox tbSendUp;
-        private System.Windows.Forms.TextBox textBox1;
-        private System.Windows.Forms.Button button1;
-        private System.Windows.Forms.Button btnClearSendBuffer;
-        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
-        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel2;
-        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel3;
-        private System.Windows.Forms.ToolStripButton toolStripButton3;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
-        private System.Windows.Forms.ToolStrip toolStrip1;
-        private System.Windows.Forms.TabControl tabControlInfo;
-        private System.Windows.Forms.TabPage tabPage1;
-        private System.Windows.Forms.Button button2;
-        private System.Windows.Forms.Button button3;
-        private System.Windows.Forms.TabPage tabPage2;
-        private System.Windows.Forms.TextBox textBox2;
-        private System.Windows.Forms.TextBox btnSendMyCallsing;
-        private System.Windows.Forms.TextBox textBox3;
-        private System.Windows.Forms.TextBox btnSendMyCQ;
-        private System.Windows.Forms.TextBox textBox4;
-        private System.Windows.Forms.TextBox textBox5;
-        private System.Windows.Forms.TextBox textBox6;
-        private System.Windows.Forms.TextBox textBox7;
-        private System.Windows.Forms.TextBox textBox8;
-        private System.Windows.Forms.TextBox textBox9;
-        private System.Windows.Forms.TextBox textBox10;
-        private System.Windows.Forms.TextBox textBox11;
-        private System.Windows.Forms.TextBox textBox12;
-        private System.Windows.Forms.TextBox textBox13;
-        private System.Windows.Forms.TextBox btnSendFunctionKey3;
-        private System.Windows.Forms.TextBox btnSendFunctionKey4;
-        private System.Windows.Forms.TextBox btnSendFunctionKey5;
-        private System.Windows.Forms.TextBox btnSendFunctionKey6;
-        private System.Windows.Forms.TextBox btnSendFunctionKey7;
-        private System.Windows.Forms.TextBox btnSendFunctionKey8;
-        private System.Windows.Forms.TextBox btnSendFunctionKey9;
-        private System.Windows.Forms.TextBox btnSendFunctionKey10;
-        private System.Windows.Forms.TextBox btnSendFunctionKey11;
-        private System.Windows.Forms.TextBox btnSendFunctionKey12;
-        private System.Windows.Forms.Label label4;
-        private System.Windows.Forms.Button button4;
-        private System.Windows.Forms.Label label5;
-        private System.Windows.Forms.Label label6;
-        private System.Windows.Forms.Button button5;
-        private System.Windows.Forms.Label label7;
-        private System.Windows.Forms.Label label8;
-        private System.Windows.Forms.Label label9;
-        private System.Windows.Forms.Label label10;
-        private System.Windows.Forms.Label label11;
-        private System.Windows.Forms.Label label12;
-        private System.Windows.Forms.Label label13;
-        private System.Windows.Forms.Label label14;
-        private System.Windows.Forms.Label label15;
-        private System.Windows.Forms.Label label16;
-        private System.Windows.Forms.Label label17;
-        private System.Windows.Forms.Button button6;
-        private System.Windows.Forms.Button button7;
-        private System.Windows.Forms.Button button8;
-        private System.Windows.Forms.Button button9;
-        private System.Windows.Forms.Button button10;
-        private System.Windows.Forms.Button button11;
-        private System.Windows.Forms.Button button12;
-        private System.Windows.Forms.Button button13;
-        private System.Windows.Forms.Button button14;
-        private System.Windows.Forms.Button button15;
-        private System.Windows.Forms.Button button16;
-        private System.Windows.Forms.Button button17;
-        private System.Windows.Forms.Label label18;
-        private System.Windows.Forms.Label label19;
-        private System.Windows.Forms.Label label20;
-        private System.Windows.Forms.Label label21;
-        private System.Windows.Forms.Label label22;
-        private System.Windows.Forms.Label label23;
-        private System.Windows.Forms.Label label24;
-        private System.Windows.Forms.Label label25;
-        private System.Windows.Forms.Label label26;
-        private System.Windows.Forms.Label label27;
-        private System.Windows.Forms.TabPage tabPage3;
-        private System.Windows.Forms.Label label28;
-        private System.Windows.Forms.NumericUpDown numericUpDown1;
-        private System.Windows.Forms.ComboBox cb_PttHardware;
-        private System.Windows.Forms.Label label29;
-        private System.Windows.Forms.Label label30;
-        private System.Windows.Forms.Label label31;
-        private System.Windows.Forms.Label label32;
-        private System.Windows.Forms.Button button18;
-        private System.Windows.Forms.NumericUpDown numericUpDown2;
-        private System.Windows.Forms.Label label33;
-        private System.Windows.Forms.ComboBox comboBox1;
-        private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.CheckBox checkBox1;
-        private System.Windows.Forms.CheckBox checkBox2;
-        private System.Windows.Forms.RadioButton radioButton1;
-        private System.Windows.Forms.RadioButton radioButton2;
-        private System.Windows.Forms.Label label34;
-        private System.Windows.Forms.NumericUpDown numericUpDown3;
-        private System.Windows.Forms.Label label35;
-        private System.Windows.Forms.Label label36;
-        private System.Windows.Forms.Label label37;
-        private System.Windows.Forms.Label label38;
-        private System.Windows.Forms.GroupBox groupBox2;
-        private System.Windows.Forms.CheckBox checkBox3;
-        private System.Windows.Forms.RadioButton radioButton3;
-        private System.Windows.Forms.CheckBox checkBox4;
-        private System.Windows.Forms.RadioButton radioButton4;
-        private System.Windows.Forms.CheckBox checkBox5;
-        private System.Windows.Forms.RadioButton radioButton5;
-        private System.Windows.Forms.CheckBox checkBox6;
-        private System.Windows.Forms.RadioButton radioButton6;
-        private System.Windows.Forms.CheckBox checkBox7;
-        private System.Windows.Forms.RadioButton radioButton7;
-        private System.Windows.Forms.CheckBox checkBox8;
-        private System.Windows.Forms.RadioButton radioButton8;
-        private System.Windows.Forms.Label label39;
-        private System.Windows.Forms.Label label40;
-        private System.Windows.Forms.NumericUpDown numericUpDown4;
-        private System.Windows.Forms.ComboBox cb_serialPort;
-        private System.Windows.Forms.Label label41;
-        private System.Windows.Forms.NumericUpDown numericUpDown5;
-        private System.Windows.Forms.NumericUpDown numericUpDown6;
-        private System.Windows.Forms.Label label42;
-        private System.Windows.Forms.Label label43;
-        private System.Windows.Forms.NumericUpDown numericUpDown7;
-        private System.Windows.Forms.Button button19;
-        private System.Windows.Forms.TabPage tabPage4;
-        private System.Windows.Forms.TextBox textBox14;
-        private System.Windows.Forms.TabPage tabPage5;
-        private NORDABEX.Controls.References.UCReferences uccdReferencesContest;
-        private System.Windows.Forms.CheckBox ckKeyDown;
-        private System.Windows.Forms.NumericUpDown numericUpDown8;
-        private System.Windows.Forms.Label label44;
-        private System.Windows.Forms.NumericUpDown ucKeyerSpeed;
-        private System.Windows.Forms.Label label45;
-        private System.Windows.Forms.NumericUpDown numericUpDown9;
-        private System.Windows.Forms.CheckBox ucKeyboardInput;
-        private System.Windows.Forms.Label label46;
-        private System.Windows.Forms.ToolStripButton btnAlwaysOnTop;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
-        private System.Windows.Forms.ToolStrip toolStrip2;
-        private System.Windows.Forms.ToolStripButton toolStripButton4;
-        private System.Windows.Forms.ToolStripButton toolStripButton5;
-        private System.Windows.Forms.ToolStripButton toolStripButton6;
-        private System.Windows.Forms.ToolStripButton toolStripButton7;
-        private System.Windows.Forms.ToolStripButton toolStripButton8;
-        private System.Windows.Forms.ToolStripButton toolStripButton9;
-        private System.Windows.Forms.ToolStripButton toolStripButton10;
-        private System.Windows.Forms.ToolStripButton toolStripButton11;
-        private System.Windows.Forms.ToolStripButton toolStripButton12;
-        private System.Windows.Forms.ToolStripButton toolStripButton13;
-        private System.Windows.Forms.ToolStripButton toolStripButton14;
-        private System.Windows.Forms.ToolStripButton toolStripButton15;
-        private NORDABEX.Controls.UCAdvancedListbox cbKeyboardTerminal;
-        private System.Windows.Forms.Panel panel1;
-        private NORDABEX.Controls.UCFrequency UCFrequencyWithUpDown;
-        private NORDABEX.Controls.UCTextDelayed DxccCallsign;
+        private System.Windows.Forms.StatusStrip statusStrip;
+        private System.Windows.Forms.ToolStrip toolStrip;
+        private System.Windows.Forms.ToolStripButton tsbConnect;
+        private System.Windows.Forms.ToolStripButton tsbKeyer;
+        private System.Windows.Forms.ToolTip toolTip;
+        private System.Windows.Forms.Label lblWarning;
+        private System.Windows.Forms.Label lblSend;
+        private System.Windows.Forms.Label lblEcho;
+        private System.Windows.Forms.TextBox txtSend;
+        private System.Windows.Forms.TextBox txtEcho;
+        private System.Windows.Forms.Button btnPlay;
+        private System.Windows.Forms.Button btnStop;
+        private System.Windows.Forms.ToolStripStatusLabel tsslConnection;
+        private System.Windows.Forms.ToolStripStatusLabel tsslSpacer;
+        private System.Windows.Forms.ToolStripStatusLabel tsslInfo;
+        private System.Windows.Forms.ToolStripButton tsbAutoLog;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel;
+        private System.Windows.Forms.ToolStrip toolStripSide;
+        private System.Windows.Forms.TabControl tabControl;
+        private System.Windows.Forms.TabPage tabQso;
+        private System.Windows.Forms.Button btnClose;
+        private System.Windows.Forms.Button btnLog;
+        private System.Windows.Forms.TabPage tabMemories;
+        private System.Windows.Forms.TextBox txtCaption12;
+        private System.Windows.Forms.TextBox txtMemory12;
+        private System.Windows.Forms.TextBox txtCaption11;
+        private System.Windows.Forms.TextBox txtMemory11;
+        private System.Windows.Forms.TextBox txtCaption10;
+        private System.Windows.Forms.TextBox txtCaption9;
+        private System.Windows.Forms.TextBox txtCaption8;
+        private System.Windows.Forms.TextBox txtCaption7;
+        private System.Windows.Forms.TextBox txtCaption6;
+        private System.Windows.Forms.TextBox txtCaption5;
+        private System.Windows.Forms.TextBox txtCaption4;
+        private System.Windows.Forms.TextBox txtCaption3;
+        private System.Windows.Forms.TextBox txtCaption2;
+        private System.Windows.Forms.TextBox txtCaption1;
+        private System.Windows.Forms.TextBox txtMemory10;
+        private System.Windows.Forms.TextBox txtMemory9;
+        private System.Windows.Forms.TextBox txtMemory8;
+        private System.Windows.Forms.TextBox txtMemory7;
+        private System.Windows.Forms.TextBox txtMemory6;
+        private System.Windows.Forms.TextBox txtMemory5;
+        private System.Windows.Forms.TextBox txtMemory4;
+        private System.Windows.Forms.TextBox txtMemory3;
+        private System.Windows.Forms.TextBox txtMemory2;
+        private System.Windows.Forms.TextBox txtMemory1;
+        private System.Windows.Forms.Label lblCaption12;
+        private System.Windows.Forms.Button btnLoadMemories;
+        private System.Windows.Forms.Label lblMemory12;
+        private System.Windows.Forms.Label lblCaption11;
+        private System.Windows.Forms.Button btnSaveMemories;
+        private System.Windows.Forms.Label lblMemory11;
+        private System.Windows.Forms.Label lblCaption10;
+        private System.Windows.Forms.Label lblCaption9;
+        private System.Windows.Forms.Label lblCaption8;
+        private System.Windows.Forms.Label lblCaption7;
+        private System.Windows.Forms.Label lblCaption6;
+        private System.Windows.Forms.Label lblCaption5;
+        private System.Windows.Forms.Label lblCaption4;
+        private System.Windows.Forms.Label lblCaption3;
+        private System.Windows.Forms.Label lblCaption2;
+        private System.Windows.Forms.Label lblCaption1;
+        private System.Windows.Forms.Button btnMemory1;
+        private System.Windows.Forms.Button btnMemory2;
+        private System.Windows.Forms.Button btnMemory3;
+        private System.Windows.Forms.Button btnMemory4;
+        private System.Windows.Forms.Button btnMemory5;
+        private System.Windows.Forms.Button btnMemory6;
+        private System.Windows.Forms.Button btnMemory7;
+        private System.Windows.Forms.Button btnMemory8;
+        private System.Windows.Forms.Button btnMemory9;
+        private System.Windows.Forms.Button btnMemory10;
+        private System.Windows.Forms.Button btnMemory11;
+        private System.Windows.Forms.Button btnMemory12;
+        private System.Windows.Forms.Label lblMemory10;
+        private System.Windows.Forms.Label lblMemory9;
+        private System.Windows.Forms.Label lblMemory8;
+        private System.Windows.Forms.Label lblMemory7;
+        private System.Windows.Forms.Label lblMemory6;
+        private System.Windows.Forms.Label lblMemory5;
+        private System.Windows.Forms.Label lblMemory4;
+        private System.Windows.Forms.Label lblMemory3;
+        private System.Windows.Forms.Label lblMemory2;
+        private System.Windows.Forms.Label lblMemory1;
+        private System.Windows.Forms.TabPage tabSettings;
+        private System.Windows.Forms.Label lblFarnsworth;
+        private System.Windows.Forms.NumericUpDown nudFirstExtension;
+        private System.Windows.Forms.ComboBox cboSidetone;
+        private System.Windows.Forms.Label lblSidetone;
+        private System.Windows.Forms.Label lblKeyerMode;
+        private System.Windows.Forms.Label lblCompensationHint;
+        private System.Windows.Forms.Label lblCompensation;
+        private System.Windows.Forms.Button btnHidden;
+        private System.Windows.Forms.NumericUpDown nudCompensation;
+        private System.Windows.Forms.Label lblKeyerModeHint;
+        private System.Windows.Forms.ComboBox cboKeyerMode;
+        private System.Windows.Forms.GroupBox grpOutput;
+        private System.Windows.Forms.CheckBox chkSidetone;
+        private System.Windows.Forms.CheckBox chkPtt;
+        private System.Windows.Forms.RadioButton rbOutput2;
+        private System.Windows.Forms.RadioButton rbOutput1;
+        private System.Windows.Forms.Label lblFirstExtension;
+        private System.Windows.Forms.NumericUpDown nudFarnsworth;
+        private System.Windows.Forms.Label lblTail;
+        private System.Windows.Forms.Label lblLeadIn;
+        private System.Windows.Forms.Label lblRatio;
+        private System.Windows.Forms.Label lblWeight;
+        private System.Windows.Forms.GroupBox grpModeOptions;
+        private System.Windows.Forms.CheckBox chkOption6;
+        private System.Windows.Forms.RadioButton rbOption6;
+        private System.Windows.Forms.CheckBox chkOption5;
+        private System.Windows.Forms.RadioButton rbOption5;
+        private System.Windows.Forms.CheckBox chkOption4;
+        private System.Windows.Forms.RadioButton rbOption1;
+        private System.Windows.Forms.CheckBox chkOption3;
+        private System.Windows.Forms.RadioButton rbOption4;
+        private System.Windows.Forms.CheckBox chkOption2;
+        private System.Windows.Forms.RadioButton rbOption3;
+        private System.Windows.Forms.CheckBox chkOption1;
+        private System.Windows.Forms.RadioButton rbOption2;
+        private System.Windows.Forms.Label lblPort;
+        private System.Windows.Forms.Label lblRatioHint;
+        private System.Windows.Forms.NumericUpDown nudWeight;
+        private System.Windows.Forms.ComboBox cboPort;
+        private System.Windows.Forms.Label lblTailHint;
+        private System.Windows.Forms.NumericUpDown nudRatio;
+        private System.Windows.Forms.NumericUpDown nudLeadIn;
+        private System.Windows.Forms.Label lblWeightHint;
+        private System.Windows.Forms.Label lblLeadInHint;
+        private System.Windows.Forms.NumericUpDown nudTail;
+        private System.Windows.Forms.Button btnRefreshPorts;
+        private System.Windows.Forms.TabPage tabHelp;
+        private System.Windows.Forms.TextBox txtHelp;
+        private System.Windows.Forms.TabPage tabReferences;
+        private NORDABEX.Controls.References.UCReferences ucReferences;
+        private System.Windows.Forms.CheckBox chkTune;
+        private System.Windows.Forms.NumericUpDown nudPotMin;
+        private System.Windows.Forms.Label lblPotMin;
+        private System.Windows.Forms.NumericUpDown nudSpeed;
+        private System.Windows.Forms.Label lblSpeed;
+        private System.Windows.Forms.NumericUpDown nudPotRange;
+        private System.Windows.Forms.CheckBox chkAutoConnect;
+        private System.Windows.Forms.Label lblPotRange;
+        private System.Windows.Forms.ToolStripButton tsbSave;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutQso;
+        private System.Windows.Forms.ToolStrip toolStripMemories;
+        private System.Windows.Forms.ToolStripButton tsbMemory1;
+        private System.Windows.Forms.ToolStripButton tsbMemory2;
+        private System.Windows.Forms.ToolStripButton tsbMemory3;
+        private System.Windows.Forms.ToolStripButton tsbMemory4;
+        private System.Windows.Forms.ToolStripButton tsbMemory5;
+        private System.Windows.Forms.ToolStripButton tsbMemory6;
+        private System.Windows.Forms.ToolStripButton tsbMemory7;
+        private System.Windows.Forms.ToolStripButton tsbMemory8;
+        private System.Windows.Forms.ToolStripButton tsbMemory9;
+        private System.Windows.Forms.ToolStripButton tsbMemory10;
+        private System.Windows.Forms.ToolStripButton tsbMemory11;
+        private System.Windows.Forms.ToolStripButton tsbMemory12;
+        private NORDABEX.Controls.UCAdvancedListbox ucLog;
+        private System.Windows.Forms.Panel pnlQso;
+        private NORDABEX.Controls.UCFrequency ucFrequency;
+        private NORDABEX.Controls.UCTextDelayed txtCall;
         private NORDABEX.Controls.Statistics.UCDxccStatistic ucDxccStatistic;
-        private System.Windows.Forms.Label label47;
+        private System.Windows.Forms.Label lblFrequency;
         private NORDABEX.Controls.UCBeamDistance ucBeamDistance;
         private NORDABEX.Controls.UCCountryFlag ucCountryFlag;
-        private NORDABEX.Controls.UCTimedLabel ucTimedLabel1;
-        private System.Windows.Forms.Label label48;
+        private NORDABEX.Controls.UCTimedLabel ucTimedLabelCall;
+        private System.Windows.Forms.Label lblRstSent;
         private NORDABEX.Controls.ContestControl.UCContest ucContest;
-        private System.Windows.Forms.Label label49;
-        private System.Windows.Forms.Label label50;
-        private System.Windows.Forms.ComboBox comboBox2;
-        private NORDABEX.Controls.UCText ucText1;
-        private System.Windows.Forms.Label label51;
-        private NORDABEX.Controls.UCTimedLabel ucTimedLabel2;
-        private NORDABEX.Controls.UCLabelContainer ucLabelMyCallsign;
-        private NORDABEX.Controls.UCGridSquare UCGridSquareLocator;
-        private NORDABEX.Controls.UCLockButton ucLockButton;
-        private System.Windows.Forms.Label label52;
-        private System.Windows.Forms.PictureBox pictureBox1;
-        private System.Windows.Forms.Label label53;
-        private NORDABEX.Controls.UCText ucText2;
-        private NORDABEX.Controls.UCBand UCBandCheck;
-        private NORDABEX.Controls.UCRST ucReferences;
-        private System.Windows.Forms.Label label54;
-        private NORDABEX.Controls.UCRST ucReferencesHardware;
-        private NORDABEX.Controls.UCCountry UCCountryPrefix;
-        private NORDABEX.Controls.MapControl.UCMapImage ucMapImageWithList;
-        private System.Windows.Forms.TabControl tabOutgoingMessages;
-        private System.Windows.Forms.TabPage tabPage6;
-        private System.Windows.Forms.TabPage tabPage7;
+        private System.Windows.Forms.Label lblComment;
+        private System.Windows.Forms.Label lblWorkedBefore;
+        private System.Windows.Forms.ComboBox cboComment;
+        private NORDABEX.Controls.UCText txtContestExchange;
+        private System.Windows.Forms.Label lblCountry;
+        private NORDABEX.Controls.UCTimedLabel ucTimedLabelStatus;
+        private NORDABEX.Controls.UCLabelContainer ucLabelContainer;
+        private NORDABEX.Controls.UCGridSquare ucGridSquare;
+        private NORDABEX.Controls.UCLockButton ucLockComment;
+        private System.Windows.Forms.Label lblBand;
+        private System.Windows.Forms.PictureBox picWarning;
+        private System.Windows.Forms.Label lblGrid;
+        private NORDABEX.Controls.UCText txtName;
+        private NORDABEX.Controls.UCBand ucBand;
+        private NORDABEX.Controls.UCRST ucRstSent;
+        private System.Windows.Forms.Label lblRstReceived;
+        private NORDABEX.Controls.UCRST ucRstReceived;
+        private NORDABEX.Controls.UCCountry ucCountry;
+        private NORDABEX.Controls.MapControl.UCMapImage ucMapImage;
+        private System.Windows.Forms.TabControl tabMaps;
+        private System.Windows.Forms.TabPage tabMapImage;
+        private System.Windows.Forms.TabPage tabMap;
         private NORDABEX.Controls.MapControl.UCMapControl ucMapControl;
-        private System.Windows.Forms.Button btnSendSpot;
-        private System.Windows.Forms.CheckBox checkBox9;
+        private System.Windows.Forms.Button btnInfo;
+        private System.Windows.Forms.CheckBox chkUsePot;
     }
 }

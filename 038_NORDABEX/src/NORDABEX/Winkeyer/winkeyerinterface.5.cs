@@ -38,8 +38,8 @@ public partial class WinkeyerInterface : NORDABEXFormBase
         set
         {
             base.Site = value;
-            // Assigning the site is also passed on to g.
-            g.bq(value);
+            // Assigning the site is also passed on to DesignModeGuard.
+            DesignModeGuard.ThrowIfDesignMode(value);
         }
     }
 
@@ -47,19 +47,19 @@ public partial class WinkeyerInterface : NORDABEXFormBase
     {
         try
         {
-            ly.GridSquare = gridSquare;
+            ucMapControl.GridSquare = gridSquare;
 
             // With valid station coordinates the route starts from exact coordinates and is drawn
             // in blue; otherwise it starts from the station locator and is drawn in red.
             if (ProgramStorage.RunningConfig.StationCoordinates.Valid)
             {
-                ly.DrawGreatCircleRoute(ProgramStorage.RunningConfig.StationCoordinates, GridSquare.LocatorToLatLong(gridSquare), Color.Blue);
-                lu.DrawQSO(ProgramStorage.RunningConfig.StationCoordinates, GridSquare.LocatorToLatLong(gridSquare), displayImmediately: true);
+                ucMapControl.DrawGreatCircleRoute(ProgramStorage.RunningConfig.StationCoordinates, GridSquare.LocatorToLatLong(gridSquare), Color.Blue);
+                ucMapImage.DrawQSO(ProgramStorage.RunningConfig.StationCoordinates, GridSquare.LocatorToLatLong(gridSquare), true);
             }
             else
             {
-                ly.DrawGreatCircleRoute(ProgramStorage.RunningConfig.StationLocator, gridSquare, Color.Red);
-                lu.DrawQSO(ProgramStorage.RunningConfig.StationLocator, gridSquare, displayImmediately: true);
+                ucMapControl.DrawGreatCircleRoute(ProgramStorage.RunningConfig.StationLocator, gridSquare, Color.Red);
+                ucMapImage.DrawQSO(ProgramStorage.RunningConfig.StationLocator, gridSquare, true);
             }
         }
         catch (Exception ex)
@@ -72,16 +72,16 @@ public partial class WinkeyerInterface : NORDABEXFormBase
     {
         try
         {
-            ly.Clear();
-            lu.Clear();
+            ucMapControl.Clear();
+            ucMapImage.Clear();
 
-            if (lt.GetValue().Valid)
+            if (ucCountry.GetValue().Valid)
             {
-                Country country = lt.GetValue();
+                Country country = ucCountry.GetValue();
 
                 if (country.Valid)
                 {
-                    lu.DrawQSO(ProgramStorage.RunningConfig.StationLocator, country.GridSquare, displayImmediately: false);
+                    ucMapImage.DrawQSO(ProgramStorage.RunningConfig.StationLocator, country.GridSquare, false);
                 }
             }
         }
@@ -102,11 +102,11 @@ public partial class WinkeyerInterface : NORDABEXFormBase
             // first, because rs is passed as forceExtractDxcc below.
             Invoke(new EventHandler(state.ru));
 
-            if (ei.Valid)
+            if (_qso.Valid)
             {
                 // Contest marking and the QsoSaved callback happen only when the save reports
                 // success; when it fails, the form is left as it is.
-                if (await QsoManagement.AddQsoAsync(ei, forceExtractDxcc: state.rs, validateEntity: true, createAward: AwardSearchEnum.Get, closeWorkedBefore: false, forceCloseWorkedBefore: true))
+                if (await QsoManagement.AddQsoAsync(_qso, state.rs, true, AwardSearchEnum.Get, false, true))
                 {
                     if (ProgramStorage.ContestMode)
                     {
@@ -135,7 +135,7 @@ public partial class WinkeyerInterface : NORDABEXFormBase
             {
                 Invoke(new EventHandler(delegate
                 {
-                    li.AddLabel(text, backColor, foreColor, tag);
+                    ucLabelContainer.AddLabel(text, backColor, foreColor, tag);
                 }));
             }
             catch (Exception ex)
@@ -153,7 +153,7 @@ public partial class WinkeyerInterface : NORDABEXFormBase
             {
                 Invoke(new EventHandler(delegate
                 {
-                    li.RemoveLabel(text, tag);
+                    ucLabelContainer.RemoveLabel(text, tag);
                 }));
             }
             catch (Exception ex)
@@ -171,7 +171,7 @@ public partial class WinkeyerInterface : NORDABEXFormBase
             {
                 Invoke(new EventHandler(delegate
                 {
-                    li.Clear();
+                    ucLabelContainer.Clear();
                 }));
             }
             catch (Exception ex)
@@ -185,9 +185,9 @@ public partial class WinkeyerInterface : NORDABEXFormBase
     {
         try
         {
-            lb.Visible = visible;
-            ld.Visible = visible;
-            lf.Visible = visible;
+            ucContest.Visible = visible;
+            lblWorkedBefore.Visible = visible;
+            txtContestExchange.Visible = visible;
         }
         catch (Exception ex)
         {
@@ -216,7 +216,7 @@ public partial class WinkeyerInterface : NORDABEXFormBase
                 }
                 else
                 {
-                    kz.SetMessage(message, Color.Gold, Color.Black, 5);
+                    ucTimedLabelCall.SetMessage(message, Color.Gold, Color.Black, 5);
                     ProgramStorage.ContestMode = false;
                 }
             }
@@ -237,7 +237,7 @@ public partial class WinkeyerInterface : NORDABEXFormBase
         {
             // This runs even after an exception, so the label always matches the stored contest
             // flag rather than the requested value.
-            ld.Visible = ProgramStorage.ContestMode;
+            lblWorkedBefore.Visible = ProgramStorage.ContestMode;
         }
     }
 
@@ -247,7 +247,7 @@ public partial class WinkeyerInterface : NORDABEXFormBase
         {
             byte echo = NORDABEX.BL.Winkeyer.WinKeyerHardware.wk_getEcho();
             // Each echo is one byte and is shown as a single character of the pending line.
-            eu.Text += ((char)echo).ToString();
+            txtEcho.Text += ((char)echo).ToString();
         }
         catch (Exception ex)
         {
@@ -257,8 +257,8 @@ public partial class WinkeyerInterface : NORDABEXFormBase
         {
             // Restarting the timer on every echo makes it act as an idle timeout: the echoed line
             // is only flushed once characters stop arriving for one full interval.
-            eg.Stop();
-            eg.Start();
+            _tBlink.Stop();
+            _tBlink.Start();
         }
     }
 
@@ -266,13 +266,13 @@ public partial class WinkeyerInterface : NORDABEXFormBase
     {
         try
         {
-            ju.Checked = false;
+            chkTune.Checked = false;
         }
         catch
         {
             // If unchecking the control throws, the key is released directly on the hardware so it
             // does not stay keyed down.
-            NORDABEX.BL.Winkeyer.WinKeyerHardware.wk_keydown(setkeyDown: false);
+            NORDABEX.BL.Winkeyer.WinKeyerHardware.wk_keydown(false);
         }
     }
 
@@ -280,19 +280,19 @@ public partial class WinkeyerInterface : NORDABEXFormBase
     {
         try
         {
-            kr.AddRow(eu.Text);
-            eu.Text = string.Empty;
+            ucLog.AddRow(txtEcho.Text);
+            txtEcho.Text = string.Empty;
         }
         finally
         {
             // The timer is stopped after each flush, so an empty line is never added again until a
             // new echo restarts it.
-            eg.Stop();
+            _tBlink.Stop();
         }
     }
 
     private void QsoSaved(object sender, EventArgs e)
     {
-        ov(true);
+        ClearForm(true);
     }
 }
