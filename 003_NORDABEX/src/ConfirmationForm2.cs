@@ -140,7 +140,7 @@ public sealed partial class ConfirmationForm2 : NORDABEX.Controls.NORDABEXFormBa
                     return;
                 }
 
-            ConfirmationForm confirmations = new ConfirmationForm(ucSearchConfirmation1.GetConfirmationType());
+            NORDABEX.ConfirmationForm confirmations = new NORDABEX.ConfirmationForm(ucSearchConfirmation1.GetConfirmationType());
             confirmations.Show();
         }
         catch (Exception exc)

@@ -172,7 +172,7 @@ public sealed partial class ContactLogForm : NORDABEXFormBase
 		{
 			// Invoke moves the call onto the UI thread, because the delayed text box may raise
 			// this event from another thread.
-			base.Invoke(new EventHandler(this.OnSaveClicked));
+			base.Invoke(new EventHandler(this.OnFilterChanged));
 		}
 		catch (Exception ex)
 		{
@@ -184,7 +184,7 @@ public sealed partial class ContactLogForm : NORDABEXFormBase
 	{
 		try
 		{
-			base.Invoke(new EventHandler(this.OnSearchClicked));
+			base.Invoke(new EventHandler(this.OnFilterChanged));
 		}
 		catch (Exception ex)
 		{

@@ -13,6 +13,7 @@ using NORDABEX.Storage;
 using NORDABEX.DAL;
 using NORDABEX.Controls;
 using NORDABEX.Logger;
+using NORDABEX.BL;
 using NORDABEX.BL.DATASEARCH;
 
 public sealed partial class ContactLogForm : NORDABEXFormBase
@@ -64,7 +65,7 @@ public sealed partial class ContactLogForm : NORDABEXFormBase
                 if (cancelSource.IsCancellationRequested || Constants.ShutdownTokenSource.IsCancellationRequested) break;
 
                 progressCallback?.Invoke(++percent, -1);
-                await DataEnrichManagement.EnrichQsoDataAsync(qso, true, true, true);
+                await DataEnrichManagement.EnrichQsoDataAsync(qso, false); // the built DataEnrichManagement takes (qso, bypassContinentIntegrity, useExternal)
 
                 // Only contacts enriched without errors are marked Updated; the others keep their
                 // previous action.
@@ -124,7 +125,7 @@ public sealed partial class ContactLogForm : NORDABEXFormBase
             Cursor = Cursors.WaitCursor;
 
             // Runs the load off the UI thread so the window stays responsive.
-            await Task.Run(() => kk.Load());
+            await qsoGrid.SearchAsync();
             messageLabel.SetMessage(StringTable.ii(-1560987218), Color.Green, Color.White, 5);
         }
         catch (Exception ex)

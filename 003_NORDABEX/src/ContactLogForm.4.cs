@@ -301,7 +301,7 @@ public sealed partial class ContactLogForm : NORDABEXFormBase
     {
         try
         {
-            await ReloadAsync();
+            await qsoGrid.SearchAsync();
         }
         catch (Exception exc)
         {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using NORDABEX.BE;
 using NORDABEX.BE.Contact;
+using NORDABEX.BL;
 using NORDABEX.BL.DATASEARCH;
 using NORDABEX.Common;
 using NORDABEX.Controls;
@@ -48,7 +49,7 @@ public sealed partial class ContactLogForm : NORDABEXFormBase
 					{
 						continue;
 					}
-					await DataEnrichManagement.EnrichQsoDataAsync(qso, true, true, true);
+					await DataEnrichManagement.EnrichQsoDataAsync(qso, false); // the built DataEnrichManagement takes (qso, bypassContinentIntegrity, useExternal)
 					// Dxcc 0 is treated as "no country yet"; only those records are enriched, so a
 					// record that already has a DXCC entity is never re-looked-up here.
 					LogWriter.Write(StringTable.ii(-1561007793) + qso.Keys, LogWriter.Level.DEBUG);

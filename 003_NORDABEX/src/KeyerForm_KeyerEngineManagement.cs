@@ -186,7 +186,8 @@ public sealed partial class KeyerForm : NORDABEXFormBase
         {
             LogWriter.Write(Resources2.StartKeyerEngine,
                 LogWriter.Level.DEBUG, false, string.Empty);
-            Statuslabel.Text = KeyerManagementHub.OpenKeyer(ucWinkeyerSettings1.ComPort, ProgramStorage.RunningConfig.WKConfiguration);
+            ProgramStorage.RunningConfig.WKConfiguration.ComPort = ucWinkeyerSettings1.ComPort; // the hub takes the port inside the configuration
+            Statuslabel.Text = KeyerManagementHub.OpenKeyer(ProgramStorage.RunningConfig.WKConfiguration);
             // event handling
             KeyerManagementHub.SpeedPotUpdatedEvent += KeyerEngineSpeedPotUpdatedEvent;
             KeyerManagementHub.EchoBufferEvent += KeyerEngineSendBufferAvailableEvent;

@@ -237,23 +237,23 @@ public sealed partial class MainForm : NORDABEXFormBase
                 switch (status)
                 {
                     case ConnectionStatusEnum.Connecting:
-                        catStripBtn.BackColor = Color.Gold;
-                        catStripBtn.ForeColor = Color.Black;
+                        catButton.BackColor = Color.Gold;
+                        catButton.ForeColor = Color.Black;
                         break;
 
                     case ConnectionStatusEnum.Connected:
-                        catStripBtn.BackColor = Color.LightGreen;
-                        catStripBtn.ForeColor = Color.Black;
+                        catButton.BackColor = Color.LightGreen;
+                        catButton.ForeColor = Color.Black;
                         break;
 
                     case ConnectionStatusEnum.Error:
-                        catStripBtn.BackColor = Color.Orange;
-                        catStripBtn.ForeColor = Color.Black;
+                        catButton.BackColor = Color.Orange;
+                        catButton.ForeColor = Color.Black;
                         break;
 
                     case ConnectionStatusEnum.Disabled:
-                        catStripBtn.BackColor = SystemColors.Control;
-                        catStripBtn.ForeColor = Color.Black;
+                        catButton.BackColor = SystemColors.Control;
+                        catButton.ForeColor = Color.Black;
                         break;
                 }
             }));
@@ -367,12 +367,12 @@ public sealed partial class MainForm : NORDABEXFormBase
             // other.
             if (ProgramStorage.VersionInfo != null && ProgramStorage.VersionInfo.NewVersionAvailable)
             {
-                Invoke(new EventHandler(ProgramUpdateFoundNew));
+                Invoke(new EventHandler(AppCommands.Instance.ShowVersionMessage));
             }
 
             if (ProgramStorage.VersionInfo != null && ProgramStorage.VersionInfo.NewBetaVersionAvailable)
             {
-                Invoke(new EventHandler(ProgramUpdateFoundBeta));
+                Invoke(new EventHandler(AppCommands.Instance.ShowBetaVersionMessage));
             }
         }
         catch (System.Exception exception)

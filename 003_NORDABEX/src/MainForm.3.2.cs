@@ -3,6 +3,7 @@ using NORDABEX.BE.Stats;
 using NORDABEX.BL;
 using NORDABEX.BL.CAT;
 using NORDABEX.BL.Cluster;
+using NORDABEX.BL.AW.SpecificAwards;
 using NORDABEX.BL.ExternalSources;
 using NORDABEX.BL.INIT;
 using NORDABEX.Cluster;

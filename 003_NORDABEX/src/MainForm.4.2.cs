@@ -91,7 +91,7 @@ public sealed partial class MainForm : NORDABEX.Controls.NORDABEXFormBase
             {
                 // A transmit power of zero or less falls back to 100; the calculation uses the
                 // current UTC month.
-                await VoacapManagement.CalculateHourlyVoacapAsync(NORDABEX.Storage.ProgramStorage.RunningConfig.TxPower > 0m ? NORDABEX.Storage.ProgramStorage.RunningConfig.TxPower : 100m, DateTime.UtcNow.Month);
+                await VoacapManagement.CalculateHourlyVoacapAsync(NORDABEX.Storage.ProgramStorage.RunningConfig.TxPower > 0m ? NORDABEX.Storage.ProgramStorage.RunningConfig.TxPower : 100m, DateTime.UtcNow);
             }
         }
         catch (Exception ex)
@@ -113,14 +113,14 @@ public sealed partial class MainForm : NORDABEX.Controls.NORDABEXFormBase
             {
                 // ConfigureAwait(false) means any code after this await may run off the UI thread;
                 // both calls return right after it.
-                await VoacapControl.ShowVoacap(grid, power > 0 ? power : 100, 0, band).ConfigureAwait(continueOnCapturedContext: false);
+                await VoacapControl.ShowVoacap(grid, power > 0 ? power : 100, DateTime.UtcNow, band).ConfigureAwait(continueOnCapturedContext: false);
                 return;
             }
 
             if (country == null)
                 return;
 
-            await VoacapControl.ShowVoacap(country.GridSquare, power > 0 ? power : 100, 0, band).ConfigureAwait(continueOnCapturedContext: false);
+            await VoacapControl.ShowVoacap(country.GridSquare, power > 0 ? power : 100, DateTime.UtcNow, band).ConfigureAwait(continueOnCapturedContext: false);
         }
         catch (Exception ex)
         {

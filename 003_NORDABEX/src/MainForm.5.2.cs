@@ -234,7 +234,7 @@ public sealed partial class MainForm : NORDABEXFormBase
                         {
                             SplashScreen.UpdateStatusText(StringTable.ii(-1560985616));
                             LogWriter.Write(StringTable.ii(-1560985824), LogWriter.Level.Medium, false, string.Empty);
-                            new LOTWManagement().UploadLog(120);
+                            new LOTWManagement().UploadLog(false, 120);
                         }
 
                         // The queued send is started with Task.Run and not awaited. Shutdown goes

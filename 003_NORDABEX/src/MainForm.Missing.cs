@@ -175,4 +175,50 @@ public sealed partial class MainForm : NORDABEXFormBase
             LogWriter.Write(ex);
         }
     }
+
+    /// <summary>The "Submit Listener" menu item that MainForm.16.cs lays out (declared nowhere).</summary>
+    private ToolStripMenuItem all;
+
+    private Label backupLabel;
+
+    /// <summary>The backup-running notice that MainForm.2.3.cs shows over the window (declared nowhere).</summary>
+    private Label bakProgressLabel
+    {
+        get
+        {
+            if (backupLabel == null)
+            {
+                backupLabel = new Label { AutoSize = true, Visible = false, BackColor = Color.Gold, Text = "Backup", Location = new Point(4, 4) };
+                Controls.Add(backupLabel);
+            }
+            return backupLabel;
+        }
+    }
+
+    /// <summary>Program settings changed: the tool buttons shown are worked out again.</summary>
+    private void ShowHideElements() => UpdateToolButtonVisibility(this, EventArgs.Empty);
+
+    private ZoomLevelHelper zoomHelper;
+
+    /// <summary>MainForm.3.2.cs sets the map's zoom after drawing a route (declared nowhere).</summary>
+    private ZoomLevelHelper zoomLevelHelper => zoomHelper ??= new ZoomLevelHelper(this);
+
+    /// <summary>Zooms the map so that the route just drawn, from the station to the map's grid square, fits.</summary>
+    private sealed class ZoomLevelHelper
+    {
+        private readonly MainForm owner;
+
+        public ZoomLevelHelper(MainForm owner) => this.owner = owner;
+
+        public Task SetIndex()
+        {
+            owner.InvokeOnUi((s, e) =>
+            {
+                double km = Math.Max(1, GridSquare.Distance(ProgramStorage.RunningConfig.StationLocator, owner.MapControl.GridSquare));
+                int zoom = (int)Math.Floor(Math.Log(40000 / (2 * km), 2));
+                owner.MapControl.SetZoom(Math.Max(owner.MapControl.MinZoom, Math.Min(owner.MapControl.MaxZoom, zoom)));
+            });
+            return Task.CompletedTask;
+        }
+    }
 }

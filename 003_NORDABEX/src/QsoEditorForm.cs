@@ -364,8 +364,8 @@ public sealed class QsoEditorForm : NORDABEXFormBase
 			nameText.Text = qso.Name;
 			bandControl.SetValue(qso.Band);
 			bandRxControl.SetValue(qso.BandRx);
-			modeControl.SetValue(qso.Mode, onlyWeb: false);
-			countryControl.SetValue(qso.QsoCountry, autoselect: true);
+			modeControl.SetValue(qso.Mode);
+			countryControl.SetValue(qso.QsoCountry);
 			freqControl.Value = qso.Freq;
 			freqRxControl.Value = qso.FreqRx;
 			gridSquareControl.SetValue(qso.Gridsquare);
@@ -402,20 +402,20 @@ public sealed class QsoEditorForm : NORDABEXFormBase
 			// stored azimuth or elevation is shown as 0. For example, -1 is shown as 0.
 			antAzimuthUpDown.Value = ((qso.AntAz >= decimal.Zero) ? qso.AntAz : decimal.Zero);
 			antElevationUpDown.Value = ((qso.AntEl >= decimal.Zero) ? qso.AntEl : decimal.Zero);
-			antPathCombo.SetValue(qso.AntPath);
-			propModeCombo.SetValue(qso.PropMode);
+			antPathCombo.SetByValue(qso.AntPath);
+			propModeCombo.SetByValue(qso.PropMode);
 			satelliteCheckBox.Checked = qso.SatelliteQso;
-			satNameCombo.SetValue(qso.SatName);
-			satModeCombo.SetValue(qso.SatMode);
+			satNameCombo.SetByValue(qso.SatName);
+			satModeCombo.SetByValue(qso.SatMode);
 			antennaCombo.Text = qso.Antenna;
 			rigCombo.Text = qso.MyRig;
 			txPowerUpDown.Value = qso.TxPwr;
 			rxPowerUpDown.Value = qso.RxPwr;
-			contestCombo.SetValue(qso.ContestId);
+			contestCombo.SetByValue(qso.ContestId);
 			stxTextBox.Text = qso.STxString;
 			srxTextBox.Text = qso.SRxString;
 			stationCallsignText.Text = qso.StationCallsign;
-			stationCountryControl.SetValue(qso.StationCountry, autoselect: true);
+			stationCountryControl.SetValue(qso.StationCountry);
 			myGridSquareControl.SetValue(qso.MyGridSquare);
 			operatorText.Text = qso.Operator;
 			ownerCallsignText.Text = qso.OwnerCallsign;
@@ -469,7 +469,7 @@ public sealed class QsoEditorForm : NORDABEXFormBase
 			CollectQsoFromFields();
 			// updateDatetime is false, so saving edits in this form leaves the record's update
 			// timestamp unchanged.
-			if (await QsoManagement.UpdateQsoAsync(qso, updateDatetime: false))
+			if (await QsoManagement.UpdateQsoAsync(qso, false))
 			{
 				statusLabel.SetMessage(StringTable.ii(-1561005771), Color.Green, Color.White, 5);
 				// Clearing the change flags after a successful save stops FormClosing from asking
@@ -503,7 +503,7 @@ public sealed class QsoEditorForm : NORDABEXFormBase
 		{
 			Cursor = Cursors.WaitCursor;
 			CollectQsoFromFields();
-			if (await QsoManagement.UpdateQsoAsync(qso, updateDatetime: false))
+			if (await QsoManagement.UpdateQsoAsync(qso, false))
 			{
 				// The flags must be cleared before Close, because Close raises FormClosing, which
 				// would otherwise prompt about changes that were just saved.
@@ -579,16 +579,16 @@ public sealed class QsoEditorForm : NORDABEXFormBase
 			qso.MyReferenceList = myReferences.GetValue();
 			qso.AntAz = antAzimuthUpDown.Value;
 			qso.AntEl = antElevationUpDown.Value;
-			qso.AntPath = antPathCombo.GetValue();
-			qso.PropMode = propModeCombo.GetValue();
+			qso.AntPath = antPathCombo.GetValue()?.ToString();
+			qso.PropMode = propModeCombo.GetValue()?.ToString();
 			qso.SatelliteQso = satelliteCheckBox.Checked;
-			qso.SatName = satNameCombo.GetValue();
-			qso.SatMode = satModeCombo.GetValue();
+			qso.SatName = satNameCombo.GetValue()?.ToString();
+			qso.SatMode = satModeCombo.GetValue()?.ToString();
 			qso.Antenna = antennaCombo.Text;
 			qso.MyRig = rigCombo.Text;
 			qso.TxPwr = txPowerUpDown.Value;
 			qso.RxPwr = rxPowerUpDown.Value;
-			qso.ContestId = contestCombo.GetValue();
+			qso.ContestId = contestCombo.GetValue()?.ToString();
 			qso.STxString = stxTextBox.Text.Trim();
 			qso.SRxString = srxTextBox.Text.Trim();
 			qso.StationCallsign = stationCallsignText.Text.Trim();
@@ -689,7 +689,7 @@ public sealed class QsoEditorForm : NORDABEXFormBase
 			bandControl.Clear();
 			bandRxControl.Clear();
 			modeControl.Clear();
-			countryControl.Clear(clearCQITU: true);
+			countryControl.Clear(true);
 			freqControl.Value = decimal.Zero;
 			freqRxControl.Value = decimal.Zero;
 			gridSquareControl.Clear();
@@ -708,11 +708,11 @@ public sealed class QsoEditorForm : NORDABEXFormBase
 			addressTextBox.Text = string.Empty;
 			qslMsgTextBox.Text = string.Empty;
 			qslViaTextBox.Text = string.Empty;
-			associationsControl.Clear(clearTask: true);
+			associationsControl.Clear(true);
 			emailText.Text = string.Empty;
 			// updateAwards is false, so clearing the fields does not trigger award recalculation.
-			contactReferences.Clear(clearTask: true, updateAwards: false);
-			myReferences.Clear(clearTask: true, updateAwards: false);
+			contactReferences.Clear(true, false);
+			myReferences.Clear(true, false);
 			antAzimuthUpDown.Value = decimal.Zero;
 			antElevationUpDown.Value = decimal.Zero;
 			antPathCombo.SelectedIndex = -1;
@@ -728,7 +728,7 @@ public sealed class QsoEditorForm : NORDABEXFormBase
 			stxTextBox.Text = string.Empty;
 			srxTextBox.Text = string.Empty;
 			stationCallsignText.Text = string.Empty;
-			stationCountryControl.Clear(clearCQITU: true);
+			stationCountryControl.Clear(true);
 			myGridSquareControl.Clear();
 			operatorText.Text = string.Empty;
 			ownerCallsignText.Text = string.Empty;
@@ -739,7 +739,7 @@ public sealed class QsoEditorForm : NORDABEXFormBase
 			myCountyText.Text = string.Empty;
 			mySigText.Text = string.Empty;
 			mySigInfoText.Text = string.Empty;
-			confirmationControl.Clear(clearTask: true);
+			confirmationControl.Clear(true);
 		}
 		catch (Exception value)
 		{
@@ -761,7 +761,7 @@ public sealed class QsoEditorForm : NORDABEXFormBase
 			case ConfirmationTypeEnum.eQSL:
 			{
 				EqslManagement eqslManagement = new EqslManagement();
-				List<string> list = await eqslManagement.UploadEqslQsoAsync(qso, updateQso: false);
+				List<string> list = await eqslManagement.UploadEqslQsoAsync(qso, false);
 				// eQSL returns a list of result lines, and the upload counts as successful if any
 				// line equals the expected success string.
 				foreach (string result in list)
@@ -777,13 +777,13 @@ public sealed class QsoEditorForm : NORDABEXFormBase
 			case ConfirmationTypeEnum.HamQTH:
 			{
 				HamQTHQslManagement hamQthManagement = new HamQTHQslManagement();
-				uploaded = await hamQthManagement.UploadQsoAsync(qso, updateQso: false);
+				uploaded = await hamQthManagement.UploadQsoAsync(qso, false);
 				break;
 			}
 			case ConfirmationTypeEnum.HRDLog:
 			{
 				HRDLogManagement hrdLogManagement = new HRDLogManagement();
-				uploaded = await hrdLogManagement.UploadHrdlogQsoAsync(qso, updateQso: false);
+				uploaded = await hrdLogManagement.UploadHrdlogQsoAsync(qso, false);
 				break;
 			}
 			case ConfirmationTypeEnum.QRZ:
@@ -800,7 +800,7 @@ public sealed class QsoEditorForm : NORDABEXFormBase
 				// the LoTW entry marked sent, with today's UTC date and no time part.
 				uploaded = await Task.Run(() =>
 				{
-					bool result = new LOTWManagement().UploadLog(uploadLog, false, 0);
+					bool result = new LOTWManagement().UploadLog(uploadLog, false, false, 0);
 					if (result)
 					{
 						qso.QsoConfirmations[ConfirmationTypeEnum.LoTW, true].Sent = SentStatusEnum.Yes;
@@ -816,7 +816,7 @@ public sealed class QsoEditorForm : NORDABEXFormBase
 			}
 			// The QSO is written to the database only when the upload reported success, and the
 			// success message appears only if that write also succeeds.
-			if (uploaded && await QsoManagement.UpdateQsoAsync(qso, updateDatetime: false))
+			if (uploaded && await QsoManagement.UpdateQsoAsync(qso, false))
 			{
 				statusLabel.SetMessage(StringTable.ii(-1561005589), Color.Green, Color.White, 5);
 			}
@@ -2296,7 +2296,7 @@ public sealed class QsoEditorForm : NORDABEXFormBase
 			CollectQsoFromFields();
 			// Enrichment is forced and writes to the database itself, so a successful run is
 			// already stored without pressing Save.
-			if (await DataEnrichManagement.EnrichQsoDataAsync(qso, force: true, updateDatabase: true, addToRunningLog: true))
+			if (await DataEnrichManagement.EnrichQsoDataAsync(qso, true, true))
 			{
 				// Reload the fields from the enriched QSO so the form shows the filled-in values.
 				ShowQso();

@@ -617,7 +617,7 @@ public sealed partial class QsoEntryControl
             categoryLockButton.Visible = autoAdvanceCheckBox.Checked;
 
             nameLabel.Visible = autoAdvanceCheckBox.Checked;
-            nameLabel.Text = string.IsNullOrEmpty(contestComboBox.GetValue()) ? "Awards" : contestComboBox.GetValue();
+            nameLabel.Text = string.IsNullOrEmpty(contestComboBox.GetValue()?.ToString()) ? "Awards" : contestComboBox.GetValue()?.ToString();
 
 
             if (!autoAdvanceCheckBox.Checked)
@@ -649,7 +649,7 @@ public sealed partial class QsoEntryControl
         {
             if (autoAdvanceCheckBox.Checked)
             {
-                nameLabel.Text = string.IsNullOrEmpty(contestComboBox.GetValue()) ? "Awards" : contestComboBox.GetValue();
+                nameLabel.Text = string.IsNullOrEmpty(contestComboBox.GetValue()?.ToString()) ? "Awards" : contestComboBox.GetValue()?.ToString();
             }
         }
         catch (Exception exception)
@@ -669,7 +669,7 @@ public sealed partial class QsoEntryControl
         {
             if (startOver)
             {
-                callsignInput.SetText(string.Empty);
+                TextBoxExtensions.SetText(callsignInput, string.Empty);
                 references.Clear(true, false);
                 countryInput.Clear(true);
                 countryFlag.Clear();

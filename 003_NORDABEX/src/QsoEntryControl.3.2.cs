@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using NORDABEX.BE.AW;
 using NORDABEX.BE.Contact;
 using NORDABEX.BE.Talk;
+using NORDABEX.BL;
 using NORDABEX.BL.AW;
 using NORDABEX.BL.DATASEARCH;
 using NORDABEX.BL.WORKEDBEFORE;
@@ -77,7 +78,7 @@ public sealed partial class QsoEntryControl : NORDABEXControlBase
                     if (!ProgramStorage.RunningConfig.OverwriteGridSquare) { qso.Gridsquare = string.IsNullOrWhiteSpace(Comment) ? Owner.gridSquare.Text : Comment; }
 
                     // Get direct data
-                    await DataEnrichManagement.EnrichQsoDataAsync(qso, true, true, true);
+                    await DataEnrichManagement.EnrichQsoDataAsync(qso, false); // the built DataEnrichManagement takes (qso, bypassContinentIntegrity, useExternal)
 
                     // Cancellation is checked after each await and before each UI section, so a
                     // newer search that cancels this one stops it before it touches any more
@@ -228,7 +229,7 @@ public sealed partial class QsoEntryControl : NORDABEXControlBase
                         if (qso.QsoCountry.Dxcc != lastDxcc.Dxcc ||
                             qso.QsoCountry.ItuZone != lastDxcc.ItuZone ||
                             qso.QsoCountry.CqZone != lastDxcc.CqZone)
-                        { Owner.countryInput.SetValue(value: qso.QsoCountry, setStateLater: false); }
+                        { Owner.countryInput.SetValue(qso.QsoCountry, false); }
 
                         // Set the State if one has been stored for this qso
                         Owner.stateSelector.SetValue(qso.State, qso.Dxcc);

@@ -270,19 +270,19 @@ public sealed partial class QsoEntryControl : NORDABEXControlBase
 							// Sig and SigInfo are cut to 50 characters.
 							savedQso.Sig = FwStrings.TruncateString(owner.confirmationTextBox.Text.Trim(), 50);
 							savedQso.SigInfo = FwStrings.TruncateString(owner.stationNotesTextBox.Text.Trim(), 50);
-							savedQso.PropMode = string.IsNullOrEmpty(owner.exchangeComboBox.Text) ? string.Empty : owner.exchangeComboBox.GetValue();
+							savedQso.PropMode = string.IsNullOrEmpty(owner.exchangeComboBox.Text) ? string.Empty : owner.exchangeComboBox.GetValue()?.ToString();
 							// Satellite fields are only filled when the box is checked. Otherwise
 							// SatelliteQso keeps the default from NewQso.
 							if (owner.autoAdvanceCheckBox.Checked)
 							{
 								savedQso.SatelliteQso = true;
-								savedQso.SatMode = string.IsNullOrEmpty(owner.modeComboBox.Text) ? string.Empty : owner.modeComboBox.GetValue();
-								savedQso.SatName = string.IsNullOrEmpty(owner.contestComboBox.Text) ? string.Empty : owner.contestComboBox.GetValue();
+								savedQso.SatMode = string.IsNullOrEmpty(owner.modeComboBox.Text) ? string.Empty : owner.modeComboBox.GetValue()?.ToString();
+								savedQso.SatName = string.IsNullOrEmpty(owner.contestComboBox.Text) ? string.Empty : owner.contestComboBox.GetValue()?.ToString();
 							}
 							savedQso.QsoConfirmations = owner.confirmation.GetConfirmations();
 							savedQso.AntAz = owner.txPowerInput.Value;
 							savedQso.AntEl = owner.powerInput.Value;
-							savedQso.AntPath = string.IsNullOrEmpty(owner.bandComboBox.Text) ? string.Empty : owner.bandComboBox.GetValue();
+							savedQso.AntPath = string.IsNullOrEmpty(owner.bandComboBox.Text) ? string.Empty : owner.bandComboBox.GetValue()?.ToString();
 							savedQso.TxPwr = owner.stationSelection.TXPower;
 							savedQso.RxPwr = owner.serialNumberInput.Value;
 							savedQso.ContactReferenceList = owner.references.GetValue();

@@ -117,6 +117,25 @@ public sealed partial class QsoEntryControl : NORDABEXControlBase
     }
 
     /// <summary>
+    /// The band changed: the callsign is looked up again, so its worked-before and statistics
+    /// labels follow the new band.
+    /// </summary>
+    private void ProcessCallsignAsync(string band) => ProcessInputAsync(callsignInput.Text);
+
+    /// <summary>
+    /// A status label was clicked: its key is the callsign it was written for, which goes back to
+    /// the callsign box (and is looked up) when another call is there now.
+    /// </summary>
+    private void ProcessSpotTextAsync(string text, string callsign)
+    {
+        if (!string.Equals(callsignInput.Text.Trim(), callsign.Trim(), StringComparison.OrdinalIgnoreCase))
+            callsignInput.Text = callsign.Trim().ToUpper();
+    }
+
+    /// <summary>The QSO date changed: the lookup runs again for the new date.</summary>
+    private void UpdateTimeAsync(DateTime date) => ProcessInputAsync(callsignInput.Text);
+
+    /// <summary>
     /// The callsign box's delayed text change: looks the typed callsign up as ApplyQsoTagsAsync
     /// does for a chosen contact, cancelling the lookup still running for the previous text.
     /// </summary>
@@ -237,3 +256,10 @@ public sealed partial class QsoEntryControl : NORDABEXControlBase
         private TaskAwaiter awaiter;
     }
 }
+
+/// <summary>Fills the grid-square box from a contact (QsoEntryControl.3.2.cs hands it to the box's UI thread).</summary>
+internal static class QsoGridSquareExtensions
+{
+    internal static void LoadInformationForGridSquare(this QSO qso, UCGridSquare grid) => grid.SetValue(qso.Gridsquare);
+}
+

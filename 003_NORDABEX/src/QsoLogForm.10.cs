@@ -54,7 +54,7 @@ public sealed partial class QsoLogForm : NORDABEXFormBase
     private Label suffixLabel;
     private Button clearCallsignButton;
     private CheckBox confirmedCheck;
-    private CheckBox otherCheck;
+    private CheckBox onlineQslCheck;
     private CheckBox eqslCheck;
     private CheckBox qslCheck;
     private CheckBox paperQslCheck;
@@ -71,7 +71,7 @@ public sealed partial class QsoLogForm : NORDABEXFormBase
     private ToolStripButton printButton;
     private TableLayoutPanel bottomLayout;
     private UCAdvancedListbox logListBox;
-    private TabPage spareTab;
+    private TabPage callsignTab;
     private TabPage bandTab;
     private TableLayoutPanel bandLayout;
     private Label dxccLabel;
@@ -111,10 +111,10 @@ public sealed partial class QsoLogForm : NORDABEXFormBase
     private NumericUpDown presetOffsetSpinner;
     private Button presetSaveButton;
     private Button presetDeleteButton;
-    private Label presetInfoLabel;
+    private Label presetComboLabel;
     private Label presetNoteLabel;
     private Label presetExtraLabel;
-    private Label presetHintLabel;
+    private Label presetWarningLabel;
     private UCHint presetHint;
     private Button exitButton;
     private Button helpButton;
@@ -164,7 +164,7 @@ public sealed partial class QsoLogForm : NORDABEXFormBase
     /// </summary>
     private async void SearchAsync(object sender, EventArgs e)
     {
-        await LoadStationDataAsync();
+        await RefreshAsync();
     }
 
     private void RefreshBandResults(object sender, EventArgs e)

@@ -96,7 +96,7 @@ public sealed partial class QsoLogForm : NORDABEXFormBase
                         // from date to new date and time 
                         var newDate = qso.QsoDate.AddDays((double)presetOffsetSpinner.Value).AddMonths((int)presetYearSpinner.Value)
                             .AddYears((int)presetLimitSpinner.Value).AddHours((int)presetDaySpinner.Value).AddMinutes((int)presetHourSpinner.Value)
-                            .AddSeconds((double)NudS.Value);
+                            .AddSeconds((double)presetMinuteSpinner.Value);
                         presetListBox.AddRow(
                             qso.Keys + ResourceStrings.GetWord(1581513846) + qso.QsoDate +
                             ResourceStrings.GetWord(1581502329) +
@@ -109,7 +109,7 @@ public sealed partial class QsoLogForm : NORDABEXFormBase
                         DateTime newDate = qso.QsoEndDate.Value.AddDays((double)presetOffsetSpinner.Value)
                             .AddMonths((int)presetYearSpinner.Value)
                             .AddYears((int)presetLimitSpinner.Value).AddHours((int)presetDaySpinner.Value).AddMinutes((int)presetHourSpinner.Value)
-                            .AddSeconds((double)NudS.Value);
+                            .AddSeconds((double)presetMinuteSpinner.Value);
                         presetListBox.AddRow(
                             qso.Keys + ResourceStrings.GetWord(1581513748) + qso.QsoEndDate.Value +
                             ResourceStrings.GetWord(1581502329) +
@@ -228,7 +228,7 @@ public sealed partial class QsoLogForm : NORDABEXFormBase
 
             // All five boxes must be ticked as confirmation before a query can run.
             if (!paperQslCheck.Checked || !qslCheck.Checked || !eqslCheck.Checked ||
-                !CbSelectComment.Checked || !confirmedCheck.Checked)
+                !onlineQslCheck.Checked || !confirmedCheck.Checked)
             {
                 headerClock.SetMessage(ResourceStrings.GetWord(1581514089), Color.Orange, Color.Black);
                 return;
@@ -301,7 +301,7 @@ public sealed partial class QsoLogForm : NORDABEXFormBase
         try
         {
             // For an unknown field, returning here leaves the current editors as they were.
-            if (string.IsNullOrEmpty(fieldCombo.Text) || !_editType.TryGetValue(fieldCombo.Text, out var fieldType)) return;
+            if (string.IsNullOrEmpty(fieldCombo.Text) || !fieldTypes.TryGetValue(fieldCombo.Text, out var fieldType)) return;
 
             // Hides every editor first so that only the one matching the type shows. A type not
             // handled below leaves all of them hidden. The date-range box is not reset here, so
@@ -347,7 +347,7 @@ public sealed partial class QsoLogForm : NORDABEXFormBase
                     break;
                 case FieldTypeEnum.Frequency:
                     countryFilter.Visible = true;
-                    countryFilter.Clear();
+                    countryFilter.Clear(false);
                     useDateRangeCheck.Visible = false;
                     break;
                 case FieldTypeEnum.UploadType:

@@ -218,13 +218,13 @@ public sealed partial class QsoLogForm : NORDABEX.Controls.NORDABEXFormBase
             // only logs it.
             this.presetCombo.SelectedIndex = 0;
             this.dateFromPicker.CustomFormat = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern + ResourceStrings.GetString(1581504966);
-            this.dje_z9SRK2H7SPHY88Y2_ejd = DatabaseManagement.GetDataStructure(false);
+            this.fieldTypes = DatabaseManagement.GetDataStructure(false);
             // Field names are listed alphabetically by key, not in the order the data structure
             // returns them.
-            IOrderedEnumerable<KeyValuePair<string, FieldTypeEnum>> source = this.dje_z9SRK2H7SPHY88Y2_ejd.OrderBy<KeyValuePair<string, FieldTypeEnum>, string>(QsoLogForm.CachedDelegates.keySelector ?? (QsoLogForm.CachedDelegates.keySelector = new Func<KeyValuePair<string, FieldTypeEnum>, string>(QsoLogForm.CachedDelegates.Instance.SelectKey)));
+            IOrderedEnumerable<KeyValuePair<string, FieldTypeEnum>> source = this.fieldTypes.OrderBy(field => field.Key);
             foreach (KeyValuePair<string, FieldTypeEnum> keyValuePair in source)
                 this.fieldCombo.Items.Add(keyValuePair.Key);
-            this.fieldCombo.SelectedIndexChanged += new EventHandler(this.OnFieldComboSelectedIndexChanged);
+            this.fieldCombo.SelectedIndexChanged += new EventHandler(this.CmbF2_SelectedIndexChanged);
             this.delayedSearchBox.DelayedTextChangedEvent += new UCTextDelayed.DelayedTextChangedHandler(this.HandleDelayedTextChanged);
             this.delayedSearchBox.TextClearedEvent += new UCTextDelayed.TextClearedHandler(this.HandleTextCleared);
             this.dateRange.ValueChangedEvent += new UCDateRange.ValueChangedHandler(this.HandleDateRangeChanged);
@@ -263,7 +263,7 @@ public sealed partial class QsoLogForm : NORDABEX.Controls.NORDABEXFormBase
         {
             // Unsubscribing with new delegate instances works because delegates compare equal by
             // target and method.
-            this.fieldCombo.SelectedIndexChanged -= new EventHandler(this.OnFieldComboSelectedIndexChanged);
+            this.fieldCombo.SelectedIndexChanged -= new EventHandler(this.CmbF2_SelectedIndexChanged);
             this.delayedSearchBox.DelayedTextChangedEvent -= new UCTextDelayed.DelayedTextChangedHandler(this.HandleDelayedTextChanged);
             this.delayedSearchBox.TextClearedEvent -= new UCTextDelayed.TextClearedHandler(this.HandleTextCleared);
             this.dateRange.ValueChangedEvent -= new UCDateRange.ValueChangedHandler(this.HandleDateRangeChanged);
@@ -279,7 +279,7 @@ public sealed partial class QsoLogForm : NORDABEX.Controls.NORDABEXFormBase
         try
         {
             // Invoke runs the handler on the UI thread and waits for it to finish.
-            this.Invoke(new EventHandler(this.ExportLogsAsync));
+            this.Invoke(new EventHandler(this.SearchAsync));
         }
         catch (Exception ex)
         {
@@ -291,7 +291,7 @@ public sealed partial class QsoLogForm : NORDABEX.Controls.NORDABEXFormBase
     {
         try
         {
-            this.Invoke(new EventHandler(this.ResetFiltersAsync));
+            this.Invoke(new EventHandler(this.SearchAsync));
         }
         catch (Exception ex)
         {
@@ -303,7 +303,7 @@ public sealed partial class QsoLogForm : NORDABEX.Controls.NORDABEXFormBase
     {
         try
         {
-            this.Invoke(new EventHandler(this.SearchLogsAsync));
+            this.Invoke(new EventHandler(this.SearchAsync));
         }
         catch (Exception ex)
         {
@@ -311,7 +311,7 @@ public sealed partial class QsoLogForm : NORDABEX.Controls.NORDABEXFormBase
         }
     }
 
-    private async Task RefreshAsync()
+    private async Task RefreshAssociationCodesAsync() // another RefreshAsync (the grid's) stands in QsoLogForm.5.2.cs
     {
         // The codes are loaded once and then cached. If the searcher returns nothing, the cache
         // stays empty, so the next call tries again.
@@ -341,7 +341,7 @@ public sealed partial class QsoLogForm : NORDABEX.Controls.NORDABEXFormBase
         QsoLogForm.ProgressForwarder forwarder = new QsoLogForm.ProgressForwarder();
         forwarder.maximumValue = maximum;
         forwarder.form = this;
-        forwarder.currentValue = value;
+        forwarder.progressValue = value;
         // Invoke throws once the handle is gone or not yet created, so late reports are dropped.
         if (this.IsDisposed || !this.IsHandleCreated)
             return;
@@ -364,7 +364,7 @@ public sealed partial class QsoLogForm : NORDABEX.Controls.NORDABEXFormBase
                 return;
             // Both bounds must be valid timestamps once converted to UTC, and From must be
             // strictly earlier than To; equal values are rejected.
-            if (!this.dateRange.From.ToUniversalTime().IsValidNORDABEXDateTimeStamp() || !this.dateRange.To.ToUniversalTime().IsValidNORDABEXDateTimeStamp() || this.dateRange.From >= this.dateRange.To)
+            if (!this.dateRange.From.GetValueOrDefault().ToUniversalTime().IsValidNORDABEXDateTimeStamp() || !this.dateRange.To.GetValueOrDefault().ToUniversalTime().IsValidNORDABEXDateTimeStamp() || this.dateRange.From >= this.dateRange.To)
             {
                 this.alertLabel.SetMessage(ResourceStrings.GetString(1581492823), Color.White, Color.Red, 5);
             }

@@ -321,7 +321,7 @@ public sealed partial class QsoLogForm : NORDABEXFormBase
         this.delayedSearchBox.Size = new System.Drawing.Size(170, 26);
         this.delayedSearchBox.TabIndex = 3;
         this.delayedSearchBox.Watermark = ResourceStrings.GetString(1581401493);
-        this.delayedSearchBox.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.OnSearchBoxDoubleClick);
+        this.delayedSearchBox.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.ClearSearchText);
         // 
         // dateRange
         // 
@@ -438,9 +438,9 @@ public sealed partial class QsoLogForm : NORDABEXFormBase
         // 
         // countryFilter
         // 
-        this.countryFilter.CQ = (NORDABEX.BE.Enums.DxccData.CheckZone.Clear);
+        this.countryFilter.CQ = 0;
         this.countryFilter.Font = new Font(ResourceStrings.GetString(1581422532), 9F);
-        this.countryFilter.ITU = (NORDABEX.BE.Enums.DxccData.CheckZone.Clear);
+        this.countryFilter.ITU = 0;
         this.countryFilter.LabelForeColor = System.Drawing.SystemColors.ControlText;
         this.countryFilter.Location = new System.Drawing.Point(195, 87);
         this.countryFilter.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
@@ -502,7 +502,7 @@ public sealed partial class QsoLogForm : NORDABEXFormBase
         this.applyButton.TabIndex = 42;
         this.applyButton.Text = ResourceStrings.GetString(1581507005);
         this.applyButton.UseVisualStyleBackColor = false;
-        this.applyButton.Click += new System.EventHandler(this.StartProcessAsync);
+        this.applyButton.Click += new System.EventHandler(this.BtUpdateDateRange_Click);
         // 
         // modeLabel
         // 
@@ -927,7 +927,7 @@ public sealed partial class QsoLogForm : NORDABEXFormBase
         this.presetDeleteButton.TabIndex = 65;
         this.presetDeleteButton.Text = ResourceStrings.GetString(1581507616);
         this.presetDeleteButton.UseVisualStyleBackColor = false;
-        this.presetDeleteButton.Click += new System.EventHandler(this.OnPresetDeleteClick);
+        this.presetDeleteButton.Click += new System.EventHandler(this.BtnDataEnrich_Click);
         // 
         // presetWarningLabel
         // 
@@ -1079,9 +1079,9 @@ public sealed partial class QsoLogForm : NORDABEXFormBase
         // countryPicker
         // 
         this.countryPicker.Anchor = System.Windows.Forms.AnchorStyles.Left;
-        this.countryPicker.CQ = (NORDABEX.BE.Enums.DxccData.CheckZone.Clear);
+        this.countryPicker.CQ = 0;
         this.countryPicker.Font = new Font(ResourceStrings.GetString(1581422532), 9F);
-        this.countryPicker.ITU = (NORDABEX.BE.Enums.DxccData.CheckZone.Clear);
+        this.countryPicker.ITU = 0;
         this.countryPicker.LabelForeColor = System.Drawing.SystemColors.ControlText;
         this.countryPicker.Location = new System.Drawing.Point(99, 98);
         this.countryPicker.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
@@ -1092,7 +1092,7 @@ public sealed partial class QsoLogForm : NORDABEXFormBase
         this.countryPicker.ShowInactive = false;
         this.countryPicker.Size = new System.Drawing.Size(190, 51);
         this.countryPicker.TabIndex = 0;
-        this.countryPicker.CountryValueChangedEvent += new NORDABEX.Controls.UCCountry.CountryValueChangedHandler(this.OnCountryChangedAsync);
+        this.countryPicker.CountryValueChangedEvent += country => this.CountryChanged(this.countryPicker, EventArgs.Empty);
         // 
         // referencesPanel
         // 

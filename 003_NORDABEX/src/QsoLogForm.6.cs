@@ -227,7 +227,7 @@ public sealed partial class QsoLogForm : NORDABEXFormBase
         {
             // Only the backup runs on a pool thread. The code after the await resumes on the UI
             // thread, where the header and the cursor can be touched.
-            await Task.Run(() => RunBackup());
+            await Task.Run(() => new NORDABEX.BL.BackupManagement().Backup());
 
             // The success message is shown only if the backup did not throw.
             headerClock.SetMessage(ResourceStrings.GetString(1581486150), Color.Green, Color.White, 5);

@@ -1,4 +1,5 @@
 using NORDABEX.BE.Contact;
+using NORDABEX.BL;
 using NORDABEX.BL.DATASEARCH;
 using NORDABEX.Common;
 using NORDABEX.Controls;
@@ -17,7 +18,7 @@ public sealed partial class QsoLogForm : NORDABEXFormBase
 	{
 		try
 		{
-			await LoadStationDataAsync();
+			await RefreshAsync();
 		}
 		catch (Exception ex)
 		{
@@ -61,7 +62,7 @@ public sealed partial class QsoLogForm : NORDABEXFormBase
 				{
 					progress(++num, -1);
 				}
-				await DataEnrichManagement.EnrichQsoDataAsync(item, true, true, true, true);
+				await DataEnrichManagement.EnrichQsoDataAsync(item, true, true);
 				// Only contacts enriched without errors are marked for update.
 				if (!item.HasErrors)
 				{

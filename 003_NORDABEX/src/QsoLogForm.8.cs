@@ -61,11 +61,11 @@ public sealed partial class QsoLogForm : NORDABEX.Controls.NORDABEXFormBase{
 							break;
 						case "3":
 							bandResultsList.AddRow(ResourceStrings.Get(1581510736));
-							await Task.Run(new Action(context.ApplyOperatorData));
+							await Task.Run(new Action(context.ApplyStationAssociations));
 							break;
 						case "4":
 							bandResultsList.AddRow(ResourceStrings.Get(1581510669));
-							await Task.Run(new Action(context.ApplyStationData));
+							await Task.Run(new Action(context.ApplyStationDetails));
 							break;
 						case "5":
 							bandResultsList.AddRow(ResourceStrings.Get(1581510713));
@@ -73,7 +73,7 @@ public sealed partial class QsoLogForm : NORDABEX.Controls.NORDABEXFormBase{
 							break;
 						case "6":
 							bandResultsList.AddRow(ResourceStrings.Get(1581511144));
-							await Task.Run(new Action(context.UpdateContactData));
+							await Task.Run(new Action(context.FixBands));
 							break;
 						case "7":
 							bandResultsList.AddRow(ResourceStrings.Get(1581511050));

@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 using NORDABEX.BE;
 using NORDABEX.BE.Contact;
+using NORDABEX.BL;
 using NORDABEX.BL.DATASEARCH;
 using NORDABEX.Common;
 using NORDABEX.Controls;
@@ -514,17 +515,10 @@ public sealed partial class QsoLogForm : NORDABEXFormBase
 		/// <summary>
 		/// Start runs the loop synchronously up to its first await that has not yet completed.
 		/// </summary>
-		[AsyncStateMachine(typeof(EnrichLoopStateMachine))]
 		internal Task ProcessQsosAsync()
 		{
-			EnrichLoopStateMachine stateMachine = new EnrichLoopStateMachine
-			{
-				Builder = AsyncTaskMethodBuilder.Create(),
-				Context = this,
-				State = -1
-			};
-			stateMachine.Builder.Start<EnrichLoopStateMachine>(ref stateMachine);
-			return stateMachine.Builder.Task;
+			// The loop's state machine stands nowhere; its readable form is EnrichDataAsync.
+			return EnrichDataAsync();
 		}
 
 		internal void MarkSatelliteQsos()

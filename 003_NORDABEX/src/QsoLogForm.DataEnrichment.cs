@@ -1,4 +1,5 @@
 using NORDABEX.BE.Contact;
+using NORDABEX.BL;
 using NORDABEX.BL.DATASEARCH;
 using NORDABEX.Common;
 using NORDABEX.Controls;
@@ -128,7 +129,7 @@ public sealed partial class QsoLogForm : NORDABEXFormBase
                     if (Log.QsoCountry.Dxcc != 0)
                         continue;
 
-                    await DataEnrichManagement.EnrichQsoDataAsync(Log, true, true, true, true);
+                    await DataEnrichManagement.EnrichQsoDataAsync(Log, false); // the built DataEnrichManagement takes (qso, bypassContinentIntegrity, useExternal)
 
                     LogWriter.Write("Data Enrichment - " + Log.Keys);
 
@@ -159,7 +160,7 @@ public sealed partial class QsoLogForm : NORDABEXFormBase
     {
         try
         {
-            await ProcessAsync();
+            await DataEnrichAsync();
         }
         catch (Exception ex)
         {
@@ -212,7 +213,7 @@ public sealed partial class QsoLogForm : NORDABEXFormBase
             logListBox.AddRow("Data Enrichment Check Log started! - " + fieldCombo.Text + " - Total Records: - " + context.Log.Count.ToString() + ".");
 
             // A field not in the dictionary saves nothing but still reports "Log Completed!".
-            if (DictFillExternalData.TryGetValue(fieldCombo.Text, out context.FieldType) == true)
+            if (fieldTypes.TryGetValue(fieldCombo.Text, out context.FieldType) == true)
             {
                 context.StringValue = searchTextBox.Text.Trim();
                 context.FlagValue = includeConfirmedCheck.Checked;

@@ -219,8 +219,8 @@ public sealed partial class SettingsForm : global::NORDABEX.Controls.NORDABEXFor
 			this.notesLabelFour.BackColor = CC.StationWorkedSbBack;
 			this.historyLabelTwelve.ForeColor = CC.StationWorkedSmFore;
 			this.historyLabelTwelve.BackColor = CC.StationWorkedSmBack;
-			this.css.ForeColor = CC.StationWorkedSbmFore;
-			this.css.BackColor = CC.StationWorkedSbmBack;
+			this.stationWorkedSbmLabel.ForeColor = CC.StationWorkedSbmFore;
+			this.stationWorkedSbmLabel.BackColor = CC.StationWorkedSbmBack;
 			this.historyLabelSixteen.ForeColor = CC.StationWorkedStFore;
 			this.historyLabelSixteen.BackColor = CC.StationWorkedStBack;
 			this.historyLabelFourteen.ForeColor = CC.StationWorkedSbtFore;

@@ -178,7 +178,7 @@ public sealed partial class SettingsForm : NORDABEXFormBase
 					bool flag3 = scheduleItem != null;
 					if (flag3)
 					{
-						scheduleItem.AssignedSpanTime = (double)num;
+						scheduleItem.AssignedSpanTime = num;
 						MessageBox.Show(StringTable.ii(-1560952555), StringTable.ii(-1560952509), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					}
 				}

@@ -100,7 +100,7 @@ public sealed partial class SettingsForm : NORDABEXFormBase
                 configTree.Nodes.Add(item);
                 // The scheduler's root node is cloned so the form's tree never takes ownership of
                 // the scheduler's own node; a TreeNode can belong to only one tree.
-                TreeNode treeNode = (TreeNode)ProgramSchedulerManager.ProgramScheduler.RootNode.Clone();
+                TreeNode treeNode = (TreeNode)ProgramStorage.ProgramScheduler.RootNode.Clone();
                 configTree.Nodes.Add(treeNode);
                 foreach (TabPage tabPage2 in mainTabControl.TabPages)
                 {

@@ -509,8 +509,7 @@ public sealed partial class SettingsForm : NORDABEXFormBase
             config.CATConfiguration.CatInvertSSBSideDIGITAL = offsetCheckBoxTwo.Checked;
             config.CATConfiguration.CatInvertFreqMode = fastCheck.Checked;
             config.CATConfiguration.CatDIGITALEnabled = dstCheck.Checked;
-            config.CATConfiguration.CatOffsetValues = offsetControl.CatOffsetValues;
-            config.CATConfiguration.CatOffsetEnabled = offsetControl.CatOffsetEnabled;
+            config.CATConfiguration.Offsets = offsetControl.Offsets;
 
             // Only an actual Mode item is cloned. Free-typed text or no selection gives a new Mode
             // built from a fixed name.

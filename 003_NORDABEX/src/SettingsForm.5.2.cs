@@ -60,7 +60,7 @@ public sealed partial class SettingsForm : NORDABEXFormBase
         {
             descriptionText.Text = string.Empty;
             addressTextTen.Text = string.Empty;
-            countryPicker.Clear();
+            countryPicker.Clear(false);
             mapControl.Clear();
             addressTextNine.Text = string.Empty;
             addressNumberUpDown.Value = 1;
@@ -148,7 +148,7 @@ public sealed partial class SettingsForm : NORDABEXFormBase
 
             logRadioThree.Checked = true;
 
-            confirmationControl.Clear();
+            confirmationControl.Clear(true);
             confirmationControl.ApplyDefault();
             confirmationText.Text = string.Empty;
             confirmationList.SelectedItems.Clear();
@@ -409,7 +409,7 @@ public sealed partial class SettingsForm : NORDABEXFormBase
                 localeLabelOne.Text = string.Empty;
             }
 
-            await LoadUserConfigAsync(defaultGuid);
+            await LoadConfiguration(defaultGuid);
         }
         catch (Exception ex)
         {

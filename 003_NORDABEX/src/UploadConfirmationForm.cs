@@ -229,7 +229,7 @@ public sealed class UploadConfirmationForm : NORDABEXFormBase
                             // This call is given no token.
                             await Task.Run(delegate
                             {
-                                lOTWManagement.UploadLog(this.log, true, 0);
+                                lOTWManagement.UploadLog(this.log, true, false, 0);
                             });
                         }
                         catch (Exception ex7)

@@ -1,4 +1,3 @@
-using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -12,18 +11,21 @@ namespace NORDABEX.Tests
     [Collection("NORDABEX.Storage.ProgramStorage")]
     public class Part017_Tests
     {
-        private static T Find<T>(Control parent) where T : Control =>
-            parent.Controls.OfType<T>().FirstOrDefault() ?? parent.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(c => c != null);
-
-        /// <summary>The gray-line clock opens and its map (blank at first) is redrawn with the gray line for now.</summary>
+        /// <summary>
+        /// The clock's map (blank at first) is redrawn with the station and the gray line for now.
+        /// It is shown on a plain form: the clock window's other panel starts a public-IP lookup
+        /// that, closed before the answer, leaves a pool thread waiting on the closed window under
+        /// Mono.
+        /// </summary>
         [Fact]
-        public void GeoClockDrawsTheGrayLine()
+        public void ClockMapDrawsTheGrayLine()
         {
             ProgramStorage.RunningConfig = new UserConfiguration { StationLocator = "JN45" };
-            using (var form = new FormGeoClock())
+            using (var form = new Form())
             {
+                var map = new UCChron { Dock = DockStyle.Fill };
+                form.Controls.Add(map);
                 form.Show();
-                UCChron map = Find<UCChron>(form);
                 object blank = typeof(UCChron).GetField("_image", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(map);
                 for (int i = 0; i < 100 && map.Image == blank; i++) { Application.DoEvents(); Thread.Sleep(50); }
                 Assert.NotSame(blank, map.Image);

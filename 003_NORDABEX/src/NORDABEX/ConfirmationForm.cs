@@ -218,7 +218,7 @@ namespace NORDABEX
                             // by contrast, sets its date only after a successful "since" download.
                             ProgramStorage.RunningConfig.LOTWLastUpdate = DateTime.UtcNow.Date;
 
-                            await Task.Run(() => lotw.DownloadLogAsync(user, UcCheckBox3.Checked, token,
+                            await Task.Run(() => lotw.DownloadLogAsync(user, string.IsNullOrEmpty(fileName) ? DownloadConfirmationTypeEnum.SINCE : DownloadConfirmationTypeEnum.IMPORTFILE, token,
                                 UcCheckBox2.Checked, since, startdate, finisheddate, fileName));
                         }
                         catch (Exception exc)

@@ -184,7 +184,7 @@ using System.Windows.Forms;
       refreshButton.Size = new System.Drawing.Size(105, 36);
       refreshButton.Text = "&New";
       refreshButton.ToolTipText = "&New (ALT+N)";
-      refreshButton.Click += new System.EventHandler(OnLoadAsync);
+      refreshButton.Click += new System.EventHandler(OnFilterChanged);
 
       // exportButton
       exportButton.Image = (System.Drawing.Image)Resources2.eaa();
@@ -210,7 +210,7 @@ using System.Windows.Forms;
       gridSecondaryButton.Name = "gridSecondaryButton";
       gridSecondaryButton.Size = new System.Drawing.Size(82, 36);
       gridSecondaryButton.Text = "&Load";
-      gridSecondaryButton.Click += new System.EventHandler(OnRefreshClickAsync);
+      gridSecondaryButton.Click += new System.EventHandler(OnGridRefreshRequested);
 
       // cancelButton
       cancelButton.BackColor = System.Drawing.Color.Gold;
@@ -479,7 +479,7 @@ using System.Windows.Forms;
       applyFilterButton.TabIndex = 42;
       applyFilterButton.Text = "Remove";
       applyFilterButton.UseVisualStyleBackColor = false;
-      applyFilterButton.Click += new System.EventHandler(OnRunClickedAsync);
+      applyFilterButton.Click += new System.EventHandler(executeButton_Click);
 
       // rangeLabel
       rangeLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
@@ -1023,7 +1023,7 @@ using System.Windows.Forms;
       associationCountry.ShowInactive = false;
       associationCountry.Size = new System.Drawing.Size(190, 51);
       associationCountry.TabIndex = 0;
-      associationCountry.CountryValueChangedEvent += new UCCountry.CountryValueChangedHandler(ApplyCountryAsync);
+      associationCountry.CountryValueChangedEvent += country => associationCountry_ValueChanged(associationCountry, EventArgs.Empty);
 
       // referenceSelector
       referenceSelector.AllowUpdate = false;
@@ -1224,7 +1224,7 @@ using System.Windows.Forms;
       runButton.TabIndex = 51;
       runButton.Text = "Remove";
       runButton.UseVisualStyleBackColor = false;
-      runButton.Click += new System.EventHandler(OnFormLoadAsync);
+      runButton.Click += new System.EventHandler(applyButton_Click);
 
       // optionTwoCheck
       optionTwoCheck.Anchor = System.Windows.Forms.AnchorStyles.Left;

@@ -35,7 +35,7 @@ using System.Windows.Forms;
         /// resolves, from that station profile. Any exception is logged rather than thrown, so the
         /// dialog may be left partly filled.
         /// </summary>
-        private async Task LoadConfiguration(string identifier)
+        private async Task LoadConfiguration(Guid identifier)
         {
             try
             {
@@ -237,7 +237,7 @@ using System.Windows.Forms;
                     }
 
                     devicesCheckBox.Checked = userConfiguration.ClusterConfig.EmailNotificationEnabled;
-                    devicesListBox.SetStringList(userConfiguration.ClusterConfig.EmailNotificationList);
+                    devicesListBox.SetStringList(userConfiguration.ClusterConfig.EmailNotificationList, true);
 
                     notesCheckBoxFour.Checked = userConfiguration.ClusterConfig.ClusterAutoStart;
                     confirmedOnlyCheck.Checked = userConfiguration.ClusterConfig.ClusterServerAutoStart;
@@ -587,8 +587,7 @@ using System.Windows.Forms;
                     offsetCheckBoxTwo.Checked = userConfiguration.CATConfiguration.CatInvertSSBSideDIGITAL;
                     dstCheck.Checked = userConfiguration.CATConfiguration.CatDIGITALEnabled;
                     fastCheck.Checked = userConfiguration.CATConfiguration.CatInvertFreqMode;
-                    offsetControl.CatOffsetValues = userConfiguration.CATConfiguration.CatOffsetValues;
-                    offsetControl.CatOffsetEnabled = userConfiguration.CATConfiguration.CatOffsetEnabled;
+                    offsetControl.Offsets = userConfiguration.CATConfiguration.Offsets;
 
                     try
                     {

@@ -55,6 +55,9 @@ namespace NORDABEX.BE.Configuration
         [JsonIgnore]
         public TimeSpan Span => TimeSpan.FromSeconds(SpanTime);
 
+        /// <summary>MinimumSpanTime as a TimeSpan, as Span is for SpanTime.</summary>
+        public TimeSpan MinimumSpan => TimeSpan.FromSeconds(MinimumSpanTime);
+
         [DataMember]
         public DateTime NextRun { get; set; } = DateTime.MinValue;
 
@@ -122,6 +125,18 @@ namespace NORDABEX.BE.Configuration
 
         [DataMember]
         public List<ScheduleItem> ScheduleItems { get; set; } = new List<ScheduleItem>();
+
+        /// <summary>The schedule as a tree for the settings dialog: one child node per item, named by its id.</summary>
+        public System.Windows.Forms.TreeNode RootNode
+        {
+            get
+            {
+                var root = new System.Windows.Forms.TreeNode(nameof(Scheduler)) { Name = nameof(Scheduler) };
+                foreach (ScheduleItem item in ScheduleItems)
+                    root.Nodes.Add(item.ScheduleId.ToString(), item.ScheduleName);
+                return root;
+            }
+        }
 
         /// <summary>
         /// Activities to run at the next pass whatever their time. Not saved.

@@ -167,6 +167,24 @@ namespace NORDABEX.Controls
             lsbControl.Items.Clear();
         }
 
+        /// <summary>SelectedChangedEvent under the name that SettingsForm subscribes to.</summary>
+        public event SelectedChangedHandler SelectedIndexChanged { add => SelectedChangedEvent += value; remove => SelectedChangedEvent -= value; }
+
+        /// <summary>Clear under the name that SettingsForm calls.</summary>
+        public void RemoveAll() => Clear();
+
+        public void BeginUpdate() => lsbControl.BeginUpdate();
+
+        public void EndUpdate() => lsbControl.EndUpdate();
+
+        /// <summary>Adds an entry shown as text (the list is string based: value is not kept); selected marks it selected.</summary>
+        public void Add(string text, string value, bool selected)
+        {
+            int index = lsbControl.Items.Add(text);
+            if (selected && lsbControl.SelectionMode != SelectionMode.None)
+                lsbControl.SetSelected(index, true);
+        }
+
         /// <summary>
         /// 리스트박스의 선택 상태가 변경될 때 SelectedChangedEvent 이벤트를 호출합니다. 
         /// </summary>

@@ -49,7 +49,7 @@ namespace NORDABEX.Controls
         public void SetMessage(string message, Color backColor, Color foreColor, TimeSpan duration) =>
             SetMessage(message, backColor, foreColor, (int)Math.Ceiling(duration.TotalSeconds));
 
-        private void ClearMessage()
+        public void ClearMessage()
         {
             _timer.Stop();
             Text = string.Empty;

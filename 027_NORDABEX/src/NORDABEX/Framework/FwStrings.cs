@@ -42,7 +42,7 @@ namespace NORDABEX.Framework
         }
 
         /// <summary>text cut to at most length characters.</summary>
-        public static string TruncateString(string text, int length)
+        public static string TruncateString(this string text, int length)
         {
             if (string.IsNullOrEmpty(text) || length < 0 || text.Length <= length) return text;
             return text.Substring(0, length);
