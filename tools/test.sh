@@ -14,11 +14,14 @@ cd out
 run() { xvfb-run -a env LD_PRELOAD="$PWD/libptymodem.so" mono "$runner" NORDABEX.Tests.dll -parallel none -noshadow "$@" || status=$?; }
 # The cluster window's tests (001) run apart too: its control follows the program's static CAT and
 # cluster events, which the CAT tests before it raise from their own threads.
-run -xml "$results/main.xml" -noclass NORDABEX.Tests.Part020_Tests -noclass NORDABEX.Tests.Part001_Tests
+# So do the main window's own controls (003): under Mono their Invokes on closed windows keep pool
+# threads waiting, which would starve the network tests after them.
+run -xml "$results/main.xml" -noclass NORDABEX.Tests.Part020_Tests -noclass NORDABEX.Tests.Part001_Tests -noclass NORDABEX.Tests.Part003_Tests
 run -xml "$results/ui.xml" -class NORDABEX.Tests.Part020_Tests
 run -xml "$results/cluster.xml" -class NORDABEX.Tests.Part001_Tests
+run -xml "$results/program.xml" -class NORDABEX.Tests.Part003_Tests
 cd ..
-python3 - "$results"/main.xml "$results"/ui.xml "$results"/cluster.xml <<'PY'
+python3 - "$results"/main.xml "$results"/ui.xml "$results"/cluster.xml "$results"/program.xml <<'PY'
 import sys, xml.etree.ElementTree as ET
 t = f = s = 0
 try:
