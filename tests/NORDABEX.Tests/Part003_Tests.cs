@@ -28,7 +28,7 @@ namespace NORDABEX.Tests
             Assert.True(DatabaseManagement.DeployDatabase(db));
             DatabaseManagement.Disconnect();
             ProgramStorage.ProgramConfig = new ProgramConfiguration();
-            ProgramStorage.RunningConfig = new UserConfiguration { StationCallsign = "IK2ABC", StationLocator = "JN45", StationCountry = new Country { Dxcc = 248 }, DbConfiguration = db, PreferredBands = new Bands { "20m", "40m" } };
+            ProgramStorage.RunningConfig = new UserConfiguration { StationCallsign = "IK2ABC", StationLocator = "JN45", StationCountry = new Country { Dxcc = 248 }, DbConfiguration = db, PreferredBands = new Bands { "20m", "40m" }, PreferredModes = new Modes { new Mode("SSB"), new Mode("CW") } };
             ProgramStorage.ProgramScheduler = new NORDABEX.BL.ProgramScheduler().LoadScheduler(false); // as InitApplication does
             new Initialization().OpenUserProfileAsync(false);
             Assert.True(ProgramStorage.DbConnected);
@@ -36,7 +36,7 @@ namespace NORDABEX.Tests
 
         private static T Find<T>(Control owner, string name) where T : Control => (T)owner.Controls.Find(name, true).Single();
 
-        [Fact(Skip = "open: the entry panel's save check (QsoEntryControl.4.2.cs SaveQsoStateMachine) still refuses this QSO; the band and mode lists come from reference files that a first run downloads")]
+        [Fact]
         public void TheEntryPanelSavesItsQsoToTheOpenLogbook()
         {
             OpenNewSqliteProfile();
@@ -44,10 +44,12 @@ namespace NORDABEX.Tests
             using (var entry = new QsoEntryControl())
             {
                 form.Controls.Add(entry);
-                form.CreateControl();
+                form.Show();
+                Application.DoEvents();
+                object F(string n) => typeof(QsoEntryControl).GetField(n, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(entry);
                 entry.SetCallsign("DL1XYZ");
-                Find<UCBand>(entry, "ucTxBand").SetValue("20m");
-                Find<UCMode>(entry, "lblRemoteMode").SetValue(new Mode("SSB"), false);
+                ((UCBand)F("bandSelector")).SetValue("20m");
+                ((UCMode)F("modeSelector")).SetValue(new Mode("SSB"), false);
 
                 // The add button and Enter in the main window both run this save.
                 Assert.True(entry.ValidateEntryAsync().GetAwaiter().GetResult());
@@ -66,7 +68,8 @@ namespace NORDABEX.Tests
             using (var entry = new QsoEntryControl())
             {
                 form.Controls.Add(entry);
-                form.CreateControl();
+                form.Show();
+                Application.DoEvents();
                 entry.SetCallsign("DL1XYZ");
 
                 Assert.False(entry.ValidateEntryAsync().GetAwaiter().GetResult());
