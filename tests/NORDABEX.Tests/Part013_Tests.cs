@@ -65,8 +65,17 @@ namespace NORDABEX.Tests
                 ProgramStorage.RunningConfig = new UserConfiguration { KeyerSoftware = KeyerSoftwareEnum.HARDWARE };
                 KeyerManagementHub.InitializeKeyer();
                 Assert.Equal("WINKEYER Version:31", KeyerManagementHub.OpenKeyer(new WinKeyerConfiguration { ComPort = link + "A" }));
-                int opened;
-                lock (received) opened = received.Count;
+                // The opening sequence may still be on its way when OpenKeyer returns: wait until
+                // the device has read it all.
+                int opened = -1;
+                for (int i = 0; i < 20; i++)
+                {
+                    int now;
+                    lock (received) now = received.Count;
+                    if (now == opened) break;
+                    opened = now;
+                    Thread.Sleep(300);
+                }
 
                 KeyerManagementHub.SetSpeed(25);
                 KeyerManagementHub.SendBuffer("cq de xx9tst");
