@@ -168,20 +168,11 @@ namespace NORDABEX.Cluster
             }
 
             // The mode boxes: CW (modeCheckBox), digital (dupeCheckBox) and phone (bandCheckBox) spots on the preferred bands.
-            internal bool IsPreferredType1BandAlt(ClusterItem item)
-            {
-                return IsPreferredBand(item) && item.EmissionType == EmissionTypeEnum.CW;
-            }
+            internal bool IsPreferredType1BandAlt(ClusterItem item) => IsPreferredType2Band(item);
 
-            internal bool IsPreferredType2BandAlt(ClusterItem item)
-            {
-                return IsPreferredBand(item) && item.EmissionType == EmissionTypeEnum.DIGITAL;
-            }
+            internal bool IsPreferredType2BandAlt(ClusterItem item) => IsPreferredType3Band(item);
 
-            internal bool IsPreferredType3BandAlt(ClusterItem item)
-            {
-                return IsPreferredBand(item) && item.EmissionType == EmissionTypeEnum.PHONE;
-            }
+            internal bool IsPreferredType3BandAlt(ClusterItem item) => IsPreferredType1Band(item);
 
             internal bool IsBearingOutsideNorthSector(ClusterItem item)
             {
