@@ -16,10 +16,10 @@ run() { xvfb-run -a env LD_PRELOAD="$PWD/libptymodem.so" mono "$runner" NORDABEX
 # cluster events, which the CAT tests before it raise from their own threads.
 # So do the main window's own controls (003): under Mono their Invokes on closed windows keep pool
 # threads waiting, which would starve the network tests after them.
-run -xml "$results/main.xml" -noclass NORDABEX.Tests.Part020_Tests -noclass NORDABEX.Tests.Part001_Tests -noclass NORDABEX.Tests.Part003_Tests
+run -xml "$results/main.xml" -noclass NORDABEX.Tests.Part020_Tests -noclass NORDABEX.Tests.Part001_Tests -noclass NORDABEX.Tests.Part003_Tests -noclass NORDABEX.Tests.Part003_Screens_Tests
 run -xml "$results/ui.xml" -class NORDABEX.Tests.Part020_Tests
 run -xml "$results/cluster.xml" -class NORDABEX.Tests.Part001_Tests
-run -xml "$results/program.xml" -class NORDABEX.Tests.Part003_Tests
+run -xml "$results/program.xml" -class NORDABEX.Tests.Part003_Tests -class NORDABEX.Tests.Part003_Screens_Tests
 cd ..
 python3 - "$results"/main.xml "$results"/ui.xml "$results"/cluster.xml "$results"/program.xml <<'PY'
 import sys, xml.etree.ElementTree as ET

@@ -115,6 +115,8 @@ public sealed partial class MainForm : NORDABEXFormBase
                     bakProgressLabel.BringToFront();
                     bakProgressLabel.SendToBack();
                 }
+                // The database status: the window fills from the opened logbook (CreateLogStatusHandler).
+                CreateLogStatusHandler(running, resultfile)(this, EventArgs.Empty);
             }));
         }
         catch (System.Exception exception)

@@ -44,8 +44,17 @@ public sealed partial class MainForm : NORDABEXFormBase
     private async Task InitializeAsync()
     {
         UpdateTitle();
+        // The QSO list gets its columns and sort once, as the grid's other hosts do with
+        // InitQsoGrid; from then on it also follows the data changes itself.
+        if (!qsoGridInitialized)
+        {
+            qsoGridInitialized = true;
+            qsoGrid.InitQsoGrid(qsoGrid.GridName);
+        }
         await qsoGrid.SearchAsync();
     }
+
+    private bool qsoGridInitialized;
 
     /// <summary>
     /// ProgramStorage.ClusterConnectionStatusEvent: colours the cluster status and its connect button.

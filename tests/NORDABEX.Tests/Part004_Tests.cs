@@ -69,7 +69,7 @@ namespace NORDABEX.Tests
 
     /// <summary>
     /// The award manager (under Xvfb, on the test's thread with its messages pumped, as 001 does)
-    /// saves an award through AwardsDatabase.
+    /// saves an award through AwardsDatabase; the award control shows an award's progress.
     /// </summary>
     [Collection("NORDABEX.DAL.CurrentDatabase")]
     public class Part004_WindowTests
@@ -140,6 +140,62 @@ namespace NORDABEX.Tests
             finally
             {
                 ProgramStorage.ProgramConfig = previous;
+            }
+        }
+
+        private static QSO LoggedContact(string call, string band, string awardCode, string reference)
+        {
+            var qso = new QSO { Callsign = call, Band = band, Mode = new Mode("SSB"), QsoDate = new DateTime(2024, 5, 1, 12, 0, 0, DateTimeKind.Utc), QsoCountry = new Country { Dxcc = 291 } };
+            qso.ContactReferenceList.Add(new QsoReference(awardCode, reference));
+            return qso;
+        }
+
+        /// <summary>
+        /// The award control (UCAward) on a SQLite logbook: the award chosen in its list is counted by
+        /// 006's award statistics, and its grid lists the references that the QSOs hold.
+        /// </summary>
+        [Fact]
+        public void AwardControlCountsTheLogbooksQsosThatHoldTheAwardsReferences()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "nordabex-004-" + Guid.NewGuid().ToString("N"));
+            Constants.RewritePath(root);
+            var config = new DatabaseConfiguration { DatabaseType = DatabaseTypeEnum.SQLite, Path = Path.Combine(root, "log.SQLite") };
+            Assert.True(DatabaseManagement.DeployDatabase(config));
+            ProgramStorage.RunningConfig = new UserConfiguration { DbConfiguration = config, StationCallsign = "IZ1AAA" };
+            Assert.True(DatabaseManagement.Connect());
+            Assert.True(DatabaseManagement.CurrentDatabase.SaveQso(LoggedContact("W8ABC", "20m", "TSTRL", "R1")));
+            Assert.True(DatabaseManagement.CurrentDatabase.SaveQso(LoggedContact("K1XYZ", "40m", "TSTRL", "R2")));
+            // A reference of another award: it does not count.
+            Assert.True(DatabaseManagement.CurrentDatabase.SaveQso(LoggedContact("N2QQQ", "20m", "OTHER", "R3")));
+            Awards previous = ProgramStorage.AwardsList;
+            ProgramStorage.AwardsList = new Awards { new Award { AwardCode = "TSTRL", AwardName = "Test references", ReferenceLess = true, Valid = true, AllowedBands = new Bands { "20m", "40m" } } };
+
+            try
+            {
+                OnUiContext(() =>
+                {
+                    using (Form form = new Form())
+                    using (UCAward control = new UCAward { Dock = DockStyle.Fill })
+                    {
+                        form.Controls.Add(control);
+                        form.Show();
+                        var awards = (ToolStripComboBox)Field(control, "awardToolComboBox");
+                        Pump(() => awards.Items.Count == 2);
+                        awards.SelectedIndex = 1;
+                        DataGridView rows = (DataGridView)Field(control, "awardGrid");
+                        DataGridView totals = (DataGridView)Field(control, "detailGrid");
+                        // The totals follow the rows: both are in before the window closes.
+                        Pump(() => rows.Rows.Count > 0 && totals.Rows.Count > 0);
+
+                        // One row per reference worked (the statistics hold two entries of each), none for the other award's.
+                        Assert.Equal(new[] { "R1", "R2" }, rows.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ReferenceCode"].Value?.ToString()));
+                        form.Close();
+                    }
+                });
+            }
+            finally
+            {
+                ProgramStorage.AwardsList = previous;
             }
         }
     }

@@ -122,6 +122,23 @@ namespace NORDABEX.Tests
         }
 
         [Fact]
+        public void TheQsoListShowsAQsoSavedAfterItOpened()
+        {
+            SqliteLogbookWith(Qso("IK2ABC", 0, "20m"));
+            OnForm(async form =>
+            {
+                // The main window's QSO list: autonomous, set up once, then it follows the saves.
+                UCQsoGrid grid = new UCQsoGrid { Dock = DockStyle.Fill, AutonomousGrid = true };
+                form.Controls.Add(grid);
+                grid.InitQsoGrid("Logbook");
+                await grid.SearchAsync();
+                Assert.True(DatabaseManagement.CurrentDatabase.SaveQso(Qso("JA1ABC", 3, "40m")));
+                for (int i = 0; i < 50 && RowsOf(grid).Rows.Count < 2; i++) await Task.Delay(100);
+                Assert.Equal(new[] { "IK2ABC", "JA1ABC" }, Callsigns(RowsOf(grid)));
+            });
+        }
+
+        [Fact]
         public void WorkedBeforeWindowShowsOnlyTheQsosOfTheCallsign()
         {
             SqliteLogbookWith(Qso("IK2ABC", 0, "20m"), Qso("K1XYZ", 5, "40m"), Qso("IK2ABC", 9, "40m"));

@@ -146,7 +146,7 @@ namespace NORDABEX.AW
                                 // numbers inside text sort by value.
                                 if (d.currentAward.ReferenceLess)
                                 {
-                                    foreach (AwardStatistic item4 in Context.Statistics.Where((AwardStatistic m) => m.Item.ReferenceLess).OrderBy((AwardStatistic m) => m.Item.Id, new SemiNumericComparer()))
+                                    foreach (AwardStatistic item4 in Context.Statistics.Where((AwardStatistic m) => m.ReferenceWideStatistic).OrderBy((AwardStatistic m) => m.Item.ReferenceCode, new SemiNumericComparer()))
                                     {
                                         // The item is cloned so that the view cannot change the
                                         // AwardItem held by the statistics.
@@ -373,7 +373,7 @@ namespace NORDABEX.AW
             {
                 IOrderedEnumerable<Award> orderedEnumerable = ProgramStorage.AwardsList
                                                               .Where((Award m) => m.ReferenceLess)
-                                                              .OrderBy((Award m) => m.Id);
+                                                              .OrderBy((Award m) => m.AwardCode);
                 Result = new Awards(orderedEnumerable.ToList());
             }
         }

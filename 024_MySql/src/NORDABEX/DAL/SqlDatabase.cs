@@ -748,13 +748,18 @@ namespace NORDABEX.DAL
         {
             try
             {
+                // Every saved QSO raises one data change, which the QSO lists and the count follow.
+                DataChangedEnum change = qso.Action == QsoActionEnum.Delete ? DataChangedEnum.DeleteQso : qso.Action == QsoActionEnum.Update ? DataChangedEnum.UpdateQso : DataChangedEnum.AddQso;
+                bool saved;
                 lock (dbLock)
                 {
                     using (DbConnection connection = Open())
                     {
-                        return Write(connection, qso, duplicateThreshold);
+                        saved = Write(connection, qso, duplicateThreshold);
                     }
                 }
+                if (saved) Storage.ProgramStorage.DataChanged(change, false);
+                return saved;
             }
             catch (Exception ex)
             {
