@@ -16,12 +16,15 @@ run() { xvfb-run -a env LD_PRELOAD="$PWD/libptymodem.so" mono "$runner" NORDABEX
 # cluster events, which the CAT tests before it raise from their own threads.
 # So do the main window's own controls (003): under Mono their Invokes on closed windows keep pool
 # threads waiting, which would starve the network tests after them.
-run -xml "$results/main.xml" -noclass NORDABEX.Tests.Part020_Tests -noclass NORDABEX.Tests.Part001_Tests -noclass NORDABEX.Tests.Part003_Tests -noclass NORDABEX.Tests.Part003_Screens_Tests
+run -xml "$results/main.xml" -noclass NORDABEX.Tests.Part020_Tests -noclass NORDABEX.Tests.Part001_Tests -noclass NORDABEX.Tests.Part003_Tests -noclass NORDABEX.Tests.Part003_Screens_Tests -noclass NORDABEX.Tests.Part004_WindowTests -noclass NORDABEX.Tests.Part035_Tests
 run -xml "$results/ui.xml" -class NORDABEX.Tests.Part020_Tests
 run -xml "$results/cluster.xml" -class NORDABEX.Tests.Part001_Tests
 run -xml "$results/program.xml" -class NORDABEX.Tests.Part003_Tests -class NORDABEX.Tests.Part003_Screens_Tests
+# The award and VOACAP windows await on the window's thread: Mono's WinForms synchronization context
+# posts to the thread that first used it, so they run where theirs is the first.
+run -xml "$results/windows.xml" -class NORDABEX.Tests.Part004_WindowTests -class NORDABEX.Tests.Part035_Tests
 cd ..
-python3 - "$results"/main.xml "$results"/ui.xml "$results"/cluster.xml "$results"/program.xml <<'PY'
+python3 - "$results"/main.xml "$results"/ui.xml "$results"/cluster.xml "$results"/program.xml "$results"/windows.xml <<'PY'
 import sys, xml.etree.ElementTree as ET
 t = f = s = 0
 try:

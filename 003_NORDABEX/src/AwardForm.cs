@@ -5,12 +5,11 @@ using NORDABEX.Controls;
 
 /// <summary>
 /// The award progress window that the main window opens (OpenYForm_Click) and no file held: 004's
-/// award control in a window of its own. 004's UCAward (the progress grid) does not build yet, so the
-/// window hosts 004's award report control (UCAwardReport), the other control of this job.
+/// award control (UCAward, the progress grid) in a window of its own.
 /// </summary>
 public sealed class AwardForm : NORDABEXFormBase
 {
-    private readonly UCAwardReport award = new UCAwardReport { Dock = DockStyle.Fill };
+    private readonly UCAward award = new UCAward { Dock = DockStyle.Fill };
 
     public AwardForm() : base(nameof(AwardForm))
     {

@@ -411,7 +411,7 @@ public sealed partial class DiagnosticsForm2 : NORDABEXFormBase
                 }
             }
 
-            DiagnosticsForm lDiagnosticsForm = new DiagnosticsForm(true);
+            DiagnosticsForm lDiagnosticsForm = new DiagnosticsForm(); // the built DiagnosticsForm (DiagnosticsForm.Designer.cs) has no (bool sendToBug) constructor
 
             lDiagnosticsForm.Show();
         }

@@ -1,4 +1,5 @@
 using NORDABEX.BE;
+using NORDABEX.BL;
 using NORDABEX.BL.DATASEARCH;
 using NORDABEX.Common;
 using NORDABEX.Controls;
@@ -65,7 +66,7 @@ public sealed class QsoEditForm : NORDABEXFormBase
       // is trimmed.
       if (string.IsNullOrEmpty(((Control) textCallsign).Text))
         return;
-      NORDABEX.BE.Contact.QSO qso = await DataEnrichManagement.EnrichQsoDataAsync(((Control) textCallsign).Text.Trim(), new DateTime?(DateTime.UtcNow), true, true);
+      NORDABEX.BE.Contact.QSO qso = await DataEnrichManagement.EnrichQsoDataAsync(((Control) textCallsign).Text.Trim(), new DateTime?(DateTime.UtcNow), true); // the built DataEnrichManagement takes (callsign, qsoTime, useExternal)
       // The lookup result replaces Qso wholesale, so edits typed into name, QTH or country before
       // this are overwritten by the looked-up values.
       Qso = qso;

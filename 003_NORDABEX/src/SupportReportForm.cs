@@ -401,7 +401,7 @@ public sealed class SupportReportForm : NORDABEXFormBase
                 }
             }
 
-            SystemInfoForm systemInfo = new SystemInfoForm(true);
+            SystemInfoForm systemInfo = new SystemInfoForm(); // the built SystemInfoForm (SystemInfoForm.2.cs) has no (bool isDataExport) constructor
             systemInfo.Show();
         }
         catch (Exception ex)

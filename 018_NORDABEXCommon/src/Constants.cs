@@ -105,7 +105,7 @@ namespace NORDABEX.Common
 
         /// <summary>
         /// Installed mode: the program's folders under the user's data folder, created when
-        /// missing.
+        /// missing, and the program's shipped data files put in them.
         /// </summary>
         public static void PrepareFolderStructure()
         {
@@ -114,7 +114,8 @@ namespace NORDABEX.Common
         }
 
         /// <summary>
-        /// Portable mode: every folder under the given root, created when missing.
+        /// Portable mode: every folder under the given root, created when missing, with the
+        /// program's shipped data files.
         /// </summary>
         public static void RewritePath(string root)
         {
@@ -147,6 +148,20 @@ namespace NORDABEX.Common
                 Log4OM2AwardsFolder, Log4OM2AudioFolder, Log4OM2NetControlFolder })
             {
                 Directory.CreateDirectory(folder);
+            }
+
+            // The files: the data that ships beside the program (its config and BandPlans folders)
+            // goes into the same folders here where a file is missing; the user's copies stay.
+            foreach (string shipped in new[] { "config", "BandPlans" })
+            {
+                string source = Path.Combine(Log4OM2ApplicationPath, shipped);
+                if (!Directory.Exists(source)) continue;
+                Directory.CreateDirectory(Path.Combine(Log4OM2Folder, shipped));
+                foreach (string file in Directory.GetFiles(source))
+                {
+                    string target = Path.Combine(Log4OM2Folder, shipped, Path.GetFileName(file));
+                    if (!File.Exists(target)) File.Copy(file, target);
+                }
             }
         }
 

@@ -34,6 +34,44 @@ namespace NORDABEX.Tests
             Assert.True(ProgramStorage.DbConnected);
         }
 
+        /// <summary>
+        /// The first run as the start joins it: no configuration, the shipped data loaded, the settings
+        /// dialog's default profile filled and saved with a new SQLite logbook, then opened.
+        /// </summary>
+        [Fact]
+        public void TheFirstRunCreatesAProfileWithItsLogbookAndOpensIt()
+        {
+            Constants.RewritePath(Path.Combine(Path.GetTempPath(), "nordabex-first-" + Guid.NewGuid().ToString("N")));
+            ProgramStorage.IsPortable = true;
+            DatabaseManagement.Disconnect();
+            ProgramStorage.RunningConfig = null;
+            ProgramStorage.ProgramConfig = new Initialization().LoadConfig(Constants.universalConfigFile);
+            Assert.True(new Initialization().InitApplication().GetAwaiter().GetResult());
+            string logbook = Path.Combine(Constants.Log4OM2Folder, "log.SQLite");
+            using (var form = new SettingsForm())
+            {
+                form.Show();
+                Application.DoEvents();
+                Field<UCText>(form, "addressTextTen").Text = "IK2ABC";
+                Field<UCCountry>(form, "countryPicker").SetValue(248);
+                Field<NORDABEX.Controls.MapControl.UCMapControl>(form, "mapControl").GridSquare = "JN45";
+                var types = Field<ComboBox>(form, "databaseTypeBox");
+                types.SelectedIndex = types.FindStringExact("SQLite");
+                Field<Control>(form, "databaseConnectionControl").Controls.Find("PathTextbox", true).Single().Text = logbook;
+                // What the dialog's create button runs (it then reports the result in a message box).
+                Assert.True(DatabaseManagement.DeployDatabase(new DatabaseConfiguration { DatabaseType = DatabaseTypeEnum.SQLite, Path = logbook }));
+                Field<ToolStripButton>(form, "toolStripSaveButton").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            // ShowUserProfileDialog's OK branch.
+            ProgramStorage.RunningConfig = ProgramStorage.ProgramConfig.RunningConfiguration;
+            new Initialization().OpenUserProfileAsync(false);
+
+            Assert.True(ProgramStorage.DbConnected);
+            Assert.Equal("IK2ABC", ProgramStorage.RunningConfig.StationCallsign);
+            Assert.Equal(logbook, ProgramStorage.RunningConfig.DbConfiguration.Path);
+        }
+
         private static T Find<T>(Control owner, string name) where T : Control => (T)owner.Controls.Find(name, true).Single();
 
         [Fact]

@@ -1,8 +1,10 @@
 using System;
 using System.IO;
+using System.Threading;
 using NORDABEX.BE;
 using NORDABEX.BE.Configuration;
 using NORDABEX.BE.Database;
+using NORDABEX.BL;
 using NORDABEX.BL.INIT;
 using NORDABEX.Common;
 using NORDABEX.DAL;
@@ -61,6 +63,35 @@ namespace NORDABEX.Tests
             Assert.True(ProgramStorage.DbConnected);
             Assert.NotNull(DatabaseManagement.CurrentDatabase);
             Assert.Equal(0, DatabaseManagement.CurrentDatabase.GetLog().Count);
+        }
+
+        [Fact]
+        public void StartOnAFreshFolderLoadsTheShippedDataFiles()
+        {
+            NewRoot();
+            ProgramStorage.ProgramConfig = new ProgramConfiguration();
+            ProgramStorage.TheCountries = new Countries();
+            try
+            {
+                Assert.True(new Initialization().InitApplication().Result);
+
+                Assert.Contains("20m", ProgramStorage.TheBands);
+                Assert.NotNull(ProgramStorage.TheModes.GetByModeName("FT8"));
+                Assert.Equal("MFSK", ProgramStorage.TheModeConversions.InternalToV3(new Mode("FT4")).RadioModeName);
+                Assert.Equal("20m", ProgramStorage.TheBandPlan[1, 248].GetBandInfo(14.074m, out _, out _, out _));
+                Assert.NotEmpty(ProgramStorage.ProgramScheduler.ScheduleItems);
+                Assert.Equal("599", ProgramStorage.TheRSTGroup.GetItem(new Mode("CW")).DefaultValue);
+
+                // The countries load on a task of their own that InitApplication does not wait for.
+                for (int i = 0; i < 100 && ProgramStorage.TheCountries.CountryList.Count == 0; i++) Thread.Sleep(100);
+                Assert.Equal(248, ProgramStorage.TheCountries.SearchCallsign("IK2ABC").Dxcc);
+                Assert.Equal(291, ProgramStorage.TheCountries.SearchCallsign("W1AW").Dxcc);
+            }
+            finally
+            {
+                ServiceStorage.ProgramSchedulerInstance?.StopScheduler();
+                Constants.IniDataFile = new IniParser.Model.IniData();
+            }
         }
     }
 }

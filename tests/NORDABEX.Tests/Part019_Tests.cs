@@ -111,5 +111,92 @@ namespace NORDABEX.Tests
                 Assert.False(countries.SearchCallsign("CY0AA", Utc(2006, 6, 1), true, false).Valid);
             }
         }
+
+        /// <summary>
+        /// Job 4: a version-1 award listed by the online award site ([AWARDS] PATH + FILENAME, here
+        /// a listener on this machine) is loaded into the form and saved into the awards database
+        /// with its references; the confirmation box is closed as a user would.
+        /// </summary>
+        [Fact]
+        public void VersionOneAwardFromTheSiteIsSavedIntoTheAwardsDatabase()
+        {
+            Constants.RewritePath(Path.Combine(Path.GetTempPath(), "nordabex-019-" + Guid.NewGuid().ToString("N")));
+            var program = new NORDABEX.ConfigManager.V1.QsoActivationProgram
+            {
+                ActivationProgramCode = "TSTV1", ActivationProgramDescription = "Test award", ValidFrom = Utc(2000, 1, 1), ValidTo = Utc(2030, 1, 1), LastUpdate = Utc(2024, 1, 1),
+            };
+            program.QsoActivationItems.Add(new NORDABEX.ConfigManager.V1.QsoActivation { ActivationProgramCode = "TSTV1", ActivationCode = "T-001", ActivationCodeDescription = "One", Valid = true, ValidFrom = Utc(2000, 1, 1), ValidTo = Utc(2030, 1, 1) });
+            program.QsoActivationItems.Add(new NORDABEX.ConfigManager.V1.QsoActivation { ActivationProgramCode = "TSTV1", ActivationCode = "T-002", ActivationCodeDescription = "Two", Valid = true, ValidFrom = Utc(2000, 1, 1), ValidTo = Utc(2030, 1, 1) });
+            string xml = FwFile.SerializeObjectToString(program);
+
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            var listener = new System.Net.HttpListener();
+            listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+            listener.Start();
+            System.Threading.Tasks.Task.Run(() =>
+            {
+                while (listener.IsListening)
+                {
+                    System.Net.HttpListenerContext context;
+                    try { context = listener.GetContext(); } catch { return; }
+                    string path = context.Request.Url.AbsolutePath;
+                    byte[] body = System.Text.Encoding.UTF8.GetBytes(path.EndsWith("/list.txt") ? "award_TSTV1.xml|1\n" : path.EndsWith("/award_TSTV1.xml") ? xml : "");
+                    context.Response.OutputStream.Write(body, 0, body.Length);
+                    context.Response.Close();
+                }
+            });
+            var ini = new IniParser.Model.IniData();
+            ini.Sections.AddSection("AWARDS");
+            ini["AWARDS"]["PATH"] = $"http://127.0.0.1:{port}/";
+            ini["AWARDS"]["FILENAME"] = "list.txt";
+            NORDABEX.ConfigManager.Globals.iniDataFile = ini;
+            var previous = System.Threading.SynchronizationContext.Current;
+            try
+            {
+                using (var form = new FormConfigManager())
+                {
+                    form.Show();
+                    // The handler's await comes back to this thread, as to the program's UI thread.
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(new ThisThreadContext());
+                    var code = (TextBox)Field(form, "tbAwardCode");
+                    ((TextBox)Field(form, "tbAwardFile")).Text = "award_TSTV1.xml";
+                    form.GetType().GetMethod("btLoadAward_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                    for (int i = 0; i < 100 && code.Text != "TSTV1"; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                    Assert.Equal("TSTV1", code.Text);
+
+                    // The save ends with a message box: closed from a timer, as the user would.
+                    var closer = new Timer { Interval = 300 };
+                    closer.Tick += (s, e) => { foreach (Form open in Application.OpenForms.Cast<Form>().ToList()) if (open != form && open.Modal) open.Close(); };
+                    closer.Start();
+                    form.GetType().GetMethod("btApplyChanges_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                    closer.Stop();
+                }
+                NORDABEX.BE.AW.Award saved = NORDABEX.DAL.AWARDS.AwardsDatabase.LoadAward("TSTV1", true);
+                Assert.Equal(new[] { "T-001", "T-002" }, saved.AwardItems.Select(i => i.ReferenceCode).OrderBy(c => c));
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(previous);
+                listener.Stop();
+            }
+        }
+
+        /// <summary>
+        /// Brings the form's awaits back to this thread, through a control made on it, as the
+        /// program's UI thread has them. Mono's WinForms context posts to one control made by the
+        /// first thread that used it: in the full run that is an earlier test's thread, which pumps
+        /// no messages, so the handler's await never came back.
+        /// </summary>
+        private sealed class ThisThreadContext : System.Threading.SynchronizationContext
+        {
+            private readonly Control target = new Control();
+
+            public ThisThreadContext() => target.CreateControl();
+
+            public override void Post(System.Threading.SendOrPostCallback d, object state) => target.BeginInvoke(d, new[] { state });
+        }
     }
 }
