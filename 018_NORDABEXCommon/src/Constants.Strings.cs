@@ -250,7 +250,7 @@ namespace NORDABEX.Common
         public const string AdifLast = "L";
         public const string AdifEventName = "ADIF";
         public const string AWARDS_NODE = "AWARDS_NODE";
-        public const string universalConfigFile = "program.config";
+        public const string universalConfigFile = "config.xml"; // the file ConfigurationLogic.SaveConfig writes (fileNameConfigXmlV2_0)
         public const string msgRotatorToggle = "msgRotatorToggle";
         public const string msgRotatorSaveRotation = "msgRotatorSaveRotation";
         public const string msgRotatorIncTargetLat = "msgRotatorIncTargetLat";

@@ -70,6 +70,10 @@ namespace NORDABEX.Tests
             Assert.True(ProgramStorage.DbConnected);
             Assert.Equal("IK2ABC", ProgramStorage.RunningConfig.StationCallsign);
             Assert.Equal(logbook, ProgramStorage.RunningConfig.DbConfiguration.Path);
+
+            // The main window saves the configuration (SaveConfiguration); the next start reads that profile.
+            new NORDABEX.BL.ConfigurationLogic().SaveConfig(ProgramStorage.ProgramConfig);
+            Assert.Equal("IK2ABC", new Initialization().LoadConfig(Constants.universalConfigFile).RunningConfiguration.StationCallsign);
         }
 
         private static T Find<T>(Control owner, string name) where T : Control => (T)owner.Controls.Find(name, true).Single();
