@@ -114,8 +114,9 @@ public class WeatherEngine : IWeatherService
     private async Task<string> GetAsync(string request)
     {
         var address = Functions.GetConfigKey(ConfigSection, ConfigKey).Trim();
+        // No address set: no answer (no stations, no report), as when the service has none.
         if (address.Length == 0)
-            throw new InvalidOperationException($"No weather service address in the data ini ([{ConfigSection}] {ConfigKey})");
+            return string.Empty;
         using (var response = await _client.GetAsync(address.TrimEnd('/') + "/" + request).ConfigureAwait(false))
         {
             response.EnsureSuccessStatusCode();
