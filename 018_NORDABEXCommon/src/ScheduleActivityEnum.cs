@@ -162,7 +162,7 @@ namespace NORDABEX.Common
         [EnumMember] BackupClubMembershipDB = 2102,
         [EnumMember] BandsUpdate = 2103,
         [EnumMember] BuildForecast = 2104,
-        [EnumMember] CLUBLOGDATABASE = 2105,
+        CLUBLOGDATABASE = UpdateClubLog, // the manual update forces the scheduler item of the same job
         [EnumMember] CheckAvailableBands = 2106,
         [EnumMember] CheckConnections = 2107,
         [EnumMember] CheckNewRelease = 2108,
@@ -182,7 +182,7 @@ namespace NORDABEX.Common
         [EnumMember] HFPrediction = 2121,
         [EnumMember] HrdLog = 2122,
         [EnumMember] HrdSyncLog = 2123,
-        [EnumMember] IOTAManualUpdate = 2124,
+        IOTAManualUpdate = UpdateIOTA, // the manual update forces the scheduler item of the same job
         [EnumMember] InternetConnectionCheck = 2125,
         [EnumMember] LoadCTYData = 2126,
         [EnumMember] LoadCountries = 2127,
@@ -199,7 +199,7 @@ namespace NORDABEX.Common
         [EnumMember] Qrz = 2138,
         [EnumMember] RefreshClubMembers = 2139,
         [EnumMember] RunProgram = 2140,
-        [EnumMember] SOTAAutoUpdateOnLine = 2141,
+        SOTAAutoUpdateOnLine = UpdateSOTA, // the manual update forces the scheduler item of the same job
         [EnumMember] SendHRDLog = 2142,
         [EnumMember] SendLogAdifNotDelayed = 2143,
         [EnumMember] SendLogNotDelayed = 2144,

@@ -66,6 +66,16 @@ namespace NORDABEX.Tests
         }
 
         [Fact]
+        public void TheManualIotaUpdateQueuesTheIotaItemOfTheShippedSchedule()
+        {
+            Constants.RewritePath(Path.Combine(Path.GetTempPath(), "nordabex-012-" + Guid.NewGuid().ToString("N")));
+            ProgramStorage.ProgramScheduler = new ProgramScheduler().LoadScheduler(false);
+            Assert.True(new NORDABEX.BL.AW.SpecificAwards.IotaManagement().IOTAManualUpdate(false));
+            // The scheduler runs the queued activity's item: the IOTA download.
+            Assert.Equal(ScheduleActivityEnum.UpdateIota, ProgramStorage.ProgramScheduler[ProgramStorage.ProgramScheduler.ForcedSchedules.Dequeue()].Activity);
+        }
+
+        [Fact]
         public void StartOnAFreshFolderLoadsTheShippedDataFiles()
         {
             NewRoot();
