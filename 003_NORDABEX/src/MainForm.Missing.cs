@@ -45,13 +45,17 @@ public sealed partial class MainForm : NORDABEXFormBase
     {
         UpdateTitle();
         // The QSO list gets its columns and sort once, as the grid's other hosts do with
-        // InitQsoGrid; from then on it also follows the data changes itself.
+        // InitQsoGrid, which also starts its first search; from then on it follows the data
+        // changes itself, and a reload searches again.
         if (!qsoGridInitialized)
         {
             qsoGridInitialized = true;
             qsoGrid.InitQsoGrid(qsoGrid.GridName);
         }
-        await qsoGrid.SearchAsync();
+        else
+        {
+            await qsoGrid.SearchAsync();
+        }
     }
 
     private bool qsoGridInitialized;
