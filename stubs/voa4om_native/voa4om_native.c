@@ -1,7 +1,8 @@
 /* Plain stand-in for the native VOACAP engine voa4om_native, which is not in the tree and cannot
  * be had. It computes no propagation: for each request it answers one prediction per receiver and
- * frequency, carrying the receiver's label and position, the hour and the frequency asked for, and
- * no figures, so that the program's code runs end to end. Strings cross as UTF-16, as the
+ * frequency, carrying the receiver's label and position, the hour and the frequency asked for, a
+ * reliability of 0 (the spot analysis reads REL as always given) and no other figures, so that the
+ * program's code runs end to end. Strings cross as UTF-16, as the
  * DllImports in 041's EngineBridge declare (CharSet.Unicode). */
 #include <stdint.h>
 #include <stdio.h>
@@ -86,7 +87,7 @@ static wchar16 *predict(const wchar16 *jsonIn, int *status)
         for (int i = 0; i < nfreq; i++)
         {
             char item[256];
-            snprintf(item, sizeof item, "%s{\"Lat\":%.4f,\"Lon\":%.4f,\"Label\":\"%s\",\"Hour\":%d,\"Freq\":%.6g}",
+            snprintf(item, sizeof item, "%s{\"Lat\":%.4f,\"Lon\":%.4f,\"Label\":\"%s\",\"Hour\":%d,\"Freq\":%.6g,\"REL\":0}",
                      first ? "" : ",", lat, lon, label, hour, freqs[i]);
             append(&out, &len, &cap, item);
             first = 0;

@@ -66,13 +66,16 @@ namespace NORDABEX.Tests
         }
 
         [Fact]
-        public void TheManualIotaUpdateQueuesTheIotaItemOfTheShippedSchedule()
+        public void ForcedActivitiesFindTheItemOfTheirJobInTheShippedSchedule()
         {
             Constants.RewritePath(Path.Combine(Path.GetTempPath(), "nordabex-012-" + Guid.NewGuid().ToString("N")));
             ProgramStorage.ProgramScheduler = new ProgramScheduler().LoadScheduler(false);
             Assert.True(new NORDABEX.BL.AW.SpecificAwards.IotaManagement().IOTAManualUpdate(false));
             // The scheduler runs the queued activity's item: the IOTA download.
             Assert.Equal(ScheduleActivityEnum.UpdateIota, ProgramStorage.ProgramScheduler[ProgramStorage.ProgramScheduler.ForcedSchedules.Dequeue()].Activity);
+            // The main window's "Force Task" entries: the eQSL one sends the queued QSOs, the LoTW one updates LoTW's users.
+            Assert.Equal(ScheduleActivityEnum.SendLogNotDelayed, ProgramStorage.ProgramScheduler[ScheduleActivityEnum.Eqsl].Activity);
+            Assert.Equal(ScheduleActivityEnum.UpdateLOTW, ProgramStorage.ProgramScheduler[ScheduleActivityEnum.Lotw].Activity);
         }
 
         [Fact]
