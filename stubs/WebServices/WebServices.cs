@@ -10,6 +10,7 @@
 //   /hamqth/upload                                       HamQTH's QSL upload (section [HamQTHUploadUrl] of the data ini)
 //   /hrdlog/status                                       HRDLog's on-air status post ([Log42] SendHRDLog)
 //   /qrz                                                 QRZ.com XML callbook login and lookup ([QRZCOM] LookupApiUrl)
+//   /weather/metar, /weather/stationinfo                 the METAR reports and weather stations ([Weather] MetarServiceUrl)
 //   /<service>/log?account=X                             a logbook as stored, as ADIF (uploads can be read back)
 //   /files/<name>                                        GET serves a file of the data folder (reference data,
 //                                                        solar data, lists, the version file); PUT/POST stores one
@@ -118,6 +119,7 @@ namespace WebServices
                         case "qrz": answer = QrzLookup(request); contentType = "text/xml"; break;
                         case "hamqth": answer = HamQth(request); break;
                         case "hrdlog": answer = HrdLogStatus(request, ref status); break;
+                        case "weather": answer = Weather(rest, request, ref status); break;
                         case "files": answer = null; Files(rest, request, context.Response); return;
                         default: status = 404; answer = "Unknown service: " + service; break;
                     }
@@ -337,6 +339,35 @@ namespace WebServices
             {
                 Reply(response, 404, "text/plain", Encoding.UTF8.GetBytes("Not found: " + name));
             }
+        }
+
+        // The METAR service: stationinfo?bbox=south,west,north,east or ?ids=A,B answers the stations of
+        // weather-stations.json (objects with icaoId, lat, lon, site, siteType) inside the box or named;
+        // metar?ids=X answers the lines of metar.txt that begin with X, in the file's order.
+        private string Weather(string rest, Request request, ref int status)
+        {
+            if (rest == "metar")
+            {
+                string file = Path.Combine(DataFolder, "metar.txt"), id = (request["ids"] ?? string.Empty).Trim().ToUpperInvariant();
+                var lines = File.Exists(file) ? File.ReadAllLines(file) : new string[0];
+                return string.Join("\n", lines.Where(l => id.Length > 0 && l.StartsWith(id + " ", StringComparison.OrdinalIgnoreCase)));
+            }
+            if (rest != "stationinfo") { status = 404; return "Unknown request: " + rest; }
+            string stationsFile = Path.Combine(DataFolder, "weather-stations.json");
+            var serializer = new JavaScriptSerializer();
+            var stations = File.Exists(stationsFile) ? serializer.Deserialize<List<Dictionary<string, object>>>(File.ReadAllText(stationsFile)) : new List<Dictionary<string, object>>();
+            Func<Dictionary<string, object>, string, double> number = (station, key) => Convert.ToDouble(station[key], CultureInfo.InvariantCulture);
+            if (request["bbox"] != null)
+            {
+                double[] box = request["bbox"].Split(',').Select(v => double.Parse(v, CultureInfo.InvariantCulture)).ToArray();
+                stations = stations.Where(st => number(st, "lat") >= box[0] && number(st, "lon") >= box[1] && number(st, "lat") <= box[2] && number(st, "lon") <= box[3]).ToList();
+            }
+            if (request["ids"] != null)
+            {
+                var ids = request["ids"].ToUpperInvariant().Split(',');
+                stations = stations.Where(st => ids.Contains(Convert.ToString(st["icaoId"]).ToUpperInvariant())).ToList();
+            }
+            return serializer.Serialize(stations);
         }
 
         private IEnumerable<Dictionary<string, string>> Callbook()

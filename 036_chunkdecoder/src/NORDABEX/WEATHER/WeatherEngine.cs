@@ -55,7 +55,7 @@ public class WeatherEngine : IWeatherService
     /// <summary>
     /// The METAR stations in a square around the position, with their distance from it, the
     /// nearest marked default; the square is kept in SquareCoord1 (north-west) and SquareCoord2
-    /// (south-east).
+    /// (south-east). None when the service can't be reached: the profile opens without a station.
     /// </summary>
     public async Task<WeatherStations> RetrieveNearestStationsAsync(LatLong position)
     {
@@ -68,7 +68,14 @@ public class WeatherEngine : IWeatherService
             var west = Math.Max(-180, position.Longitude - lonRadius);
             var east = Math.Min(180, position.Longitude + lonRadius);
             var bbox = string.Join(",", new[] { south, west, north, east }.Select(v => v.ToString("0.####", CultureInfo.InvariantCulture)));
-            stations = await GetStationsAsync("stationinfo?bbox=" + bbox + "&format=json", position).ConfigureAwait(false);
+            try
+            {
+                stations = await GetStationsAsync("stationinfo?bbox=" + bbox + "&format=json", position).ConfigureAwait(false);
+            }
+            catch (HttpRequestException)
+            {
+                return new WeatherStations();
+            }
             stations.SquareCoord1 = new LatLong(north, west);
             stations.SquareCoord2 = new LatLong(south, east);
             if (stations.Any(s => s.IsMetar)) break;
