@@ -203,8 +203,9 @@ namespace NORDABEX.BL
 
                                         LogWriter.Write($"ADIF Monitor: {adifMonitor.FileName} values read = {newAdif}", LogWriter.Level.Debug);
 
-                                        //Import any new records in the ADIF
-                                        Log logbook = await new AdifManagement().ImportAdifAsync(newAdif, CheckEnum.CheckAll, Constants.ShutdownTokenSource.Token, AwardSearchEnum.DoNotSearch);
+                                        //Import any new records in the ADIF (the import skips a header, so text read after
+                                        // the file's header gets an empty one)
+                                        Log logbook = await new AdifManagement().ImportAdifAsync((adifMonitor.LastCharacterRead > 0 ? "<EOH>" : "") + newAdif, CheckEnum.CheckAll, Constants.ShutdownTokenSource.Token, AwardSearchEnum.DoNotSearch);
 
                                         //Check whether we have an call attached to the log params, we need to append it.
                                         FwHam.ExtractCallsign(ProgramStorage.RunningConfig.StationCallsign, out String callsign);

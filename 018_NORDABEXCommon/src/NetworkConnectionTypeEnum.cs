@@ -41,11 +41,11 @@ namespace NORDABEX.Common
         // Names that callers use; a name for an existing member shares its value.
         [EnumMember] Cluster = 6,
         [EnumMember] INBOUND_PROXY = 7,
-        [EnumMember] In = 8,
-        [EnumMember] Inbound = 9,
+        In = UDP_INBOUND, // the settings dialog, the profile opening and the monitor name the two UDP directions each their own way
+        Inbound = UDP_INBOUND,
         [EnumMember] Logbook = 10,
-        [EnumMember] Out = 11,
-        [EnumMember] Outbound = 12,
+        Out = UDP_OUTBOUND,
+        Outbound = UDP_OUTBOUND,
         [EnumMember] PACKET = 13,
         [EnumMember] Proxy = 14,
         [EnumMember] Radio = 15,
@@ -57,10 +57,10 @@ namespace NORDABEX.Common
         [EnumMember] THIRDPARTY = 21,
         Tcp = TCP,
         [EnumMember] UDP = 22,
-        [EnumMember] UDPIn = 23,
-        [EnumMember] UDPOut = 24,
-        [EnumMember] UDP_RECEIVER = 25,
-        [EnumMember] UDP_SENDER = 26,
+        UDPIn = UDP_INBOUND,
+        UDPOut = UDP_OUTBOUND,
+        UDP_RECEIVER = UDP_INBOUND,
+        UDP_SENDER = UDP_OUTBOUND,
         Udp = UDP,
     }
 } // end namespace

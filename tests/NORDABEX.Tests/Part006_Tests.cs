@@ -80,6 +80,29 @@ namespace NORDABEX.Tests
         }
 
         [Fact]
+        public async Task AdifMonitorLogsTheFilesRecordsAndARecordAppendedLater()
+        {
+            iDatabase db = ConnectNewSqlite(NewRoot());
+            string file = Path.Combine(Constants.Log4OM2UserFolder, "watched.adi");
+            File.WriteAllText(file, AdifText.Substring(0, AdifText.IndexOf("<CALL:5>", StringComparison.Ordinal)));
+            ProgramStorage.RunningConfig.AdifMonitorList.Add(new AdifMonitor { FileName = file });
+            Constants.AdifMonitorTokenSource = new CancellationTokenSource();
+            AdifMonitorManagement.StartAdifMonitor();
+            try
+            {
+                // The monitor reads the file every 10 seconds; a program appends one record without a header.
+                for (int i = 0; i < 300 && db.GetLog().Count == 0; i++) await Task.Delay(100);
+                File.AppendAllText(file, "<CALL:5>K1XYZ <BAND:3>40m <MODE:2>CW <QSO_DATE:8>20240305 <TIME_ON:6>141200 <EOR>\r\n");
+                for (int i = 0; i < 300 && db.GetLog().Count < 2; i++) await Task.Delay(100);
+                Assert.Equal(new[] { "IK2ABC", "K1XYZ" }, db.GetLog().Select(q => q.Callsign).OrderBy(c => c).ToArray());
+            }
+            finally
+            {
+                AdifMonitorManagement.StopAdifMonitor();
+            }
+        }
+
+        [Fact]
         public void BackupWritesTheLogbookAndTheConfiguration()
         {
             string root = NewRoot();

@@ -97,14 +97,14 @@ namespace NORDABEX.Tests
             Assert.True(DatabaseManagement.DeployDatabase(db));
             DatabaseManagement.Disconnect();
 
-            // The profile's inbound connection for WSJT-X: the port it listens on and the message type
-            // whose datagrams go to the JT decoder.
+            // The profile's inbound connection for WSJT-X, as the settings dialog adds it: the port it
+            // listens on and the message type whose datagrams go to the JT decoder.
             int port = FreePort(udp: true);
             ProgramStorage.ProgramConfig = new ProgramConfiguration();
             // The start (InitApplication) loads the scheduler before any profile opens.
             ProgramStorage.ProgramScheduler = new ProgramScheduler().LoadScheduler(false);
             ProgramStorage.RunningConfig = new UserConfiguration { StationCallsign = "IZ1AAA", StationLocator = "JN45", StationCountry = new Country { Dxcc = 248 }, DbConfiguration = db };
-            ProgramStorage.RunningConfig.Connections.Add(new ProgramConnection { Name = "WSJT-X", NetworkConnectionType = NetworkConnectionTypeEnum.In, NetworkInboundMessageType = NetworkInboundMessageTypeEnum.SaveLog, SourcePort = port });
+            ProgramStorage.RunningConfig.Connections.Add(new ProgramConnection { Name = "WSJT-X", NetworkConnectionType = NetworkConnectionTypeEnum.UDP_RECEIVER, NetworkInboundMessageType = NetworkInboundMessageTypeEnum.SaveLog, SourcePort = port });
 
             StaticFunctions.RegisterStorageEvents();
             try
